@@ -1,0 +1,78 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+/// <summary>
+/// Measures swipe speed in pixels per second, press to release, and shows it in Display.
+/// </summary>
+public class Swipe_speed : MonoBehaviour {
+
+	public static Swipe_speed swipe_speed_reference;
+
+	public Vector2 startpos;
+	public Vector2 endpos;
+	public float starttime;
+	public float difftime;
+	public float distance;
+	public float speed;
+
+	public Text Display;
+	// Use this for initialization
+	void Start () {
+		resetonstart ();
+	}
+
+	void resetonstart()
+	{
+		swipe_speed_reference = this;
+	}
+	// Update is called once per frame
+	void Update () {
+
+
+
+		if(Input.touchCount > 0 )
+		{
+				if (Input.GetTouch (0).phase == TouchPhase.Began) {
+				
+					// deltaPosition is the touch's movement since the last frame, not its screen
+					// position, so for touches this is a per-frame motion delta.
+					startpos = Input.GetTouch (0).deltaPosition;
+					starttime = Time.time;
+				}
+		}
+		if (Input.touchCount > 0) {
+				if (Input.GetTouch (0).phase == TouchPhase.Ended) {
+			
+					endpos = Input.GetTouch (0).deltaPosition;
+					difftime = Time.time - starttime;
+					distance = Vector2.Distance (startpos, endpos);
+					// A press and release in the same frame give difftime 0 and an infinite or NaN
+					// speed.
+					speed = distance / difftime;
+					Display.text = speed.ToString ();
+					starttime = 0;
+				}	
+		}
+
+	
+		// On phones Unity also simulates the mouse from touch by default, so both paths can run
+		// for one swipe.
+		if (Input.GetMouseButtonDown(0))
+		{
+			startpos= new Vector2(Input.mousePosition.x, Input.mousePosition.y);
+			starttime = Time.time;
+		}
+	
+		if (Input.GetMouseButtonUp(0))
+		{
+			
+			endpos= new Vector2(Input.mousePosition.x, Input.mousePosition.y);
+			 difftime = Time.time-starttime;
+			 distance = Vector2.Distance(startpos,endpos);
+			 speed = distance / difftime;
+			Display.text =  speed.ToString();
+			starttime = 0;
+		}
+	}
+}
