@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// The break after an over of the player's innings (the wagon wheel): when the player watches the
+/// video the break view closes and the computer's bowling goes on.
+/// </summary>
+public class TimerScript : MonoBehaviour
+{
+	/// <summary>The break view shown at the end of the over.</summary>
+	public GameObject Break_View;
+
+	public void Connect_To_Game()
+	{
+		Break_View.SetActive(false);
+		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Ai_Bowling_Next.GetComponent<Ai_Ball_Fall_set>().CallAfterSledge();
+	}
+}
