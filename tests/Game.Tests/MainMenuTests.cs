@@ -4,9 +4,12 @@ using Xunit;
 public class MainMenuTests
 {
 	[Fact]
-	public void QuickStartClearsTheMatchKeysAndOpensCountrySelection()
+	public void TheMenuShowsCoinsAndXpThenQuickStartClearsTheMatchKeysAndOpensCountrySelection()
 	{
-		Host host = Play.Start(("TestCrick", 1), ("TFIOR", 150), ("Innings", 3), ("LoadAutoTest", 0));
+		Host host = Play.Start(("Coins", 4200), ("XP", 35), ("TestCrick", 1), ("TFIOR", 150), ("Innings", 3));
+		Assert.Equal("4200", Play.Text("MainmenuScript.coins"));
+		Assert.Equal("35", Play.Text("MainmenuScript.Coins_Xp"));
+		Assert.True(Play.On("MainmenuScript.mainmenu"));
 		host.Run("tap MainmenuScript.quickstart");
 		Assert.True(Play.On("MainmenuScript.countryselection"));
 		Assert.False(Play.On("MainmenuScript.mainmenu"));
@@ -15,5 +18,51 @@ public class MainMenuTests
 		Assert.Equal(0, PlayerPrefs.GetInt("TestCrick"));
 		Assert.Equal(0, PlayerPrefs.GetInt("TFIOR"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Innings"));
+		host.Run("tap Button_Scripts.Hard");
+		Assert.True(Play.On("Button_Scripts.hardbtn"));
+		Assert.False(Play.On("Button_Scripts.easybtn") || Play.On("Button_Scripts.mediumbtn"));
+		host.Run("tap MainmenuScript.RateGame");
+		Assert.Contains("URL opened https://play.google.com/store/apps/details?id=com.example.cricketsupersixes", Play.Output.ToString());
+	}
+
+	[Fact]
+	public void ALockedTenOverGameIsBoughtWithEnoughCoinsAndGoesBackToCountrySelection()
+	{
+		Host host = Play.Start(("Coins", 3500));
+		host.Run("tap Button_Scripts.TenOvers_Selection");
+		Assert.True(Play.On("Button_Scripts.TenPopUp"));
+		Assert.False(Play.On("MainmenuScript.countryselection"));
+		host.Run("tap Button_Scripts.BuyFun");
+		Assert.Equal(1, PlayerPrefs.GetInt("UnLockTen"));
+		Assert.Equal(500, PlayerPrefs.GetInt("Coins"));
+		Assert.True(Play.On("MainmenuScript.countryselection"));
+		Assert.False(Play.On("Button_Scripts.PopUpUI"));
+		host.Run("frames 1");
+		Assert.False(Play.On("Button_Scripts.TenOverLock"));
+		host.Run("tap Button_Scripts.TenOvers_Selection");
+		Assert.Equal(10, PlayerPrefs.GetInt("OverMatch"));
+	}
+
+	[Fact]
+	public void WithTooFewCoinsTheUnlockAsksTheCoinStoreAndNothingIsGranted()
+	{
+		Host host = Play.Start(("Coins", 2999));
+		int asked = AndroidInAppPurchaseManager.Client.Requested.Count;
+		host.Run("tap Button_Scripts.TenOvers_Selection");
+		host.Run("tap Button_Scripts.BuyFun");
+		Assert.Equal("overpack", AndroidInAppPurchaseManager.Client.Requested[asked]);
+		Assert.Equal(2999, PlayerPrefs.GetInt("Coins"));
+		Assert.Equal(0, PlayerPrefs.GetInt("UnLockTen"));
+		Assert.True(Play.On("Button_Scripts.TenPopUp"));
+	}
+
+	[Fact]
+	public void ATestMatchLeftBehindIsEnteredAtStartAndTheResumeIsCleared()
+	{
+		Play.Start(("LoadAutoTest", 1), ("TestBuyed", 1));
+		Assert.Equal(1, PlayerPrefs.GetInt("TestCrick"));
+		Assert.Equal(0, PlayerPrefs.GetInt("LoadAutoTest"));
+		Assert.False(Play.On("MainmenuScript.mainmenu"));
+		Assert.False(Play.On("MainmenuScript.video"));
 	}
 }
