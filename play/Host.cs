@@ -195,7 +195,14 @@ public class Host
 					Input.mouseDelta = default(Vector2);
 					break;
 				case "ray":
-					Physics.Hits[Object(w[1])] = Object(w[2]);
+					if (w[2] == "none")
+					{
+						Physics.Hits.Remove(Object(w[1]));
+					}
+					else
+					{
+						Physics.Hits[Object(w[1])] = Object(w[2]);
+					}
 					break;
 				case "hit":
 					Hit(Object(w[1]), Object(w[2]));

@@ -104,7 +104,7 @@ public class SceneBuilder
 		Regex tagged = new Regex(@"FindGameObjectWithTag\s*\(\s*""(\w+)""\s*\)((?:\s*\.\s*gameObject)?\s*\.\s*GetComponent\s*<\s*(\w+)\s*>)?");
 		Regex named = new Regex(@"GameObject\s*\.\s*Find\s*\(\s*""(\w+)""\s*\)(\s*\.\s*GetComponent\s*<\s*(\w+)\s*>)?");
 		Regex own = new Regex(@"(?<![\w\)\]>]\s*\.\s*)(?:(?:base|this|gameObject)\s*\.\s*)*GetComponent(InParent)?\s*(?:<\s*(\w+)\s*>|\(\s*""(\w+)""\s*\))");
-		Regex field = new Regex(@"(?:(?:this|base)\s*\.\s*|(GetComponent\s*<\s*(\w+)\s*>\s*\(\s*\)|(\w+)\s*\.\s*\w+|(?<![\w\.\)\]]\s*))\s*\.?\s*)\b(\w+)\s*(\[[^\]]*\])?\s*(?:\.\s*(gameObject|transform)\s*)?\.\s*GetComponent(?:InChildren)?\s*<\s*(\w+)\s*>");
+		Regex fetch = new Regex(@"\.\s*GetComponent(?:InChildren)?\s*<\s*(\w+)\s*>");
 		Regex parent = new Regex(@"(?:GetComponent\s*<\s*(\w+)\s*>\s*\(\s*\)\s*\.\s*)?\b(\w+)\s*\.\s*transform\s*\.\s*parent");
 		Regex literal = new Regex(@"\b(\w+)\s*\[\s*(\d+)\s*\]");
 		Regex child = new Regex(@"FindGameObjectWithTag\s*\(\s*""(\w+)""\s*\)\s*\.\s*transform\s*\.\s*GetChild\s*\(\s*(\d+)\s*\)\s*\.\s*GetComponent\s*<\s*(\w+)\s*>");
@@ -157,21 +157,16 @@ public class SceneBuilder
 					groups.Union(cls, other);
 				}
 			}
-			foreach (Match m in field.Matches(code))
+			foreach (Match m in fetch.Matches(code))
 			{
-				string owner = m.Groups[2].Success ? m.Groups[2].Value : m.Groups[3].Success ? StaticOwner(m.Groups[3].Value, m.Value) : cls;
-				string name = m.Groups[4].Value;
-				if (owner == null || FieldOf(owner, name) == null)
+				Type comp = ComponentType(m.Groups[1].Value);
+				string[] owned = Owner(code, m.Index, cls, out bool element);
+				if (comp == null || owned == null || FieldOf(owned[0], owned[1]) == null)
 				{
 					continue;
 				}
-				Type comp = ComponentType(m.Groups[7].Value);
-				if (comp == null)
-				{
-					continue;
-				}
-				Add(owner + "." + name, comp);
-				if (m.Groups[5].Success && scriptTypes.ContainsKey(comp.Name))
+				Add(owned[0] + "." + owned[1], comp); if (System.Environment.GetEnvironmentVariable("SCENEDBG") != null) Console.Error.WriteLine("fetch " + owned[0] + "." + owned[1] + " " + comp.Name + (element ? " []" : ""));
+				if (element && scriptTypes.ContainsKey(comp.Name))
 				{
 					arrayOnly.Add(comp.Name);
 				}
@@ -210,6 +205,87 @@ public class SceneBuilder
 	private void Tag(string tag)
 	{
 		groupTag[groups.Find("tag:" + tag)] = tag;
+	}
+
+	/// <summary>
+	/// For "owner.field[i].GetComponent&lt;C&gt;" ending at a '.', the owner class and the field, read
+	/// backwards: the owner is the class fetched just before ("GetComponent&lt;O&gt;().field"), the
+	/// class of a static reference ("O.Reference.field"), or the script itself ("field", "this.field").
+	/// </summary>
+	private string[] Owner(string code, int dot, string cls, out bool element)
+	{
+		element = false;
+		int i = Back(code, dot - 1);
+		string word = Word(code, ref i);
+		if (word == "gameObject" || word == "transform")
+		{
+			i = Back(code, i);
+			if (i < 0 || code[i] != '.')
+			{
+				return null;
+			}
+			i = Back(code, i - 1);
+			word = "";
+		}
+		if (word == "")
+		{
+			if (i >= 0 && code[i] == ']')
+			{
+				element = true;
+				i = Back(code, code.LastIndexOf('[', i) - 1);
+			}
+			word = Word(code, ref i);
+		}
+		if (string.IsNullOrEmpty(word) || word == "GetComponent")
+		{
+			return null;
+		}
+		i = Back(code, i);
+		if (i < 0 || code[i] != '.')
+		{
+			return new[] { cls, word };
+		}
+		i = Back(code, i - 1);
+		if (code[i] == ')')
+		{
+			Match m = Regex.Match(code.Substring(0, i + 1), @"GetComponent\s*<\s*(\w+)\s*>\s*\(\s*\)$");
+			return m.Success ? new[] { m.Groups[1].Value, word } : null;
+		}
+		string before = Word(code, ref i);
+		if (before == "this" || before == "base")
+		{
+			return new[] { cls, word };
+		}
+		i = Back(code, i);
+		if (i >= 0 && code[i] == '.')
+		{
+			i = Back(code, i - 1);
+			string holder = Word(code, ref i);
+			string owner = StaticOwner(holder, holder + "." + before);
+			return owner == null ? null : new[] { owner, word };
+		}
+		return null;
+	}
+
+	/// <summary>The index of the last character before <paramref name="i"/> (inclusive) that is not white space.</summary>
+	private static int Back(string code, int i)
+	{
+		while (i >= 0 && char.IsWhiteSpace(code[i]))
+		{
+			i--;
+		}
+		return i;
+	}
+
+	/// <summary>The identifier ending at <paramref name="i"/>, moving i before it; "" if there is none.</summary>
+	private static string Word(string code, ref int i)
+	{
+		int end = i;
+		while (i >= 0 && (char.IsLetterOrDigit(code[i]) || code[i] == '_'))
+		{
+			i--;
+		}
+		return code.Substring(i + 1, end - i);
 	}
 
 	/// <summary>In "Cls.Reference.field", the class whose static reference is named; null for a local.</summary>

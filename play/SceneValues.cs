@@ -20,6 +20,77 @@ public static class SceneValues
 			buttons.PopUp10000, buttons.PopUp15000, buttons.PopUp20000, buttons.DonthaveEnoughCoinsUI,
 			buttons.yes, buttons.No, buttons.yestestui, buttons.NotestUi);
 		Hide(((InAppPurchaseScript)Host.Script("InAppPurchaseScript")).WhicHProductBuying);
+		Carousel();
+	}
+
+	/// <summary>
+	/// The country carousel: nineteen country objects side by side ("Country0".."Country18"), each
+	/// with its index as f and v, its own Ref_OtherCoun, and the selection screen's shared highlights.
+	/// A country's ray to "ACP" picks the player's side, to "OPTACP" the opponent. The toss coin, which
+	/// carries TossScript, waits switched off until OK brings the toss on.
+	/// </summary>
+	private static void Carousel()
+	{
+		Ref_OtherCoun carousel = (Ref_OtherCoun)Host.Script("Ref_OtherCoun");
+		Select_team first = carousel.GetComponent<Select_team>();
+		Oppenent_TeamSelection firstOpponent = carousel.GetComponent<Oppenent_TeamSelection>();
+		Object.Destroy(carousel.Other_Coun[0]);
+		carousel.Other_Coun[0] = carousel.gameObject;
+		first.ACP.name = "ACP";
+		first.OPTACP.name = "OPTACP";
+		GameObject coin = Host.Script("TossScript").gameObject;
+		first.TossCoin1 = coin;
+		first.TossSceneCoin1 = coin;
+		((MatChangeWithselection)Host.Script("MatChangeWithselection")).HighliteSprite = first.Selected_Bg;
+		for (int i = 0; i < carousel.Other_Coun.Length; i++)
+		{
+			GameObject country = carousel.Other_Coun[i];
+			country.name = "Country" + i;
+			country.transform.position = new Vector3(i * 2f, 0f, 0f);
+			Select_team select = country.GetComponent<Select_team>();
+			Oppenent_TeamSelection opponent = AfterTheOthers(country.GetComponent<Oppenent_TeamSelection>());
+			if (i > 0)
+			{
+				foreach (System.Reflection.FieldInfo f in typeof(Select_team).GetFields())
+				{
+					if (f.FieldType == typeof(GameObject) || f.FieldType == typeof(GameObject[]))
+					{
+						f.SetValue(select, f.GetValue(first));
+					}
+				}
+				opponent.Selected_Bg = firstOpponent.Selected_Bg;
+				opponent.selected_Country_name = firstOpponent.selected_Country_name;
+				Ref_OtherCoun own = country.AddComponent<Ref_OtherCoun>();
+				own.Other_Coun = carousel.Other_Coun;
+				own.Selection_Donr_BG = carousel.Selection_Donr_BG;
+			}
+			select.f = i;
+			select.Opponent = country;
+			opponent.v = i;
+			opponent.medium_ref = country;
+		}
+		first.Opponent_Active_Sprite = firstOpponent.Selected_Bg;
+		Hide(carousel.Selection_Donr_BG);
+		Hide(first.Selected_Bg);
+		Hide(first.selected_Country_name);
+		Hide(firstOpponent.Selected_Bg);
+		Hide(firstOpponent.selected_Country_name);
+		coin.SetActive(false);
+	}
+
+	/// <summary>Moves a script behind the others on its object, so its FixedUpdate runs last.</summary>
+	private static T AfterTheOthers<T>(T script) where T : MonoBehaviour
+	{
+		T moved = script.gameObject.AddComponent<T>();
+		foreach (System.Reflection.FieldInfo f in typeof(T).GetFields())
+		{
+			if (!f.IsStatic)
+			{
+				f.SetValue(moved, f.GetValue(script));
+			}
+		}
+		Object.Destroy(script);
+		return moved;
 	}
 
 	private static void Hide(params GameObject[] objects)

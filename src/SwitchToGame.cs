@@ -1,17 +1,18 @@
 using UnityEngine;
 
 /// <summary>
-/// Leaves team selection for the toss: hides the selection screen and removes itself from view.
+/// Leaves the toss for the match once the sides are chosen: the toss view goes, the match view
+/// comes, and this object switches itself off.
 /// </summary>
 public class SwitchToGame : MonoBehaviour
 {
-	public GameObject Selection_UI;
 	public GameObject Toss_UI;
+	public GameObject Game_UI;
 
 	public void Suicide()
 	{
-		Selection_UI.SetActive(false);
-		Toss_UI.SetActive(true);
+		Toss_UI.SetActive(false);
+		Game_UI.SetActive(true);
 		gameObject.SetActive(false);
 	}
 }

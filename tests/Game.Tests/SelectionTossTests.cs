@@ -1,0 +1,95 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class SelectionTossTests
+{
+	private static Host Pick(int mine, int theirs, int seed = 1)
+	{
+		Host host = Play.Start();
+		Random.InitState(seed);
+		host.Run("ray Country" + mine + " ACP");
+		host.Run("frames 1");
+		host.Run("ray Country" + mine + " none");
+		host.Run("ray Country" + theirs + " OPTACP");
+		host.Run("frames 1");
+		host.Run("ray Country" + theirs + " none");
+		return host;
+	}
+
+	[Fact]
+	public void PickingTwoCountriesStoresBothAndTheTakenCountryShowsDone()
+	{
+		Host host = Play.Start();
+		host.Run("ray Country3 ACP");
+		host.Run("frames 1");
+		Assert.Equal(3, PlayerPrefs.GetInt("MyCount"));
+		Assert.True(Play.On("Select_team.Selected_Bg[3]"));
+		// The opponent's carousel passing the player's country shows it as taken, and keeps it.
+		host.Run("ray Country3 OPTACP");
+		host.Run("frames 1");
+		Assert.True(Play.On("Ref_OtherCoun.Selection_Donr_BG[3]"));
+		Assert.False(PlayerPrefs.HasKey("OpCount"));
+		host.Run("ray Country3 none");
+		host.Run("ray Country7 OPTACP");
+		host.Run("frames 1");
+		Assert.Equal(7, PlayerPrefs.GetInt("OpCount"));
+		Assert.Equal(3, PlayerPrefs.GetInt("MyCount"));
+		Assert.True(Play.On("Oppenent_TeamSelection.Selected_Bg[7]"));
+	}
+
+	[Fact]
+	public void OkWithTheOpponentMissingWarns()
+	{
+		Host host = Play.Start();
+		host.Run("log");
+		host.Run("ray Country3 ACP");
+		host.Run("frames 1");
+		host.Run("ray Country3 none");
+		host.Run("tap Select_team.OK_Button");
+		Assert.Contains("log: WarningTwo", Play.Output.ToString());
+	}
+
+	[Fact]
+	public void AWonTossRunsItsChainToTheBatChoiceAndSetsTheKits()
+	{
+		Host host = Pick(3, 7);
+		host.Run("tap Select_team.Ok_Btn_Temporery");
+		Assert.True(Play.On("TossScript"));
+		TossScript toss = Play.Script<TossScript>();
+		bool[] styles = Play.Script<Bats_Man_SelecionScript>().Player_RightLeftBtngStyle;
+		Assert.Contains(true, styles);
+		Assert.Contains(false, styles);
+		host.Run("frames 120");
+		Assert.True(Play.On("TossScript.Head_tale_Ui"));
+		Assert.Equal(0f, Time.timeScale);
+		host.Run("tap TossScript.Head_Button");
+		host.Run("frames 200");
+		Assert.Equal(0, PlayerPrefs.GetInt("OpWon"));
+		Assert.True(Play.On("TossScript.HeadsWinUI"));
+		host.Run("tap TossScript.HeadwinBat");
+		host.Run("frames 30");
+		Assert.Equal(1, PlayerPrefs.GetInt("bat"));
+		Assert.Same(toss.Country_Textures[3], toss.Batting_Side_RespectiveMaterial.mainTexture);
+		Assert.Same(toss.Country_Textures[18 - 7], toss.Bowling_Side_RespectiveMaterial.mainTexture);
+		Assert.False(Play.On("TossScript"));
+		Assert.True(Play.On("TossScript.Shake_hand_Anim"));
+	}
+
+	[Fact]
+	public void ALostTossLetsTheOpponentChooseAndHandsOver()
+	{
+		Host host = Pick(3, 7, LosingSeed);
+		host.Run("tap Select_team.Ok_Btn_Temporery");
+		host.Run("frames 120");
+		host.Run("tap TossScript.Tail_Button");
+		host.Run("frames 400");
+		Assert.Equal(1, PlayerPrefs.GetInt("OpWon"));
+		Assert.True(Play.On("TossScript.opntheadelectbat") || Play.On("TossScript.opntheadelectbowl"));
+		Assert.Contains(PlayerPrefs.GetInt("bat"), new[] { 1, 2 });
+		Assert.False(Play.On("TossScript"));
+	}
+
+	/// <summary>A seed whose coin comes down for the opponent (found by trying).</summary>
+	private const int LosingSeed = 4;
+}
