@@ -21,6 +21,11 @@ public static class SceneValues
 			buttons.yes, buttons.No, buttons.yestestui, buttons.NotestUi);
 		Hide(((InAppPurchaseScript)Host.Script("InAppPurchaseScript")).WhicHProductBuying);
 		Carousel();
+		PRacticeAccesslScript practice = (PRacticeAccesslScript)Host.Script("PRacticeAccesslScript");
+		practice.Mainmenu = menu.mainmenu;
+		practice.Video = menu.video;
+		Hide(practice.Practice_Screen);
+		Hide(((TrainPlayer)Host.Script("TrainPlayer")).AllDirections);
 	}
 
 	/// <summary>

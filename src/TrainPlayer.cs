@@ -160,7 +160,17 @@ public class TrainPlayer : MonoBehaviour {
 		Bowling.GetComponent<BowlingPractice> ().Startbowling ();
 	}
 
+	/// <summary>
+	/// Leaves practice: anything still scheduled is dropped, the practice screen goes and the main
+	/// menu comes back.
+	/// </summary>
 	public void Back()
 	{
+		CancelInvoke();
+		PRacticeAccesslScript practice = GameObject.FindGameObjectWithTag("Reset").GetComponent<PRacticeAccesslScript>();
+		practice.Practice_Screen.SetActive(false);
+		practice.Mainmenu.SetActive(true);
+		practice.Video.SetActive(true);
+		PlayerPrefs.SetInt("Practice", 0);
 	}
 }

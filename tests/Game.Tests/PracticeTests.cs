@@ -1,0 +1,45 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class PracticeTests
+{
+	[Fact]
+	public void PracticeShowsTheChosenDirectionBowlsToItsSpotAndBackReturnsToTheMenu()
+	{
+		Host host = Play.Start();
+		host.Run("tap MainmenuScript.Practice");
+		Assert.True(Play.On("PRacticeAccesslScript.Practice_Screen"));
+		Assert.False(Play.On("MainmenuScript.mainmenu"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Practice"));
+		host.Run("set TrainPlayer.Direction 2");
+		host.Run("tap TrainPlayer.Start1");
+		Assert.True(Play.On("TrainPlayer.AllDirections[0]") && Play.On("TrainPlayer.AllDirections[3]") && Play.On("TrainPlayer.AllDirections[9]"));
+		Assert.False(Play.On("TrainPlayer.AllDirections[1]"));
+		BowlingPractice machine = Play.Script<BowlingPractice>();
+		Assert.Equal((0.3f, 13f), (machine.Ball_fall_x, machine.Ball_fall_z));
+		int before = GameObject.All.Count(g => g.name == "Ball");
+		host.Run("frames 181");
+		Assert.False(Play.On("TrainPlayer.AllDirections[3]"));
+		Assert.True(Play.Script<Psc>().ball_Enabled);
+		GameObject ball = GameObject.All.Last(g => g.name == "Ball");
+		Assert.Equal(before + 1, GameObject.All.Count(g => g.name == "Ball"));
+		Vector3 v = ball.GetComponent<Rigidbody>().velocity;
+		Assert.Equal(0.3f / 13f, v.x / v.z, 3);
+		host.Run("tap TrainPlayer.Back");
+		Assert.True(Play.On("MainmenuScript.mainmenu"));
+		Assert.False(Play.On("PRacticeAccesslScript.Practice_Screen"));
+	}
+
+	[Fact]
+	public void ADirectionOutsideZeroToSevenSchedulesNothingAndShowsOnlyTheLastArrow()
+	{
+		Host host = Play.Start();
+		host.Run("set TrainPlayer.Direction 8");
+		host.Run("tap TrainPlayer.Start1");
+		TrainPlayer trainer = Play.Script<TrainPlayer>();
+		Assert.True(trainer.AllDirections[9].activeSelf);
+		Assert.Single(trainer.AllDirections, d => d.activeSelf);
+		Assert.False(trainer.IsInvoking("Bowl") || trainer.IsInvoking("Off"));
+	}
+}
