@@ -137,16 +137,27 @@ public class Host
 		return all.FirstOrDefault(m => m.gameObject.activeInHierarchy) ?? all[0];
 	}
 
-	/// <summary>A button press: calls a public method of the script, as a UI button's handler would.</summary>
-	public void Tap(string cls, string method)
+	/// <summary>
+	/// A button press: calls a public method of the script, as a UI button's handler would; a text
+	/// after it is the one string the method takes (what the player typed).
+	/// </summary>
+	public void Tap(string cls, string method, string text = null)
 	{
 		MonoBehaviour mb = Script(cls);
-		MethodInfo m = mb.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
+		Type[] args = text == null ? Type.EmptyTypes : new[] { typeof(string) };
+		MethodInfo m = mb.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, null, args, null);
 		if (m == null)
 		{
-			throw new ArgumentException(cls + " has no public method " + method);
+			throw new ArgumentException(cls + " has no public method " + method + (text == null ? "()" : "(string)"));
 		}
-		EngineHost.Send(mb, method);
+		if (text == null)
+		{
+			EngineHost.Send(mb, method);
+		}
+		else
+		{
+			EngineHost.Send(mb, method, text);
+		}
 	}
 
 	/// <summary>Runs one command line; returns false on quit.</summary>
@@ -166,7 +177,7 @@ public class Host
 			{
 				case "tap":
 					string[] cm = w[1].Split('.');
-					Tap(cm[0], cm[1]);
+					Tap(cm[0], cm[1], w.Length > 2 ? line.Trim().Substring(line.Trim().IndexOf(w[1]) + w[1].Length).Trim() : null);
 					break;
 				case "set":
 					Set(w[1], string.Join(" ", w.Skip(2)));

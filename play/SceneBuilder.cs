@@ -49,7 +49,7 @@ public class SceneBuilder
 	{
 		scriptTypes = new[] { typeof(MainmenuScript).Assembly, typeof(AndroidAdMobBanner).Assembly }
 			.SelectMany(a => a.GetTypes())
-			.Where(t => typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(MonoBehaviour) && t.Namespace == null)
+			.Where(t => typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(MonoBehaviour))
 			.ToDictionary(t => t.Name);
 		Assembly self = typeof(SceneBuilder).Assembly;
 		foreach (string res in self.GetManifestResourceNames().Where(r => r.StartsWith("script:")))

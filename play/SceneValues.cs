@@ -26,6 +26,27 @@ public static class SceneValues
 		practice.Video = menu.video;
 		Hide(practice.Practice_Screen);
 		Hide(((TrainPlayer)Host.Script("TrainPlayer")).AllDirections);
+		Equipment();
+	}
+
+	/// <summary>
+	/// The equipment screen: the item database, the items the character starts with, and one
+	/// equipment that the start, the random-item button and the weapon slot all use.
+	/// </summary>
+	private static void Equipment()
+	{
+		InvDatabase database = (InvDatabase)Host.Script("InvDatabase");
+		database.items.Add(new InvBaseItem { id16 = 0, name = "Bat", slot = InvBaseItem.Slot.Weapon, minItemLevel = 1, maxItemLevel = 10 });
+		database.items.Add(new InvBaseItem { id16 = 1, name = "Helmet", slot = InvBaseItem.Slot.Shield, minItemLevel = 2, maxItemLevel = 8 });
+		database.items.Add(new InvBaseItem { id16 = 2, name = "Pads", slot = InvBaseItem.Slot.Boots, minItemLevel = 1, maxItemLevel = 5 });
+		database.items.Add(new InvBaseItem { id16 = 3, name = "Gloves", slot = InvBaseItem.Slot.Bracers, minItemLevel = 3, maxItemLevel = 12 });
+		EquipItems start = (EquipItems)Host.Script("EquipItems");
+		start.itemIDs = new[] { 0, 1, 2 };
+		InvEquipment equipment = start.GetComponent<InvEquipment>();
+		((EquipRandomItem)Host.Script("EquipRandomItem")).equipment = equipment;
+		UIEquipmentSlot slot = (UIEquipmentSlot)Host.Script("UIEquipmentSlot");
+		slot.equipment = equipment;
+		slot.slot = InvBaseItem.Slot.Weapon;
 	}
 
 	/// <summary>

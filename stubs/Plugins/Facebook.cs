@@ -1,6 +1,6 @@
 // Stand-in for the Facebook SDK pieces the game calls (FB.Canvas.Pay and the example menu base class
 // Facebook.Unity.Example.MenuBase): no Facebook service is reached; a pay request is answered unpaid
-// (cancelled) through its callback. The host types into a menu's text fields and presses its buttons.
+// (cancelled) through its callback. The player's typing and presses reach a menu through TypeText and Press.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -48,9 +48,8 @@ namespace Facebook.Unity.Example
 {
 	public abstract class MenuBase : MonoBehaviour
 	{
-		/// <summary>Host: what is typed into the text field of each label, and the buttons pressed.</summary>
-		public readonly Dictionary<string, string> Typed = new Dictionary<string, string>();
-		public readonly HashSet<string> Pressed = new HashSet<string>();
+		private readonly Queue<string> typed = new Queue<string>();
+		private readonly HashSet<string> pressed = new HashSet<string>();
 
 		public string LastResponse = "";
 
@@ -61,18 +60,29 @@ namespace Facebook.Unity.Example
 			GetGui();
 		}
 
+		/// <summary>Types text into the menu's next text field, as the player does on the next GUI pass.</summary>
+		public void TypeText(string text)
+		{
+			typed.Enqueue(text);
+		}
+
+		/// <summary>Presses the button of that label on the next GUI pass.</summary>
+		public void Press(string label)
+		{
+			pressed.Add(label);
+		}
+
 		protected void LabelAndTextField(string label, ref string text)
 		{
-			if (Typed.TryGetValue(label, out string typed))
+			if (typed.Count > 0)
 			{
-				text = typed;
-				Typed.Remove(label);
+				text = typed.Dequeue();
 			}
 		}
 
 		protected bool Button(string label)
 		{
-			return Pressed.Remove(label);
+			return pressed.Remove(label);
 		}
 
 		protected void HandleResult(IResult result)
