@@ -69,22 +69,23 @@ public class Host
 	public void Frame()
 	{
 		Time.Advance(FrameSeconds);
-		foreach (MonoBehaviour mb in Running())
+		List<MonoBehaviour> running = Running();
+		foreach (MonoBehaviour mb in running)
 		{
 			if (started.Add(mb))
 			{
 				EngineHost.Send(mb, "Start");
 			}
 		}
-		Call("FixedUpdate");
+		Call(running, "FixedUpdate");
 		foreach (Rigidbody body in GameObject.All.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<Rigidbody>()).Where(b => b != null).ToList())
 		{
 			body.Step(Time.fixedDeltaTime * Time.timeScale);
 		}
-		Call("Update");
+		Call(running, "Update");
 		EngineHost.RunTimers();
-		Call("LateUpdate");
-		Call("OnGUI");
+		Call(running, "LateUpdate");
+		Call(running, "OnGUI");
 		Input.mouseHeldLastFrame = Input.mouseHeld;
 		Input.mouseDelta = default(Vector2);
 		Input.touches.RemoveAll(t => t.phase == TouchPhase.Ended);
@@ -96,9 +97,10 @@ public class Host
 		}
 	}
 
-	private void Call(string message)
+	/// <summary>Sends a frame message to the scripts that ran at the frame's start and still run.</summary>
+	private static void Call(List<MonoBehaviour> running, string message)
 	{
-		foreach (MonoBehaviour mb in Running())
+		foreach (MonoBehaviour mb in running)
 		{
 			if (mb.enabled && mb.gameObject.activeInHierarchy)
 			{

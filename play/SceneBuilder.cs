@@ -185,6 +185,15 @@ public class SceneBuilder
 				indexed[m.Groups[1].Value] = Math.Max(n, indexed.TryGetValue(m.Groups[1].Value, out int was) ? was : 0);
 			}
 		}
+		// The scripts fetched from one object field all sit on the object it holds.
+		foreach (HashSet<Type> set in fetched.Values)
+		{
+			string[] scripts = set.Where(t => scriptTypes.ContainsKey(t.Name) && !arrayOnly.Contains(t.Name)).Select(t => t.Name).ToArray();
+			for (int i = 1; i < scripts.Length; i++)
+			{
+				groups.Union(scripts[0], scripts[i]);
+			}
+		}
 		foreach (KeyValuePair<string, string> tag in groupTag.ToList())
 		{
 			groupTag.Remove(tag.Key);

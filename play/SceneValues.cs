@@ -27,6 +27,29 @@ public static class SceneValues
 		Hide(practice.Practice_Screen);
 		Hide(((TrainPlayer)Host.Script("TrainPlayer")).AllDirections);
 		Equipment();
+		Sledging();
+		// The scorecards and the end screens are shown when the match asks for them.
+		foreach (string panel in new[] { "Individual_ScoreDisplay", "Opnt_Individual_ScoreDisplay", "LastWonscript", "FinalEnd" })
+		{
+			Hide(Host.Script(panel).gameObject);
+		}
+	}
+
+	/// <summary>
+	/// The sledging scenes wait hidden; the fourth batting-side scene is played by a ManageThisSledge
+	/// as the first is, the fifth is ManaegThisSlede5's; the sledge button is Sledge_Script's object.
+	/// </summary>
+	private static void Sledging()
+	{
+		Sledge_Script sledge = (Sledge_Script)Host.Script("Sledge_Script");
+		ManageThisSledge first = sledge.PSledge1.GetComponent<ManageThisSledge>();
+		sledge.PSledge4.AddComponent<ManageThisSledge>().Bowler_AnimControl = first.Bowler_AnimControl;
+		sledge.PSledge5 = Host.Script("ManaegThisSlede5").gameObject;
+		Hide(sledge.PSledge1, sledge.PSledge2, sledge.PSledge3, sledge.PSledge4, sledge.PSledge5);
+		Hide(sledge.Sledge1, sledge.Sledge2, sledge.Sledge3, sledge.sledge4, sledge.Sledge5);
+		Reset_All reset = (Reset_All)Host.Script("Reset_All");
+		reset.SledgeButton = sledge.gameObject;
+		reset.Ai_Bowling_Next.GetComponent<Ai_Ball_Fall_set>().Ball_Fall_Marker = GameObject.FindGameObjectWithTag("BFall");
 	}
 
 	/// <summary>

@@ -14,6 +14,8 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	/// <summary>The pitch spots of the computer's deliveries, one a ball of the over.</summary>
 	public Vector3[] ball_Fall_Position_store;
 	public GameObject star1_UI1, star2_UI2, Batsman_2;
+	/// <summary>The pitch marker of the computer's ball ("BFall"), hidden while a sledging scene plays.</summary>
+	public GameObject Ball_Fall_Marker;
 	/// <summary>B1_Indi_score: the first batsman ("Striker") is on strike; B2_Indi_score: the second.</summary>
 	public bool B1_Indi_score = true;
 	public bool B2_Indi_score;
@@ -69,6 +71,7 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 		reset.SledgeButton.SetActive(true);
 		reset.Ai_Bowling_Next.SetActive(true);
 		Batsman_2.SetActive(true);
+		Ball_Fall_Marker.SetActive(true);
 		if (sledge != null)
 		{
 			sledge.Ai_bowling.SetActive(true);

@@ -1,8 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// The second batting-side sledging scene, switched on by Sledge_Script.
+/// The second batting-side sledging scene, switched on by Sledge_Script. It plays as the first scene's
+/// ManageThisSledge does (the batsman's sledge, then the bowler's) and hands back to the computer's
+/// bowling.
 /// </summary>
-public class SledgeManageThis : MonoBehaviour
+public class SledgeManageThis : ManageThisSledge
 {
 }

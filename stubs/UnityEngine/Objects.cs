@@ -466,7 +466,18 @@ namespace UnityEngine
 			return true;
 		}
 
+		private static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+
 		public static MethodInfo Find(Type type, string method, int argCount)
+		{
+			if (!methods.TryGetValue((type, method, argCount), out MethodInfo found))
+			{
+				methods[(type, method, argCount)] = found = Lookup(type, method, argCount);
+			}
+			return found;
+		}
+
+		private static MethodInfo Lookup(Type type, string method, int argCount)
 		{
 			for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
 			{
