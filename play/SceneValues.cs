@@ -28,6 +28,7 @@ public static class SceneValues
 		Hide(((TrainPlayer)Host.Script("TrainPlayer")).AllDirections);
 		Equipment();
 		Sledging();
+		Tournaments();
 		// The scorecards and the end screens are shown when the match asks for them.
 		foreach (string panel in new[] { "Individual_ScoreDisplay", "Opnt_Individual_ScoreDisplay", "LastWonscript", "FinalEnd" })
 		{
@@ -125,6 +126,22 @@ public static class SceneValues
 		Hide(firstOpponent.Selected_Bg);
 		Hide(firstOpponent.selected_Country_name);
 		coin.SetActive(false);
+	}
+
+	/// <summary>
+	/// The three tournaments' screens wait hidden; the World Series bracket has sixteen slots, and the
+	/// countries' sprite names follow the nineteen countries' order (the toss's country codes).
+	/// </summary>
+	private static void Tournaments()
+	{
+		Tournment1Script asia = (Tournment1Script)Host.Script("Tournment1Script");
+		Tournment2Script series = (Tournment2Script)Host.Script("Tournment2Script");
+		Tournment3Script cup = (Tournment3Script)Host.Script("Tournment3Script");
+		series.Val_Indexes = new int[16];
+		series.countrynames = new[] { "Afg", "Aus", "Ban", "Bmd", "Cnd", "Dmk", "Egl", "India", "Ild", "Kny", "Nmb", "Nzl", "Pak", "Sct", "Sac", "Slk", "Uae", "Wid", "Zim" };
+		Hide(asia.Tournmentmain, asia.SelectCup, asia.SelectTeam, asia.SelectMach, asia.ContinueButton);
+		Hide(series.TeamSelection, series.WorldSeriesGridui, cup.SelectCountryWorldCup, cup.worldCupMatches);
+		Hide(cup.TickMarkAll);
 	}
 
 	/// <summary>Moves a script behind the others on its object, so its FixedUpdate runs last.</summary>
