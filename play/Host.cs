@@ -268,9 +268,13 @@ public class Host
 		Frame();
 	}
 
-	/// <summary>The engine's collision and trigger messages between two objects.</summary>
+	/// <summary>The engine's collision and trigger messages between two objects; none while a's colliders are off.</summary>
 	private void Hit(GameObject a, GameObject b)
 	{
+		if (!a.Components.OfType<Collider>().Any(c => c.enabled))
+		{
+			return;
+		}
 		Collision col = new Collision { collider = b.GetComponent<Collider>() };
 		foreach (MonoBehaviour mb in a.Components.OfType<MonoBehaviour>().ToList())
 		{

@@ -29,6 +29,7 @@ public static class SceneValues
 		Equipment();
 		Sledging();
 		Tournaments();
+		Match();
 		// The scorecards and the end screens are shown when the match asks for them.
 		foreach (string panel in new[] { "Individual_ScoreDisplay", "Opnt_Individual_ScoreDisplay", "LastWonscript", "FinalEnd" })
 		{
@@ -142,6 +143,39 @@ public static class SceneValues
 		Hide(asia.Tournmentmain, asia.SelectCup, asia.SelectTeam, asia.SelectMach, asia.ContinueButton);
 		Hide(series.TeamSelection, series.WorldSeriesGridui, cup.SelectCountryWorldCup, cup.worldCupMatches);
 		Hide(cup.TickMarkAll);
+	}
+
+	/// <summary>
+	/// The match: the two runners ("Bt1", "Bt2") each with its run animation script and path mover,
+	/// and the next batsman's entry, which waits hidden until the stumps are hit.
+	/// </summary>
+	private static void Match()
+	{
+		Change_Anim_Runner runner = (Change_Anim_Runner)Host.Script("Change_Anim_Runner");
+		Run_Script run = (Run_Script)Host.Script("Run_Script");
+		MonoBehaviour[] movers = new MonoBehaviour[2];
+		for (int i = 0; i < 2; i++)
+		{
+			GameObject bt = GameObject.FindGameObjectWithTag("Bt" + (i + 1));
+			movers[i] = bt.AddComponent<WaypointMover>();
+			Change_Anim_Runner copy = bt.AddComponent<Change_Anim_Runner>();
+			copy.Run_Button = runner.Run_Button;
+			copy.Ai_bowling = runner.Ai_bowling;
+			copy.RunCamerabatsman = runner.RunCamerabatsman;
+		}
+		// The second runner stands before the first in the scene, so on a completed run it books its
+		// half before the first runner changes the strike, and the run goes to the batsman who hit it.
+		GameObject second = movers[1].gameObject;
+		GameObject.All.Remove(second);
+		GameObject.All.Insert(GameObject.All.IndexOf(movers[0].gameObject), second);
+		run.Access_js_b1 = movers[0];
+		run.Access_js_b2 = movers[1];
+		runner.gameObject.SetActive(false);
+		// The hit ball's boundary watch runs only once a ball is hit.
+		Hide(Host.Script("Check_Four").gameObject);
+		GameObject entry = Host.Script("Suicide_Time").gameObject;
+		Host.Script("wicketScript").GetComponent<wicketScript>().Batsman_Entry = entry;
+		entry.SetActive(false);
 	}
 
 	/// <summary>Moves a script behind the others on its object, so its FixedUpdate runs last.</summary>

@@ -29,11 +29,13 @@ public class Reset_All : MonoBehaviour
 
 	/// <summary>
 	/// Puts the player's bowler (chosen by LeftHB: 0 right-arm, 1 left-arm, 2 left spin, 3 right spin),
-	/// the computer's batsman and the match controls back for the next ball.
+	/// the computer's batsman and the match controls back for the next ball, and lets Bowl_anim
+	/// schedule that ball.
 	/// </summary>
 	public void Ai_battingReset()
 	{
 		BallRelese = false;
+		Bowl_anim.Once = false;
 		Tragectory_Cam.SetActive(false);
 		Main_Camera.SetActive(true);
 		Keeper.SetActive(true);

@@ -9,8 +9,19 @@ public static class Play
 {
 	public static readonly StringWriter Output = new StringWriter();
 
+	/// <summary>A new start of the program: the scripts' static values are back at their defaults.</summary>
 	public static Host Start(params (string key, int value)[] prefs)
 	{
+		foreach (System.Type t in typeof(MainmenuScript).Assembly.GetTypes())
+		{
+			foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+			{
+				if (!f.IsInitOnly && !f.IsLiteral && !t.IsGenericTypeDefinition)
+				{
+					f.SetValue(null, f.FieldType.IsValueType ? System.Activator.CreateInstance(f.FieldType) : null);
+				}
+			}
+		}
 		PlayerPrefs.DeleteAll();
 		foreach ((string key, int value) in prefs)
 		{
