@@ -173,6 +173,17 @@ public static class SceneValues
 		runner.gameObject.SetActive(false);
 		// The hit ball's boundary watch runs only once a ball is hit.
 		Hide(Host.Script("Check_Four").gameObject);
+		bowling bowler = (bowling)Host.Script("bowling");
+		bowler.ballspeed = 50f;
+		bowler.speed = 50f;
+		// The computer's two batsmen (right- and left-handed) are the ones the bowler bowls to.
+		Reset_All reset = (Reset_All)Host.Script("Reset_All");
+		reset.Ai_BatsMan_main = bowler.Ai_basMan_Main;
+		reset.Ai_Batsman_Left.AddComponent<Batting_Ai>();
+		bowler.Ai_Batsman_Left = reset.Ai_Batsman_Left;
+		// The computer's player list, shown after one of its batsmen is out, is where the next one
+		// is chosen (SelfSelection).
+		((Select_AiBatsManOwn)Host.Script("Select_AiBatsManOwn")).Opnt_Player_Data_UI = Host.Script("SelfSelection").gameObject;
 		GameObject entry = Host.Script("Suicide_Time").gameObject;
 		Host.Script("wicketScript").GetComponent<wicketScript>().Batsman_Entry = entry;
 		entry.SetActive(false);

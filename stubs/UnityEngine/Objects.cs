@@ -92,9 +92,11 @@ namespace UnityEngine
 			active = value;
 			if (!value)
 			{
+				// As in the engine, switching an object off stops its coroutines; its pending
+				// Invokes still fire (SelfSelection's hand-over relies on that).
 				foreach (MonoBehaviour mb in GetComponentsInChildren<MonoBehaviour>(true))
 				{
-					EngineHost.Stop(mb);
+					EngineHost.Coroutines.RemoveAll(c => c.Owner == mb);
 				}
 			}
 			else if (activeInHierarchy)
