@@ -60,6 +60,17 @@ public class Host
 		}
 	}
 
+	/// <summary>Runs the first frame (Start) and reports only what the scripts said: errors, scenes, URLs.</summary>
+	public void Begin()
+	{
+		Frame();
+		foreach (string e in events)
+		{
+			output.WriteLine(e);
+		}
+		events.Clear();
+	}
+
 	/// <summary>Every script of the scene that runs this frame: enabled, on an active object.</summary>
 	private List<MonoBehaviour> Running()
 	{

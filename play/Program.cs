@@ -34,7 +34,7 @@ public static class Program
 		}
 		PlayerPrefs.Load(prefs);
 		host.Load();
-		host.Run("frames 1");
+		host.Begin();
 		Console.WriteLine("ready: " + GameObject.All.Count + " objects; type commands, or quit");
 		string line;
 		while ((line = Console.ReadLine()) != null)

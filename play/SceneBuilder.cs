@@ -165,7 +165,7 @@ public class SceneBuilder
 				{
 					continue;
 				}
-				Add(owned[0] + "." + owned[1], comp); if (System.Environment.GetEnvironmentVariable("SCENEDBG") != null) Console.Error.WriteLine("fetch " + owned[0] + "." + owned[1] + " " + comp.Name + (element ? " []" : ""));
+				Add(owned[0] + "." + owned[1], comp);
 				if (element && scriptTypes.ContainsKey(comp.Name))
 				{
 					arrayOnly.Add(comp.Name);

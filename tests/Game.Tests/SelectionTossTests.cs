@@ -36,6 +36,9 @@ public class SelectionTossTests
 		Assert.Equal(7, PlayerPrefs.GetInt("OpCount"));
 		Assert.Equal(3, PlayerPrefs.GetInt("MyCount"));
 		Assert.True(Play.On("Oppenent_TeamSelection.Selected_Bg[7]"));
+		// A drag turns the menu model: a mouse move of 1 at SwipeSpeed 200 is about 64.6 degrees.
+		host.Run("drag Rotate_ModelSwipe 1");
+		Assert.Equal(360f - 133.5f - 64.6f, Play.Obj("Rotate_ModelSwipe").transform.rotation.eulerAngles.y, 0);
 	}
 
 	[Fact]
