@@ -19,7 +19,7 @@ public class Bats_Man_SelecionScript : MonoBehaviour
 		string outKey = Ai_Ball_Fall_set.Aiballfallset_reference.B1_Indi_score ? "Striker" : "NonStriker";
 		int outSlot = PlayerPrefs.GetInt(outKey);
 		UnpireAnim_script umpire = GameObject.FindGameObjectWithTag("Reset").GetComponent<UnpireAnim_script>();
-		umpire.GetType().GetField("Player" + (outSlot + 1)).SetValue(umpire, true);
+		umpire.GetType().GetField("Player" + (outSlot + 1))?.SetValue(umpire, true);
 		int next = Mathf.Max(PlayerPrefs.GetInt("Striker"), PlayerPrefs.GetInt("NonStriker")) + 1;
 		PlayerPrefs.SetInt(outKey, next);
 		PlayerPrefs.SetInt("BTWickets", PlayerPrefs.GetInt("BTWickets") + 1);

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The break in the computer's innings: counts BreakSeconds down while enabled, then (or when the
+/// The break in the computer's innings: counts BreakSeconds down from SetTime, then (or when the
 /// player watches the video) hides the break panel and hands back to the game for the next ball.
 /// </summary>
 public class TimerScriptOpnt : MonoBehaviour
@@ -16,10 +16,13 @@ public class TimerScriptOpnt : MonoBehaviour
 
 	private void Update()
 	{
-		Remaining -= Time.deltaTime;
-		if (Remaining <= 0f)
+		if (Remaining > 0f)
 		{
-			Connect_To_Game();
+			Remaining -= Time.deltaTime;
+			if (Remaining <= 0f)
+			{
+				Connect_To_Game();
+			}
 		}
 	}
 

@@ -101,4 +101,23 @@ public class BattingTests
 		Assert.True(grounded < 0.1f);
 		Assert.False(Play.Script<SwipeControl>().Loft);
 	}
+
+	[Fact]
+	public void TheWagonWheelDrawsTheShotsArcToItsZone()
+	{
+		Host host = Play.Start();
+		// The flight the wheel starts on its first step has nowhere to go and ends at once.
+		host.Run("frames 2");
+		WagonWheelSixes wheel = Play.Script<WagonWheelSixes>();
+		wheel.transform.position = Vector3.zero;
+		wheel.offdrive.position = new Vector3(20f, 0f, 0f);
+		wheel.Direction_text = "bottomleft";
+		wheel.ForCallonce = false;
+		host.Run("frames 10");
+		Assert.True(wheel.Projectile.position.y > 0.5f);
+		host.Run("frames 150");
+		Assert.Same(wheel.offdrive, wheel.Target);
+		Assert.Equal(20f, wheel.Projectile.position.x, 0);
+		Assert.Equal(0f, wheel.Projectile.position.y, 0);
+	}
 }
