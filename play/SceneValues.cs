@@ -184,6 +184,8 @@ public static class SceneValues
 		// The computer's player list, shown after one of its batsmen is out, is where the next one
 		// is chosen (SelfSelection).
 		((Select_AiBatsManOwn)Host.Script("Select_AiBatsManOwn")).Opnt_Player_Data_UI = Host.Script("SelfSelection").gameObject;
+		UnpireAnim_script umpire = (UnpireAnim_script)Host.Script("UnpireAnim_script");
+		Hide(umpire.Umpire_Camera1, umpire.Umpire_Camera2, umpire.Umpire_Camera3, umpire.Umpire_Camera4);
 		GameObject entry = Host.Script("Suicide_Time").gameObject;
 		Host.Script("wicketScript").GetComponent<wicketScript>().Batsman_Entry = entry;
 		entry.SetActive(false);

@@ -35,6 +35,52 @@ public partial class UnpireAnim_script : MonoBehaviour
 		umpireAnim_refrence = this;
 	}
 
+	/// <summary>
+	/// Books a boundary once Check_Four flags one (Its_Four, 148 units out): a lofted shot
+	/// (Temporery_Loft.loftpreseed) is a six, any other a four. The runs go to the batting side's
+	/// total and its batsman on strike, the boundary is marked for the runners ("Its_4"/"Its_6" for
+	/// the player, "AI4"/"AI6" for the computer, so no single is run on top), and the umpire signals.
+	/// </summary>
+	private void Update()
+	{
+		if (!Its_Four)
+		{
+			return;
+		}
+		Its_Four = false;
+		bool six = Temporery_Loft.loftpreseed;
+		int runs = six ? 6 : 4;
+		if (Is_AiBatting)
+		{
+			Select_AiBatsManOwn side = Select_AiBatsManOwn.Select_AiBatsManOwn_Reference;
+			PlayerPrefs.SetInt("Totalscore", PlayerPrefs.GetInt("Totalscore") + runs);
+			string striker = side.Opnt_BatsMan1_isstriker ? "OpntBt1Ind" : "OpntBt2Ind";
+			PlayerPrefs.SetInt(striker, PlayerPrefs.GetInt(striker) + runs);
+			if (side.Opnt_BatsMan1_isstriker)
+			{
+				Opnt_batsman1_4s += six ? 0 : 1;
+				Opnt_batsman1_6s += six ? 1 : 0;
+			}
+			else
+			{
+				Opnt_batsman2_4s += six ? 0 : 1;
+				Opnt_batsman2_6s += six ? 1 : 0;
+			}
+			PlayerPrefs.SetInt(six ? "AI6" : "AI4", 1);
+			side.Main_Total_scoe.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Totalscore").ToString();
+		}
+		else
+		{
+			Ai_Ball_Fall_set.Total_Score_ += runs;
+			PlayerPrefs.SetInt("BTscore", Ai_Ball_Fall_set.Total_Score_);
+			string striker = "Player" + PlayerPrefs.GetInt(Ai_Ball_Fall_set.Aiballfallset_reference.B1_Indi_score ? "Striker" : "NonStriker");
+			PlayerPrefs.SetInt(striker + "TS", PlayerPrefs.GetInt(striker + "TS") + runs);
+			PlayerPrefs.SetInt(striker + (six ? "SS" : "FS"), PlayerPrefs.GetInt(striker + (six ? "SS" : "FS")) + 1);
+			PlayerPrefs.SetInt(six ? "Its_6" : "Its_4", 1);
+		}
+		Umpire_Camera1.SetActive(true);
+	}
+
 	/// <summary>Marks the computer's striker ("AiStrike") out on the opponent's player list.</summary>
 	private void Set_As_out()
 	{

@@ -51,19 +51,30 @@ public class BattingTests
 		Assert.Equal(1, bowler.ball_no);
 	}
 
-	[Fact]
-	public void AHitIsABoundaryOnlyFrom148UnitsOfTheMarker()
+	[Theory]
+	[InlineData(false, 4, "Player0FS")]
+	[InlineData(true, 6, "Player0SS")]
+	public void AHitFrom148UnitsOutIsAFourOrWhenLoftedASix(bool lofted, int runs, string boundaries)
 	{
-		Host host = Play.Start();
+		Host host = Batting();
 		Check_Four check = Play.Script<Check_Four>();
+		Temporery_Loft.loftpreseed = lofted;
 		check.gameObject.SetActive(true);
 		check.Four.transform.position = Vector3.zero;
 		check.transform.position = new Vector3(0f, 0f, 147.9f);
-		host.Run("frames 1");
-		Assert.False(Play.Script<UnpireAnim_script>().Its_Four);
+		host.Run("frames 2");
+		Assert.Equal(0, Ai_Ball_Fall_set.Total_Score_);
+		Assert.False(Play.On("UnpireAnim_script.Umpire_Camera1"));
 		check.transform.position = new Vector3(0f, 0f, 148f);
-		host.Run("frames 1");
-		Assert.True(Play.Script<UnpireAnim_script>().Its_Four);
+		host.Run("frames 2");
+		Assert.Equal(runs, Ai_Ball_Fall_set.Total_Score_);
+		Assert.Equal(runs, PlayerPrefs.GetInt("Player0TS"));
+		Assert.Equal(1, PlayerPrefs.GetInt(boundaries));
+		Assert.Equal(1, PlayerPrefs.GetInt(lofted ? "Its_6" : "Its_4"));
+		Assert.True(Play.On("UnpireAnim_script.Umpire_Camera1"));
+		// Once booked, the same ball's flight books nothing more.
+		host.Run("frames 5");
+		Assert.Equal(runs, Ai_Ball_Fall_set.Total_Score_);
 	}
 
 	[Fact]
