@@ -19,8 +19,6 @@ public class Host
 	private readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
 	private readonly List<string> events = new List<string>();
 
-	public SceneBuilder Scene { get; private set; }
-
 	/// <summary>Script messages (print, Debug.Log) are shown only when asked for.</summary>
 	public bool ShowLog;
 
@@ -39,9 +37,8 @@ public class Host
 		Time.frameCount = 0;
 		Input.touches.Clear();
 		Input.mouseHeld = Input.mouseHeldLastFrame = false;
-		Scene = new SceneBuilder();
-		Scene.Build();
-		SceneValues.Apply(Scene);
+		new SceneBuilder().Build();
+		SceneValues.Apply();
 		EngineHost.Failed = (mb, e) => events.Add("error in " + mb.GetType().Name + "." + e.TargetSite?.Name + ": " + e.GetType().Name + ": " + e.Message);
 		Application.Requested = s => events.Add(s);
 		Debug.Output = s =>

@@ -43,8 +43,6 @@ public class SceneBuilder
 	private readonly Dictionary<string, GameObject> groupObjects = new Dictionary<string, GameObject>();
 	private readonly Queue<MonoBehaviour> unfilled = new Queue<MonoBehaviour>();
 
-	public readonly List<MonoBehaviour> Scripts = new List<MonoBehaviour>();
-
 	public SceneBuilder()
 	{
 		scriptTypes = new[] { typeof(MainmenuScript).Assembly, typeof(AndroidAdMobBanner).Assembly }
@@ -390,7 +388,6 @@ public class SceneBuilder
 			return existing;
 		}
 		MonoBehaviour mb = (MonoBehaviour)go.AddComponent(type);
-		Scripts.Add(mb);
 		unfilled.Enqueue(mb);
 		return mb;
 	}
@@ -482,12 +479,6 @@ public class SceneBuilder
 			return go;
 		}
 		return go.Components.First(type.IsInstanceOfType);
-	}
-
-	/// <summary>The object that carries a script (made if the scene has none yet).</summary>
-	public GameObject Carrier(Type script)
-	{
-		return ObjectFor(script.Name);
 	}
 
 	private class UnionFind

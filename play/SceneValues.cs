@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public static class SceneValues
 {
-	public static void Apply(SceneBuilder scene)
+	public static void Apply()
 	{
 		MainmenuScript menu = (MainmenuScript)Host.Script("MainmenuScript");
 		Button_Scripts buttons = (Button_Scripts)Host.Script("Button_Scripts");
