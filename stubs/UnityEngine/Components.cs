@@ -9,7 +9,6 @@ namespace UnityEngine
 		public Vector3 velocity;
 		public float mass = 1f;
 		public bool useGravity = true;
-		public bool isKinematic;
 
 		/// <summary>A continuous force applied over one fixed step.</summary>
 		public void AddForce(Vector3 force)
@@ -30,10 +29,6 @@ namespace UnityEngine
 		/// <summary>Host: moves the body one fixed step.</summary>
 		public void Step(float dt)
 		{
-			if (isKinematic)
-			{
-				return;
-			}
 			if (useGravity)
 			{
 				velocity += new Vector3(0f, -9.81f, 0f) * dt;
@@ -110,7 +105,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 	}
 
 	public class BoxCollider : Collider

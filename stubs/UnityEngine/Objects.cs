@@ -254,7 +254,6 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 
-		public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -274,11 +273,6 @@ namespace UnityEngine
 			EngineHost.Timers.RemoveAll(t => t.Owner == this);
 		}
 
-		public void CancelInvoke(string methodName)
-		{
-			EngineHost.Timers.RemoveAll(t => t.Owner == this && t.Method == methodName);
-		}
-
 		public bool IsInvoking(string methodName)
 		{
 			return EngineHost.Timers.Any(t => t.Owner == this && t.Method == methodName);
@@ -292,10 +286,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		public void StopAllCoroutines()
-		{
-			EngineHost.Coroutines.RemoveAll(c => c.Owner == this);
-		}
 	}
 
 	public class Coroutine
@@ -356,8 +346,6 @@ namespace UnityEngine
 			get { return rotation.eulerAngles; }
 			set { rotation = Quaternion.Euler(value.x, value.y, value.z); }
 		}
-
-		public Vector3 forward => rotation * Vector3.forward;
 
 		public int childCount => children.Count;
 

@@ -60,8 +60,6 @@ namespace UnityEngine
 
 		public static bool GetMouseButtonUp(int button) => button == 0 && !mouseHeld && mouseHeldLastFrame;
 
-		public static bool GetMouseButton(int button) => button == 0 && mouseHeld;
-
 		public static float GetAxis(string axisName)
 		{
 			switch (axisName)
