@@ -252,7 +252,7 @@ public class Host
 					return true;
 			}
 		}
-		catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException)
+		catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException || e is InvalidCastException || e is OverflowException)
 		{
 			output.WriteLine("? " + e.Message);
 		}

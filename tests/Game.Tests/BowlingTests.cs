@@ -82,4 +82,17 @@ public class BowlingTests
 		Assert.EndsWith("need 151 runs to win the match", chart.NeedRunText.GetComponent<UILabel>().text);
 		Assert.True(Play.Script<Reset_All>().FirstInningsDone);
 	}
+
+	[Fact]
+	public void ABoundaryByTheComputersStrikerGoesToHisScoreAndNoSingleIsRunOnTop()
+	{
+		Host host = Play.Start(("Totalscore", 40), ("OpntBt1Ind", 12));
+		UnpireAnim_script umpire = Play.Script<UnpireAnim_script>();
+		umpire.Is_AiBatting = true;
+		umpire.Its_Four = true;
+		host.Run("frames 1");
+		Assert.Equal((44, 16, 1), (PlayerPrefs.GetInt("Totalscore"), PlayerPrefs.GetInt("OpntBt1Ind"), umpire.Opnt_batsman1_4s));
+		Assert.Equal(1, PlayerPrefs.GetInt("AI4"));
+		Assert.Equal("44", Play.Text("Select_AiBatsManOwn.Main_Total_scoe"));
+	}
 }
