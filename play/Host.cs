@@ -61,6 +61,12 @@ public class Host
 	public void Begin()
 	{
 		Frame();
+		FlushEvents();
+	}
+
+	/// <summary>Prints what the scripts said since the last report.</summary>
+	private void FlushEvents()
+	{
 		foreach (string e in events)
 		{
 			output.WriteLine(e);
@@ -317,11 +323,7 @@ public class Host
 
 	private void Report(Dictionary<GameObject, bool> wasActive, Dictionary<UILabel, string> wasText, Dictionary<string, string> wasPrefs)
 	{
-		foreach (string e in events)
-		{
-			output.WriteLine(e);
-		}
-		events.Clear();
+		FlushEvents();
 		foreach (GameObject g in GameObject.All)
 		{
 			if (wasActive.TryGetValue(g, out bool was) ? was != g.activeSelf : !g.activeSelf)

@@ -103,7 +103,6 @@ namespace UnityEngine
 			{
 				EngineHost.Awaken(this);
 			}
-			EngineHost.Changed?.Invoke(this);
 		}
 
 		public T AddComponent<T>() where T : Component
@@ -401,7 +400,7 @@ namespace UnityEngine
 
 	/// <summary>
 	/// The hooks a host uses to run the scripts as the engine would: Awake once, the scene's Invoke
-	/// timers and coroutines on game time, and a callback when an object is switched on or off.
+	/// timers and coroutines on game time.
 	/// </summary>
 	public static class EngineHost
 	{
@@ -421,9 +420,6 @@ namespace UnityEngine
 
 		private static readonly HashSet<MonoBehaviour> awoken = new HashSet<MonoBehaviour>();
 
-		/// <summary>Called when SetActive changes an object.</summary>
-		public static Action<GameObject> Changed;
-
 		/// <summary>Called with the script and its exception when a script throws; rethrows when null.</summary>
 		public static Action<MonoBehaviour, Exception> Failed;
 
@@ -433,7 +429,6 @@ namespace UnityEngine
 			Timers.Clear();
 			Coroutines.Clear();
 			awoken.Clear();
-			Changed = null;
 			Loading = false;
 		}
 
