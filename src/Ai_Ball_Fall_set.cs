@@ -40,11 +40,22 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 		{
 			int added = value - score;
 			score = value;
-			Total_Score_ += added;
-			string striker = "Player" + PlayerPrefs.GetInt(B1_Indi_score ? "Striker" : "NonStriker") + "TS";
-			PlayerPrefs.SetInt(striker, PlayerPrefs.GetInt(striker) + added);
-			PlayerPrefs.SetInt("BTscore", Total_Score_);
+			Credit(added);
 		}
+	}
+
+	/// <summary>The PlayerPrefs prefix of the player's batsman on strike: "Player" + his slot.</summary>
+	public string StrikerKey
+	{
+		get { return "Player" + PlayerPrefs.GetInt(B1_Indi_score ? "Striker" : "NonStriker"); }
+	}
+
+	/// <summary>Adds runs to the player's total ("BTscore") and to the batsman on strike ("...TS").</summary>
+	public void Credit(int runs)
+	{
+		Total_Score_ += runs;
+		PlayerPrefs.SetInt(StrikerKey + "TS", PlayerPrefs.GetInt(StrikerKey + "TS") + runs);
+		PlayerPrefs.SetInt("BTscore", Total_Score_);
 	}
 
 	/// <summary>

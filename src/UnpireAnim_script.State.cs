@@ -71,11 +71,10 @@ public partial class UnpireAnim_script : MonoBehaviour
 		}
 		else
 		{
-			Ai_Ball_Fall_set.Total_Score_ += runs;
-			PlayerPrefs.SetInt("BTscore", Ai_Ball_Fall_set.Total_Score_);
-			string striker = "Player" + PlayerPrefs.GetInt(Ai_Ball_Fall_set.Aiballfallset_reference.B1_Indi_score ? "Striker" : "NonStriker");
-			PlayerPrefs.SetInt(striker + "TS", PlayerPrefs.GetInt(striker + "TS") + runs);
-			PlayerPrefs.SetInt(striker + (six ? "SS" : "FS"), PlayerPrefs.GetInt(striker + (six ? "SS" : "FS")) + 1);
+			Ai_Ball_Fall_set batting = Ai_Ball_Fall_set.Aiballfallset_reference;
+			batting.Credit(runs);
+			string count = batting.StrikerKey + (six ? "SS" : "FS");
+			PlayerPrefs.SetInt(count, PlayerPrefs.GetInt(count) + 1);
 			PlayerPrefs.SetInt(six ? "Its_6" : "Its_4", 1);
 		}
 		Umpire_Camera1.SetActive(true);
