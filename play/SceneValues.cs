@@ -186,6 +186,15 @@ public static class SceneValues
 		((Select_AiBatsManOwn)Host.Script("Select_AiBatsManOwn")).Opnt_Player_Data_UI = Host.Script("SelfSelection").gameObject;
 		UnpireAnim_script umpire = (UnpireAnim_script)Host.Script("UnpireAnim_script");
 		Hide(umpire.Umpire_Camera1, umpire.Umpire_Camera2, umpire.Umpire_Camera3, umpire.Umpire_Camera4);
+		// The over's trajectory balls wait hidden until the match shows them; the last of the over
+		// (the one carrying the chart's objects) draws the innings chart.
+		GameObject lastBall = Host.Script("Tragectory_scriptBall").gameObject;
+		lastBall.GetComponent<Tragectory_scriptBall>().i = 5;
+		Object.Destroy(reset.Tragectory_Balls[5]);
+		reset.Tragectory_Balls[5] = lastBall;
+		Hide(reset.Tragectory_Balls);
+		// The camera's turn waits switched off until Cam_Move.Move_cam hands the camera over.
+		reset.Main_Camera.GetComponent<smooth_RotateCam>().enabled = false;
 		GameObject entry = Host.Script("Suicide_Time").gameObject;
 		Host.Script("wicketScript").GetComponent<wicketScript>().Batsman_Entry = entry;
 		entry.SetActive(false);

@@ -16,9 +16,20 @@ public class TestCricketScript : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt("TestBuyed") != 1)
 		{
+			// As the other purchase popups open: only this price panel, with yes and No.
 			FromTest = true;
+			Button_Scripts popup = GetComponent<Tournment1Script>().ScriptUIRef.GetComponent<Button_Scripts>();
+			popup.TenPopUp.SetActive(false);
+			popup.TwentyPopUp.SetActive(false);
+			popup.ThirtyPopUp.SetActive(false);
+			popup.FiftyPopUp.SetActive(false);
+			popup.PopUp10000.SetActive(false);
+			popup.PopUp15000.SetActive(false);
+			popup.DonthaveEnoughCoinsUI.SetActive(false);
 			PopUpUi.SetActive(true);
 			PopUp20000Ui.SetActive(true);
+			popup.yes.SetActive(true);
+			popup.No.SetActive(true);
 			return;
 		}
 		PlayerPrefs.SetInt("TestCrick", 1);

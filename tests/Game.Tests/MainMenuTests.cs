@@ -44,6 +44,19 @@ public class MainMenuTests
 	}
 
 	[Fact]
+	public void TheTestMatchPopupOpenedAfterAnotherSellsTheTestMatchWithYesAndNo()
+	{
+		Host host = Play.Start(("Coins", 25000));
+		host.Run("tap Button_Scripts.TenOvers_Selection");
+		host.Run("tap Button_Scripts.okBack");
+		host.Run("tap TestCricketScript.TestCricketButton");
+		Assert.True(Play.On("Button_Scripts.PopUp20000") && Play.On("Button_Scripts.yes") && Play.On("Button_Scripts.No"));
+		Assert.False(Play.On("Button_Scripts.TenPopUp"));
+		host.Run("tap Button_Scripts.BuyFun");
+		Assert.Equal((5000, 1, 0), (PlayerPrefs.GetInt("Coins"), PlayerPrefs.GetInt("TestBuyed"), PlayerPrefs.GetInt("UnLockTen")));
+	}
+
+	[Fact]
 	public void WithTooFewCoinsTheUnlockAsksTheCoinStoreAndNothingIsGranted()
 	{
 		Host host = Play.Start(("Coins", 2999));
