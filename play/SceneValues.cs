@@ -138,6 +138,13 @@ public static class SceneValues
 		Tournment1Script asia = (Tournment1Script)Host.Script("Tournment1Script");
 		Tournment2Script series = (Tournment2Script)Host.Script("Tournment2Script");
 		Tournment3Script cup = (Tournment3Script)Host.Script("Tournment3Script");
+		// One cup screen: the World Series and the purchase popup's way back use the Asia Cup's objects.
+		series.TournmentMain = asia.Tournmentmain;
+		Button_Scripts buttons = (Button_Scripts)Host.Script("Button_Scripts");
+		buttons.Tournment = asia.Tournmentmain;
+		buttons.Selectcup = asia.SelectCup;
+		buttons.SelectTeam = asia.SelectTeam;
+		buttons.Teammatch = asia.SelectMach;
 		series.Val_Indexes = new int[16];
 		series.countrynames = new[] { "Afg", "Aus", "Ban", "Bmd", "Cnd", "Dmk", "Egl", "India", "Ild", "Kny", "Nmb", "Nzl", "Pak", "Sct", "Sac", "Slk", "Uae", "Wid", "Zim" };
 		Hide(asia.Tournmentmain, asia.SelectCup, asia.SelectTeam, asia.SelectMach, asia.ContinueButton);

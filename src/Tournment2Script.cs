@@ -26,12 +26,13 @@ public class Tournment2Script : MonoBehaviour
     #endregion
 
     /// <summary>
-    /// Entry point after the player picks a team. It hides team selection, reads the chosen team
-    /// from "WsMyT" and fills the sixteen bracket slots through the index0 to index14 chain.
+    /// Entry point after the player picks a team. It swaps team selection for the bracket, reads the
+    /// chosen team from "WsMyT" and fills the sixteen bracket slots through the index0 to index14 chain.
     /// </summary>
     public void GenerateRandomCountries()
     {
         TeamSelection.SetActive(false);
+        WorldSeriesGridui.SetActive(true);
         // myval must be set before index0 runs, because every slot compares its draw against it so
         // that no opponent is the player's own team.
         myval = PlayerPrefs.GetInt("WsMyT");

@@ -46,9 +46,12 @@ public class TournamentTests
 		{
 			Host host = Play.Start(("TCup2", 1), ("WsMyT", 5));
 			Random.InitState(seed);
+			host.Run("tap Tournment1Script.Tournment");
 			host.Run("tap Tournment2Script.WorldSeriesButton");
 			Assert.True(Play.On("Tournment2Script.TeamSelection"));
+			Assert.False(Play.On("Tournment1Script.Tournmentmain"));
 			host.Run("tap Tournment2Script.GenerateRandomCountries");
+			Assert.True(Play.On("Tournment2Script.WorldSeriesGridui"));
 			int[] slots = Enumerable.Range(0, 16).Select(i => PlayerPrefs.GetInt("OT" + i)).ToArray();
 			Assert.Equal(16, slots.Distinct().Count());
 			Assert.Equal(5, slots[15]);
@@ -119,5 +122,21 @@ public class TournamentTests
 		host.Run("tap Tournment3Script.WorldCup");
 		Assert.True(Play.On("Button_Scripts.PopUp20000"));
 		Assert.False(Play.On("Button_Scripts.PopUp10000"));
+	}
+
+	[Fact]
+	public void ACupsPopupClosedWithNoOrAfterAPurchaseGoesBackToTheCupScreen()
+	{
+		Host host = Play.Start(("Coins", 16000));
+		host.Run("tap Tournment1Script.Tournment");
+		host.Run("tap Tournment1Script.AsiaCup");
+		host.Run("tap Button_Scripts.okBack");
+		Assert.True(Play.On("Tournment1Script.Tournmentmain") && Play.On("Tournment1Script.SelectCup"));
+		Assert.False(Play.On("Button_Scripts.PopUpUI"));
+		host.Run("tap Tournment2Script.WorldSeriesButton");
+		Assert.False(Play.On("Tournment1Script.Tournmentmain"));
+		host.Run("tap Button_Scripts.BuyFun");
+		Assert.Equal((1, 1000), (PlayerPrefs.GetInt("TCup2"), PlayerPrefs.GetInt("Coins")));
+		Assert.True(Play.On("Tournment1Script.Tournmentmain") && Play.On("Tournment1Script.SelectCup"));
 	}
 }
