@@ -75,10 +75,14 @@ public static class SceneValues
 	}
 
 	/// <summary>
-	/// The country carousel: nineteen country objects side by side ("Country0".."Country18"), each
-	/// with its index as f and v, its own Ref_OtherCoun, and the selection screen's shared highlights.
-	/// A country's ray to "ACP" picks the player's side, to "OPTACP" the opponent. The toss coin, which
-	/// carries TossScript, waits switched off until OK brings the toss on.
+	/// The two country carousels. The player's side: nineteen objects "Country0".."Country18" with
+	/// their index as f; a country's ray to "ACP" picks it. The opponent's: "Opponent0".."Opponent18",
+	/// the same countries with v counted from the other end (18 - index), as the toss and the
+	/// tournaments read "OpCount"; a ray to "OPTACP" picks it. A country's two objects name each other
+	/// (Opponent, medium_ref), each carousel lists its own objects and has its own "done" markers, and
+	/// the highlights are the selection screen's. The toss coin, which carries TossScript, waits
+	/// switched off until OK brings the toss on; the toss's panels wait hidden until it reaches them,
+	/// and the handshake that ends it carries the hand-over to the match (SwitchToGame).
 	/// </summary>
 	private static void Carousel()
 	{
@@ -89,17 +93,28 @@ public static class SceneValues
 		carousel.Other_Coun[0] = carousel.gameObject;
 		first.ACP.name = "ACP";
 		first.OPTACP.name = "OPTACP";
-		GameObject coin = Host.Script("TossScript").gameObject;
-		first.TossCoin1 = coin;
-		first.TossSceneCoin1 = coin;
+		TossScript toss = (TossScript)Host.Script("TossScript");
+		first.TossCoin1 = toss.gameObject;
+		first.TossSceneCoin1 = toss.gameObject;
 		((MatChangeWithselection)Host.Script("MatChangeWithselection")).HighliteSprite = first.Selected_Bg;
+		GameObject[] opponents = new GameObject[carousel.Other_Coun.Length];
+		GameObject[] opponentsDone = new GameObject[carousel.Selection_Donr_BG.Length];
+		for (int k = 0; k < opponentsDone.Length; k++)
+		{
+			opponentsDone[k] = new GameObject("Opponent.Selection_Donr_BG[" + k + "]");
+		}
 		for (int i = 0; i < carousel.Other_Coun.Length; i++)
 		{
 			GameObject country = carousel.Other_Coun[i];
 			country.name = "Country" + i;
 			country.transform.position = new Vector3(i * 2f, 0f, 0f);
 			Select_team select = country.GetComponent<Select_team>();
-			Oppenent_TeamSelection opponent = AfterTheOthers(country.GetComponent<Oppenent_TeamSelection>());
+			opponents[i] = new GameObject("Opponent" + i);
+			opponents[i].transform.position = new Vector3(i * 2f, 0f, 5f);
+			Oppenent_TeamSelection opponent = Move(country.GetComponent<Oppenent_TeamSelection>(), opponents[i]);
+			Ref_OtherCoun theirs = opponents[i].AddComponent<Ref_OtherCoun>();
+			theirs.Other_Coun = opponents;
+			theirs.Selection_Donr_BG = opponentsDone;
 			if (i > 0)
 			{
 				foreach (System.Reflection.FieldInfo f in typeof(Select_team).GetFields())
@@ -116,17 +131,28 @@ public static class SceneValues
 				own.Selection_Donr_BG = carousel.Selection_Donr_BG;
 			}
 			select.f = i;
-			select.Opponent = country;
-			opponent.v = i;
+			select.Opponent = opponents[i];
+			opponent.v = carousel.Other_Coun.Length - 1 - i;
 			opponent.medium_ref = country;
 		}
 		first.Opponent_Active_Sprite = firstOpponent.Selected_Bg;
 		Hide(carousel.Selection_Donr_BG);
+		Hide(opponentsDone);
 		Hide(first.Selected_Bg);
 		Hide(first.selected_Country_name);
 		Hide(firstOpponent.Selected_Bg);
 		Hide(firstOpponent.selected_Country_name);
-		coin.SetActive(false);
+		SwitchToGame handOver = first.SwitchToGameRef.GetComponent<SwitchToGame>();
+		Object.Destroy(toss.Shake_hand_Anim);
+		toss.Shake_hand_Anim = handOver.gameObject;
+		Object.Destroy(handOver.Toss_UI);
+		handOver.Toss_UI = first.UI_Root_Toss;
+		Object.Destroy(handOver.Game_UI);
+		handOver.Game_UI = Host.Script("Suicide_Time").gameObject;
+		Hide(toss.Head_tale_Ui, toss.head_buttonselectUI, toss.Tail_buttonselectUI, toss.HeadsWinUI, toss.TailsWinUI,
+			toss.OpponentWinUIHeads, toss.OpponentWinUITails, toss.opntheadelectbowl, toss.opntheadelectbat,
+			toss.opntTailelectbowl, toss.opntTailelectbat, toss.Headwinbatselect, toss.Headwinbowlselect,
+			toss.Tailwinbatselect, toss.Tailwinbowlselect, toss.Shake_hand_cam, toss.Shake_hand_Anim, toss.gameObject, first.UI_Root_Toss);
 	}
 
 	/// <summary>
@@ -207,10 +233,10 @@ public static class SceneValues
 		entry.SetActive(false);
 	}
 
-	/// <summary>Moves a script behind the others on its object, so its FixedUpdate runs last.</summary>
-	private static T AfterTheOthers<T>(T script) where T : MonoBehaviour
+	/// <summary>Moves a script, with its values, onto another object (the first commit has it there).</summary>
+	private static T Move<T>(T script, GameObject to) where T : MonoBehaviour
 	{
-		T moved = script.gameObject.AddComponent<T>();
+		T moved = to.AddComponent<T>();
 		foreach (System.Reflection.FieldInfo f in typeof(T).GetFields())
 		{
 			if (!f.IsStatic)
