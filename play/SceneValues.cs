@@ -196,16 +196,10 @@ public static class SceneValues
 			copy.Ai_bowling = runner.Ai_bowling;
 			copy.RunCamerabatsman = runner.RunCamerabatsman;
 		}
-		// The second runner stands before the first in the scene, so on a completed run it books its
-		// half before the first runner changes the strike, and the run goes to the batsman who hit it.
-		GameObject second = movers[1].gameObject;
-		GameObject.All.Remove(second);
-		GameObject.All.Insert(GameObject.All.IndexOf(movers[0].gameObject), second);
 		run.Access_js_b1 = movers[0];
 		run.Access_js_b2 = movers[1];
 		runner.gameObject.SetActive(false);
-		// The hit ball's boundary watch runs only once a ball is hit.
-		Hide(Host.Script("Check_Four").gameObject);
+		Balls();
 		bowling bowler = (bowling)Host.Script("bowling");
 		bowler.ballspeed = 50f;
 		bowler.speed = 50f;
@@ -231,6 +225,60 @@ public static class SceneValues
 		GameObject entry = Host.Script("Suicide_Time").gameObject;
 		Host.Script("wicketScript").GetComponent<wicketScript>().Batsman_Entry = entry;
 		entry.SetActive(false);
+	}
+
+	/// <summary>
+	/// The balls are prefabs, kept out of the scene ("Prefabs" is switched off) until a delivery
+	/// makes one. The match ball, tagged "Ball", carries what the scripts read from the ball in play:
+	/// Swipe_Check (the swipe's timing, from the ball's release), and Check_Four with fourhit and
+	/// throwingball (the hit ball's watch, switched on by the hit). The computer's deliveries come
+	/// from the bowling1 launcher at its bowler's hand (Ai_Bowling), aimed at the pitch marker
+	/// ("BFall"); the practice machine bowls its own plain tagged ball. The cameras that look for a
+	/// ball every frame (LookBall, Stump_script) wait hidden, and the batsman's swipe waits switched
+	/// off until a ball comes. The computer's right-arm bowler (joint and mesh) is the object whose
+	/// run-up Cam_Move watches, the loft button carries Temporery_Loft, and the batsman stands 20
+	/// units down the pitch from the computer's bowler.
+	/// </summary>
+	private static void Balls()
+	{
+		GameObject prefabs = new GameObject("Prefabs");
+		prefabs.SetActive(false);
+		GameObject ball = GameObject.FindGameObjectWithTag("Ball");
+		ball.name = "Ball prefab";
+		ball.transform.parent = prefabs.transform;
+		GameObject[] scripts = { Host.Script("Swipe_Check").gameObject, Host.Script("Check_Four").gameObject };
+		Move((Swipe_Check)Host.Script("Swipe_Check"), ball);
+		Move((Check_Four)Host.Script("Check_Four"), ball).enabled = false;
+		Move((fourhit)Host.Script("fourhit"), ball).enabled = false;
+		Move((throwingball)Host.Script("throwingball"), ball).enabled = false;
+		foreach (GameObject emptied in scripts)
+		{
+			Object.Destroy(emptied);
+		}
+		bowling1 launcher = (bowling1)Host.Script("bowling1");
+		launcher.transform.parent = prefabs.transform;
+		Object.Destroy(launcher.obj);
+		launcher.obj = ball;
+		launcher.target = GameObject.FindGameObjectWithTag("BFall");
+		launcher.speed = 1500f;
+		Ai_Ball_Fall_set computer = (Ai_Ball_Fall_set)Host.Script("Ai_Ball_Fall_set");
+		computer.Ball_Launcher = launcher.gameObject;
+		computer.transform.position = new Vector3(0f, 2f, 0f);
+		GameObject.FindGameObjectWithTag("BMan").transform.position = new Vector3(0f, 0f, -20f);
+		BowlingPractice machine = (BowlingPractice)Host.Script("BowlingPractice");
+		machine.obj.name = "Practice ball prefab";
+		machine.obj.tag = "Ball";
+		machine.obj.transform.parent = prefabs.transform;
+		Hide(Host.Script("LookBall").gameObject, Host.Script("Stump_script").gameObject);
+		GameObject.FindGameObjectWithTag("BMan").GetComponent<SwipeControl>().enabled = false;
+		Reset_All reset = (Reset_All)Host.Script("Reset_All");
+		GameObject runUp = Host.Script("Cam_Move").gameObject;
+		Object.Destroy(reset.AIRightHandBowlerJoint.transform.parent.gameObject);
+		reset.AIRightHandBowlerJoint.transform.parent = runUp.transform;
+		reset.AIRightHandBowlerMesh.transform.parent = runUp.transform;
+		UnpireAnim_script umpire = (UnpireAnim_script)Host.Script("UnpireAnim_script");
+		Object.Destroy(umpire.Loft_button);
+		umpire.Loft_button = Host.Script("Temporery_Loft").gameObject;
 	}
 
 	/// <summary>Moves a script, with its values, onto another object (the first commit has it there).</summary>

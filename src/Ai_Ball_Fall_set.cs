@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The computer's bowling while the player bats: where its balls pitch, the runs the player's pair
-/// completes, which of the two is on strike, and the pause for a sledging scene.
+/// The computer's bowling while the player bats: each delivery of its bowler, where its balls pitch,
+/// the runs the player's pair completes, which of the two is on strike, and the pause for a sledging
+/// scene.
 /// </summary>
 public class Ai_Ball_Fall_set : MonoBehaviour
 {
@@ -16,6 +17,12 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	public GameObject star1_UI1, star2_UI2, Batsman_2;
 	/// <summary>The pitch marker of the computer's ball ("BFall"), hidden while a sledging scene plays.</summary>
 	public GameObject Ball_Fall_Marker;
+	/// <summary>The launcher (bowling1) a delivery makes at the bowler's hand; it sends the ball at Ball_Fall_Marker.</summary>
+	public GameObject Ball_Launcher;
+	/// <summary>Seconds from the start of the run-up (the bowler's "Bowl" state) to the release.</summary>
+	public float Release_Time = 3.1f;
+	/// <summary>Seconds from the release to the set-up of the next ball.</summary>
+	public float Next_Ball_Time = 8f;
 	/// <summary>B1_Indi_score: the first batsman ("Striker") is on strike; B2_Indi_score: the second.</summary>
 	public bool B1_Indi_score = true;
 	public bool B2_Indi_score;
@@ -23,6 +30,11 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	public bool Sledge_On;
 
 	private int score;
+	private bool runUp;
+	private int ball_no;
+	private GameObject launcher;
+	/// <summary>The PlayerPrefs prefix of the batsman who faced the ball in play.</summary>
+	private string facing;
 
 	private void Awake()
 	{
@@ -30,8 +42,85 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The runs completed by running. Each new run is added to the total and to the batsman on
-	/// strike ("Player" + slot + "TS").
+	/// Each time the computer's bowler ("AiBowl": 0 right-arm, 1 left-arm, 2 left spin, 3 right spin)
+	/// starts his run-up while the player bats, the ball is released Release_Time later.
+	/// </summary>
+	private void Update()
+	{
+		Reset_All reset = GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>();
+		bool bowling = !Sledge_On && !reset.GetComponent<UnpireAnim_script>().Is_AiBatting && Bowler(reset).GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Bowl");
+		if (bowling && !runUp)
+		{
+			Invoke("Deliver", Release_Time);
+		}
+		runUp = bowling;
+	}
+
+	private static GameObject Bowler(Reset_All reset)
+	{
+		switch (PlayerPrefs.GetInt("AiBowl"))
+		{
+			case 1:
+				return reset.AILefthandBowler;
+			case 2:
+				return reset.AISpinLeftBowler;
+			case 3:
+				return reset.AISpinRightBowler;
+			default:
+				return reset.AIRightHandBowlerJoint.transform.parent.gameObject;
+		}
+	}
+
+	/// <summary>
+	/// The release: the ball pitches at a random spot between the batsman and a third of the way to
+	/// the bowler, kept for the over's replay and shown by the marker; the launcher sends the ball
+	/// there, the striker has faced one more ball, and the player's swipe is live.
+	/// </summary>
+	private void Deliver()
+	{
+		if (Sledge_On)
+		{
+			return;
+		}
+		Transform batsman = GameObject.FindGameObjectWithTag("BMan").transform;
+		Vector3 spot = Vector3.Lerp(batsman.position, transform.position, Random.Range(0.1f, 0.35f)) + new Vector3(Random.Range(-0.5f, 0.5f), 0f, 0f);
+		spot.y = 0f;
+		ball_Fall_Position_store[ball_no] = spot;
+		ball_no = (ball_no + 1) % 6;
+		Ball_Fall_Marker.transform.position = spot;
+		launcher = Instantiate(Ball_Launcher, transform.position, transform.rotation) as GameObject;
+		facing = StrikerKey;
+		PlayerPrefs.SetInt(facing + "BS", PlayerPrefs.GetInt(facing + "BS") + 1);
+		batsman.GetComponent<SwipeControl>().enabled = true;
+		Invoke("NextBall", Next_Ball_Time);
+	}
+
+	/// <summary>
+	/// The field is set for the next ball: the last ball and its launcher go, the stumps are live
+	/// again, the boundary marks and the loft are cleared, and the bowler and the loft button are back.
+	/// </summary>
+	private void NextBall()
+	{
+		if (Sledge_On)
+		{
+			return;
+		}
+		Destroy(launcher);
+		Destroy(GameObject.FindGameObjectWithTag("Ball"));
+		Transform stumps = GameObject.FindGameObjectWithTag("wicketreset").transform.GetChild(1);
+		stumps.GetComponent<wicketScript>().enabled = true;
+		stumps.GetComponent<BoxCollider>().enabled = true;
+		PlayerPrefs.SetInt("Its_4", 0);
+		PlayerPrefs.SetInt("Its_6", 0);
+		UnpireAnim_script umpire = GameObject.FindGameObjectWithTag("Reset").GetComponent<UnpireAnim_script>();
+		umpire.Loft_button.GetComponent<Temporery_Loft>().resetglow();
+		umpire.Loft_button.SetActive(true);
+		ShowBowler();
+	}
+
+	/// <summary>
+	/// The runs completed by running. Each new run is added to the total and to the batsman who
+	/// faced the ball ("Player" + slot + "TS"), whichever runner completes it first.
 	/// </summary>
 	public int Score
 	{
@@ -50,30 +139,25 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 		get { return "Player" + PlayerPrefs.GetInt(B1_Indi_score ? "Striker" : "NonStriker"); }
 	}
 
-	/// <summary>Adds runs to the player's total ("BTscore") and to the batsman on strike ("...TS").</summary>
+	/// <summary>Adds runs to the player's total ("BTscore") and to the batsman who faced the ball ("...TS").</summary>
 	public void Credit(int runs)
 	{
+		string batsman = facing ?? StrikerKey;
 		Total_Score_ += runs;
-		PlayerPrefs.SetInt(StrikerKey + "TS", PlayerPrefs.GetInt(StrikerKey + "TS") + runs);
+		PlayerPrefs.SetInt(batsman + "TS", PlayerPrefs.GetInt(batsman + "TS") + runs);
 		PlayerPrefs.SetInt("BTscore", Total_Score_);
 	}
 
 	/// <summary>
-	/// A sledging scene is over: the computer's bowler for "AiBowl" (0 right-arm, 1 left-arm,
-	/// 2 left spin, 3 right spin), the field and the player's batsmen come back and bowling goes on.
+	/// A sledging scene is over: the computer's bowler, the field and the player's batsmen come back
+	/// and bowling goes on.
 	/// </summary>
 	public void CallAfterSledge()
 	{
 		Sledge_On = false;
 		Reset_All reset = GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>();
 		Sledge_Script sledge = Sledge_Script.Sledge_script_Reference;
-		int bowler = PlayerPrefs.GetInt("AiBowl");
-		reset.AILefthandBowler.transform.parent.gameObject.SetActive(true);
-		reset.AIRightHandBowlerJoint.SetActive(bowler == 0);
-		reset.AIRightHandBowlerMesh.SetActive(bowler == 0);
-		reset.AILefthandBowler.SetActive(bowler == 1);
-		reset.AISpinLeftBowler.SetActive(bowler == 2);
-		reset.AISpinRightBowler.SetActive(bowler == 3);
+		ShowBowler();
 		reset.Main_Camera.SetActive(true);
 		reset.Keeper.SetActive(true);
 		reset.Ring_ball.SetActive(true);
@@ -89,5 +173,19 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 			sledge.MainBatsman.SetActive(sledge.BatsmanMain_Active);
 			sledge.Mainbatsman_left.SetActive(sledge.Batsman_Left_Main_Active);
 		}
+	}
+
+	/// <summary>Shows the computer's bowler that "AiBowl" picks, and only him.</summary>
+	private static void ShowBowler()
+	{
+		Reset_All reset = GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>();
+		int bowler = PlayerPrefs.GetInt("AiBowl");
+		reset.AILefthandBowler.transform.parent.gameObject.SetActive(true);
+		reset.AIRightHandBowlerJoint.transform.parent.gameObject.SetActive(true);
+		reset.AIRightHandBowlerJoint.SetActive(bowler == 0);
+		reset.AIRightHandBowlerMesh.SetActive(bowler == 0);
+		reset.AILefthandBowler.SetActive(bowler == 1);
+		reset.AISpinLeftBowler.SetActive(bowler == 2);
+		reset.AISpinRightBowler.SetActive(bowler == 3);
 	}
 }

@@ -10,12 +10,18 @@ public class Bats_Man_SelecionScript : MonoBehaviour
 	public bool[] Player_RightLeftBtngStyle;
 
 	/// <summary>
-	/// The batsman who was out (the striker while Ai_Ball_Fall_set.B1_Indi_score is set, else the
-	/// non-striker) gets his card shown and is replaced by the next in the order, one past the
-	/// higher of "Striker" and "NonStriker".
+	/// The batsmen walk in. At the start of the innings the openers are in already; after a wicket
+	/// ("Out", which this clears) the batsman who was out (the striker while
+	/// Ai_Ball_Fall_set.B1_Indi_score is set, else the non-striker) gets his card shown and is replaced
+	/// by the next in the order, one past the higher of "Striker" and "NonStriker".
 	/// </summary>
 	public void BatsMan_entry()
 	{
+		if (PlayerPrefs.GetInt("Out") != 1)
+		{
+			return;
+		}
+		PlayerPrefs.SetInt("Out", 0);
 		string outKey = Ai_Ball_Fall_set.Aiballfallset_reference.B1_Indi_score ? "Striker" : "NonStriker";
 		int outSlot = PlayerPrefs.GetInt(outKey);
 		UnpireAnim_script umpire = GameObject.FindGameObjectWithTag("Reset").GetComponent<UnpireAnim_script>();

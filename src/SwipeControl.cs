@@ -2,8 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The player's swipe to hit: a swipe played while a ball is on its way ("Ball") hits it along the
-/// swipe when Swipe_Check graded the timing Perfect, edges it when Early or Late. Loft lifts the
-/// next shot only.
+/// swipe when Swipe_Check graded the timing Perfect, edges it when Early or Late, and starts the hit
+/// ball's Check_Four. Loft lifts the next shot only. The computer's delivery switches it on.
 /// </summary>
 public class SwipeControl : MonoBehaviour
 {
@@ -35,6 +35,10 @@ public class SwipeControl : MonoBehaviour
 		float speed = timing == "Perfect" ? HitSpeed : HitSpeed / 4f;
 		along.y = Loft ? 0.6f : 0.05f;
 		ball.GetComponent<Rigidbody>().velocity = along * speed;
+		if (ball.GetComponent<Check_Four>() != null)
+		{
+			ball.GetComponent<Check_Four>().enabled = true;
+		}
 		GetComponent<Animator>().Play(Loft ? "loft" : "offdrive");
 		Loft = false;
 	}

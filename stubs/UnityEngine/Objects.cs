@@ -20,7 +20,8 @@ namespace UnityEngine
 			{
 				return original;
 			}
-			GameObject copy = source.CloneTree(source.transform.parent);
+			// As in the engine, the copy is made at the scene's root, switched on or off as its source is.
+			GameObject copy = source.CloneTree(null);
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			EngineHost.Awaken(copy);

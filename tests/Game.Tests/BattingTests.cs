@@ -1,35 +1,74 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class BattingTests
 {
-	private static Host Batting()
+	/// <summary>
+	/// One of the computer's balls: its bowler's run-up to the release (3.1 s) and its first frames, what the player does
+	/// from the release on, the end of the run-up, and the wait for the next ball's set-up.
+	/// </summary>
+	private static void Ball(Host host, params string[] play)
 	{
-		Host host = Play.Start(("Striker", 0), ("NonStriker", 1));
-		host.Run("set SwipeControl.enabled true");
-		return host;
+		host.Run("anim Cam_Move Bowl");
+		host.Run("frames 190");
+		foreach (string command in play)
+		{
+			host.Run(command);
+		}
+		host.Run("anim Cam_Move NBowl");
+		host.Run("frames 480");
 	}
 
 	[Fact]
-	public void ASwipeHitsTheBallAndTheRunTheBatsmenCompleteReachesTheStrikerAndTheTotal()
+	public void TheComputerBowlsAnOverThatThePlayerHitsForBoundariesRunsAndLosesTwoWicketsIn()
 	{
-		Host host = Batting();
-		GameObject ball = Play.Obj("Ball");
-		host.Run("touch 100 100");
-		host.Run("release 300 500");
-		Vector3 v = ball.GetComponent<Rigidbody>().velocity;
-		Assert.True(v.z > 0f && v.x > 0f);
-		Assert.Equal(2f, v.z / v.x, 3);
-		host.Run("anim Bt1 Run");
-		host.Run("anim Bt2 Run");
-		host.Run("frames 230");
-		Assert.Equal(1, Ai_Ball_Fall_set.Total_Score_);
-		Assert.Equal(1, PlayerPrefs.GetInt("Player0TS"));
-		Assert.Equal(1, PlayerPrefs.GetInt("BTscore"));
-		// One run changes the strike.
-		Ai_Ball_Fall_set bowler = Play.Script<Ai_Ball_Fall_set>();
-		Assert.True(bowler.B2_Indi_score && !bowler.B1_Indi_score);
-		Assert.True(bowler.star2_UI2.activeSelf && !bowler.star1_UI1.activeSelf);
+		Host host = Play.Match("HeadwinBat", ("Striker", 0), ("NonStriker", 1));
+		host.Run("tap Temporery_Loft.LoftButton");
+		Ball(host, "frames 30", "touch 100 100", "release 200 500", "frames 300");
+		Assert.Equal((6, 6, 1), (PlayerPrefs.GetInt("BTscore"), PlayerPrefs.GetInt("Player0TS"), PlayerPrefs.GetInt("Player0SS")));
+		Assert.False(Play.On("Temporery_Loft.glow"));
+		// The next drive is not lofted: a four.
+		Ball(host, "frames 30", "touch 100 100", "release 200 500", "frames 300");
+		Assert.Equal((10, 1, 1), (PlayerPrefs.GetInt("BTscore"), PlayerPrefs.GetInt("Player0FS"), PlayerPrefs.GetInt("Player0SS")));
+		// A late edge and a run: the single goes to the batsman who faced, and the strike changes.
+		Ball(host, "frames 60", "touch 100 100", "release 150 300", "anim Bt1 Run", "anim Bt2 Run", "frames 240");
+		Assert.Equal((11, 11), (PlayerPrefs.GetInt("BTscore"), PlayerPrefs.GetInt("Player0TS")));
+		Assert.True(Play.Script<Ai_Ball_Fall_set>().B2_Indi_score);
+		// Bowled twice: the batsman on strike each time makes way for the next.
+		Ball(host, "frames 10", "hit wicketreset.child1 Ball", "frames 5");
+		Assert.Equal((1, 2), (PlayerPrefs.GetInt("BTWickets"), PlayerPrefs.GetInt("NonStriker")));
+		Ball(host, "frames 10", "hit wicketreset.child1 Ball", "frames 5");
+		Assert.Equal((2, 3), (PlayerPrefs.GetInt("BTWickets"), PlayerPrefs.GetInt("NonStriker")));
+		Ball(host, "frames 60");
+		Assert.Equal(new[] { 3, 1, 1, 1 }, new[] { 0, 1, 2, 3 }.Select(n => PlayerPrefs.GetInt("Player" + n + "BS")));
+		Assert.Equal(6, Play.Script<Ai_Ball_Fall_set>().ball_Fall_Position_store.Take(6).Distinct().Count());
+	}
+
+	[Fact]
+	public void EachSwipeIsTimedFromItsOwnBallsReleaseAndEachBallPitchesWhereTheMarkerShows()
+	{
+		Host host = Play.Match("HeadwinBat", ("Striker", 0), ("NonStriker", 1));
+		string[] grades = new string[3];
+		int[] after = { 6, 30, 60 };
+		for (int k = 0; k < 3; k++)
+		{
+			host.Run("anim Cam_Move Bowl");
+			host.Run("frames 190");
+			GameObject ball = GameObject.FindGameObjectWithTag("Ball");
+			Vector3 spot = Play.Script<Ai_Ball_Fall_set>().ball_Fall_Position_store[k];
+			Assert.Equal(spot, GameObject.FindGameObjectWithTag("BFall").transform.position);
+			Vector3 v = ball.GetComponent<Rigidbody>().velocity, aim = spot - Play.Obj("Ai_Bowling").transform.position;
+			Assert.Equal(aim.x / aim.z, v.x / v.z, 3);
+			Assert.Equal(aim.y / aim.z, v.y / v.z, 3);
+			host.Run("frames " + after[k]);
+			host.Run("touch 100 100");
+			grades[k] = Swipe_Check.swipe_Check_Reference.Getmode;
+			host.Run("release 100 110");
+			host.Run("anim Cam_Move NBowl");
+			host.Run("frames 480");
+		}
+		Assert.Equal(new[] { "Early", "Perfect", "Late" }, grades);
 	}
 
 	[Fact]
@@ -49,68 +88,6 @@ public class BattingTests
 		Assert.Equal(1, PlayerPrefs.GetInt("AiOver"));
 		Assert.Equal(1, Bowl_anim.AiCurrentBall);
 		Assert.Equal(1, bowler.ball_no);
-	}
-
-	[Theory]
-	[InlineData(false, 4, "Player0FS")]
-	[InlineData(true, 6, "Player0SS")]
-	public void AHitFrom148UnitsOutIsAFourOrWhenLoftedASix(bool lofted, int runs, string boundaries)
-	{
-		Host host = Batting();
-		Check_Four check = Play.Script<Check_Four>();
-		Temporery_Loft.loftpreseed = lofted;
-		check.gameObject.SetActive(true);
-		check.Four.transform.position = Vector3.zero;
-		check.transform.position = new Vector3(0f, 0f, 147.9f);
-		host.Run("frames 2");
-		Assert.Equal(0, Ai_Ball_Fall_set.Total_Score_);
-		Assert.False(Play.On("UnpireAnim_script.Umpire_Camera1"));
-		check.transform.position = new Vector3(0f, 0f, 148f);
-		host.Run("frames 2");
-		Assert.Equal(runs, Ai_Ball_Fall_set.Total_Score_);
-		Assert.Equal(runs, PlayerPrefs.GetInt("Player0TS"));
-		Assert.Equal(1, PlayerPrefs.GetInt(boundaries));
-		Assert.Equal(1, PlayerPrefs.GetInt(lofted ? "Its_6" : "Its_4"));
-		Assert.True(Play.On("UnpireAnim_script.Umpire_Camera1"));
-		// Once booked, the same ball's flight books nothing more.
-		host.Run("frames 5");
-		Assert.Equal(runs, Ai_Ball_Fall_set.Total_Score_);
-	}
-
-	[Fact]
-	public void TheBallOnTheStumpsIsAWicketAndTheNextBatsmanComesIn()
-	{
-		Host host = Batting();
-		host.Run("hit wicketreset.child1 Ball");
-		Assert.True(Play.On("Suicide_Time"));
-		Assert.Equal(1, PlayerPrefs.GetInt("Out"));
-		host.Run("frames 2");
-		Assert.Equal(2, PlayerPrefs.GetInt("Striker"));
-		Assert.Equal(1, PlayerPrefs.GetInt("NonStriker"));
-		Assert.True(Play.Script<UnpireAnim_script>().Player1);
-		Assert.Equal(1, PlayerPrefs.GetInt("BTWickets"));
-		Assert.False(Play.On("Suicide_Time"));
-		// Inert stumps (the hit ball's check holds them off) take no wicket.
-		host.Run("hit wicketreset.child1 Ball");
-		Assert.False(Play.On("Suicide_Time"));
-	}
-
-	[Fact]
-	public void TheLoftButtonLiftsTheNextShotOnly()
-	{
-		Host host = Batting();
-		Rigidbody ball = Play.Obj("Ball").GetComponent<Rigidbody>();
-		host.Run("tap Temporery_Loft.LoftButton");
-		Assert.True(Play.Script<SwipeControl>().Loft);
-		host.Run("touch 100 100");
-		host.Run("release 100 400");
-		float lofted = ball.velocity.y / ball.velocity.z;
-		host.Run("touch 100 100");
-		host.Run("release 100 400");
-		float grounded = ball.velocity.y / ball.velocity.z;
-		Assert.True(lofted > 0.5f);
-		Assert.True(grounded < 0.1f);
-		Assert.False(Play.Script<SwipeControl>().Loft);
 	}
 
 	[Fact]

@@ -32,6 +32,29 @@ public class PracticeTests
 	}
 
 	[Fact]
+	public void EachBowledPracticeBallIsTheOneTheSwipeSendsAlongTheSwipeAndTheMatchDoesNotPlay()
+	{
+		Host host = Play.Start();
+		host.Run("log");
+		host.Run("tap MainmenuScript.Practice");
+		host.Run("set TrainPlayer.Direction 5");
+		foreach (Vector2 swipe in new[] { new Vector2(200f, 200f), new Vector2(0f, 300f) })
+		{
+			host.Run("tap TrainPlayer.Start1");
+			host.Run("frames 185");
+			GameObject ball = GameObject.FindGameObjectWithTag("Ball");
+			Assert.Equal(-0.2f / 14f, ball.GetComponent<Rigidbody>().velocity.x / ball.GetComponent<Rigidbody>().velocity.z, 3);
+			host.Run("touch 100 100");
+			host.Run("release " + (100 + swipe.x) + " " + (100 + swipe.y));
+			Vector3 v = ball.GetComponent<Rigidbody>().velocity;
+			Assert.Equal(swipe.x / swipe.y, v.x / v.z, 3);
+			Assert.Equal(40f, v.magnitude, 3);
+		}
+		Assert.DoesNotContain("log: Early", Play.Output.ToString());
+		Assert.DoesNotContain("log: Late", Play.Output.ToString());
+	}
+
+	[Fact]
 	public void ADirectionOutsideZeroToSevenSchedulesNothingAndShowsOnlyTheLastArrow()
 	{
 		Host host = Play.Start();
