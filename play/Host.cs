@@ -131,10 +131,10 @@ public class Host
 		}
 	}
 
-	/// <summary>The first object of that name, switched on or not.</summary>
+	/// <summary>The first object of that name that is switched on, else the first switched off.</summary>
 	public static GameObject Object(string name)
 	{
-		GameObject go = GameObject.All.FirstOrDefault(g => g.name == name);
+		GameObject go = GameObject.All.FirstOrDefault(g => g.name == name && g.activeInHierarchy) ?? GameObject.All.FirstOrDefault(g => g.name == name);
 		if (go == null)
 		{
 			throw new ArgumentException("no object named " + name);

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -89,6 +90,7 @@ public static class SceneValues
 		Ref_OtherCoun carousel = (Ref_OtherCoun)Host.Script("Ref_OtherCoun");
 		Select_team first = carousel.GetComponent<Select_team>();
 		Oppenent_TeamSelection firstOpponent = carousel.GetComponent<Oppenent_TeamSelection>();
+		Share(carousel.Other_Coun[0].GetComponent<Select_team>(), first);
 		Object.Destroy(carousel.Other_Coun[0]);
 		carousel.Other_Coun[0] = carousel.gameObject;
 		first.ACP.name = "ACP";
@@ -97,6 +99,11 @@ public static class SceneValues
 		first.TossCoin1 = toss.gameObject;
 		first.TossSceneCoin1 = toss.gameObject;
 		((MatChangeWithselection)Host.Script("MatChangeWithselection")).HighliteSprite = first.Selected_Bg;
+		foreach (GameObject left in first.Opponent_Active_Sprite)
+		{
+			Object.Destroy(left);
+		}
+		first.Opponent_Active_Sprite = firstOpponent.Selected_Bg;
 		GameObject[] opponents = new GameObject[carousel.Other_Coun.Length];
 		GameObject[] opponentsDone = new GameObject[carousel.Selection_Donr_BG.Length];
 		for (int k = 0; k < opponentsDone.Length; k++)
@@ -117,13 +124,7 @@ public static class SceneValues
 			theirs.Selection_Donr_BG = opponentsDone;
 			if (i > 0)
 			{
-				foreach (System.Reflection.FieldInfo f in typeof(Select_team).GetFields())
-				{
-					if (f.FieldType == typeof(GameObject) || f.FieldType == typeof(GameObject[]))
-					{
-						f.SetValue(select, f.GetValue(first));
-					}
-				}
+				Share(select, first);
 				opponent.Selected_Bg = firstOpponent.Selected_Bg;
 				opponent.selected_Country_name = firstOpponent.selected_Country_name;
 				Ref_OtherCoun own = country.AddComponent<Ref_OtherCoun>();
@@ -135,7 +136,6 @@ public static class SceneValues
 			opponent.v = carousel.Other_Coun.Length - 1 - i;
 			opponent.medium_ref = country;
 		}
-		first.Opponent_Active_Sprite = firstOpponent.Selected_Bg;
 		Hide(carousel.Selection_Donr_BG);
 		Hide(opponentsDone);
 		Hide(first.Selected_Bg);
@@ -153,6 +153,26 @@ public static class SceneValues
 			toss.OpponentWinUIHeads, toss.OpponentWinUITails, toss.opntheadelectbowl, toss.opntheadelectbat,
 			toss.opntTailelectbowl, toss.opntTailelectbat, toss.Headwinbatselect, toss.Headwinbowlselect,
 			toss.Tailwinbatselect, toss.Tailwinbowlselect, toss.Shake_hand_cam, toss.Shake_hand_Anim, toss.gameObject, first.UI_Root_Toss);
+	}
+
+	/// <summary>Points a country's Select_team at the first's objects, and drops the ones it had.</summary>
+	private static void Share(Select_team select, Select_team first)
+	{
+		foreach (System.Reflection.FieldInfo f in typeof(Select_team).GetFields())
+		{
+			if (f.FieldType == typeof(GameObject) || f.FieldType == typeof(GameObject[]))
+			{
+				object its = f.GetValue(select), shared = f.GetValue(first);
+				foreach (GameObject left in its is GameObject[] many ? many : new[] { (GameObject)its })
+				{
+					if (left != shared && !(shared is GameObject[] all && all.Contains(left)))
+					{
+						Object.Destroy(left);
+					}
+				}
+				f.SetValue(select, shared);
+			}
+		}
 	}
 
 	/// <summary>
@@ -199,7 +219,6 @@ public static class SceneValues
 		run.Access_js_b1 = movers[0];
 		run.Access_js_b2 = movers[1];
 		runner.gameObject.SetActive(false);
-		Balls();
 		bowling bowler = (bowling)Host.Script("bowling");
 		bowler.ballspeed = 50f;
 		bowler.speed = 50f;
@@ -208,11 +227,15 @@ public static class SceneValues
 		reset.Ai_BatsMan_main = bowler.Ai_basMan_Main;
 		reset.Ai_Batsman_Left.AddComponent<Batting_Ai>();
 		bowler.Ai_Batsman_Left = reset.Ai_Batsman_Left;
+		Balls();
 		// The computer's player list, shown after one of its batsmen is out, is where the next one
 		// is chosen (SelfSelection).
 		((Select_AiBatsManOwn)Host.Script("Select_AiBatsManOwn")).Opnt_Player_Data_UI = Host.Script("SelfSelection").gameObject;
 		UnpireAnim_script umpire = (UnpireAnim_script)Host.Script("UnpireAnim_script");
 		Hide(umpire.Umpire_Camera1, umpire.Umpire_Camera2, umpire.Umpire_Camera3, umpire.Umpire_Camera4);
+		// The out card and the next batsman's walk in wait hidden until a wicket.
+		SelfSelection order = (SelfSelection)Host.Script("SelfSelection");
+		Hide(umpire.out_Batsman_details, umpire.Bats_Men_Out_Camera, umpire.Bats_men_Out_Reaction, order.NextBatsMan, order.NextBatsman_Cam, order.EntryBatsMan_Details);
 		// The over's trajectory balls wait hidden until the match shows them; the last of the over
 		// (the one carrying the chart's objects) draws the innings chart.
 		GameObject lastBall = Host.Script("Tragectory_scriptBall").gameObject;
@@ -220,7 +243,9 @@ public static class SceneValues
 		Object.Destroy(reset.Tragectory_Balls[5]);
 		reset.Tragectory_Balls[5] = lastBall;
 		Hide(reset.Tragectory_Balls);
-		// The camera's turn waits switched off until Cam_Move.Move_cam hands the camera over.
+		// The match camera is the main camera; its turn waits switched off until Cam_Move.Move_cam
+		// hands the camera over.
+		reset.Main_Camera.tag = "MainCamera";
 		reset.Main_Camera.GetComponent<smooth_RotateCam>().enabled = false;
 		GameObject entry = Host.Script("Suicide_Time").gameObject;
 		Host.Script("wicketScript").GetComponent<wicketScript>().Batsman_Entry = entry;
@@ -244,7 +269,6 @@ public static class SceneValues
 		GameObject prefabs = new GameObject("Prefabs");
 		prefabs.SetActive(false);
 		GameObject ball = GameObject.FindGameObjectWithTag("Ball");
-		ball.name = "Ball prefab";
 		ball.transform.parent = prefabs.transform;
 		GameObject[] scripts = { Host.Script("Swipe_Check").gameObject, Host.Script("Check_Four").gameObject };
 		Move((Swipe_Check)Host.Script("Swipe_Check"), ball);
@@ -264,7 +288,7 @@ public static class SceneValues
 		Ai_Ball_Fall_set computer = (Ai_Ball_Fall_set)Host.Script("Ai_Ball_Fall_set");
 		computer.Ball_Launcher = launcher.gameObject;
 		computer.transform.position = new Vector3(0f, 2f, 0f);
-		GameObject.FindGameObjectWithTag("BMan").transform.position = new Vector3(0f, 0f, -20f);
+		GameObject.FindGameObjectWithTag("BMan").transform.position = new Vector3(2.5f, 0f, -20f);
 		BowlingPractice machine = (BowlingPractice)Host.Script("BowlingPractice");
 		machine.obj.name = "Practice ball prefab";
 		machine.obj.tag = "Ball";
@@ -279,6 +303,77 @@ public static class SceneValues
 		UnpireAnim_script umpire = (UnpireAnim_script)Host.Script("UnpireAnim_script");
 		Object.Destroy(umpire.Loft_button);
 		umpire.Loft_button = Host.Script("Temporery_Loft").gameObject;
+		Bowling(ball);
+	}
+
+	/// <summary>
+	/// The player's bowling. bowling sends each ball when Bowl_anim releases it (its own Start would
+	/// bowl one at once, so it waits switched off), at the computer's batsman 20 units down the pitch.
+	/// The player's bowler (Bowl_anim, with the aim, bowlingindicator2) waits hidden until the computer
+	/// bats, and his models are the ones the resets show. The pitch marker ("BFall") is the aiming
+	/// ring: Reset_All.Ring_ball, Bowl_anim.Ring (Player_Move_WRT_Ring, which the run-up switches on),
+	/// bowling.Ball_Fall_pos and the aim's curr. The computer's batting order (SelfSelection) is the two-batsman entry and waits
+	/// hidden; each bowling-side sledging scene zooms with its own FieldofviewScript, as the first.
+	/// </summary>
+	private static void Bowling(GameObject ball)
+	{
+		Reset_All reset = (Reset_All)Host.Script("Reset_All");
+		bowling bowler = (bowling)Host.Script("bowling");
+		Bowl_anim player = reset.Bowler_Player.GetComponent<Bowl_anim>();
+		bowler.enabled = false;
+		Object.Destroy(bowler.obj);
+		Object.Destroy(bowler.pacebowl);
+		bowler.obj = ball;
+		bowler.pacebowl = ball;
+		ball.GetComponent<Check_Four>().Four.transform.position = reset.Ai_BatsMan_main.transform.position;
+		foreach (GameObject own in new[] { player.RightHandBowlerJoint, player.RightHandBowlerMesh, player.LefthandBowler, player.SpinLeftBowler, player.SpinRightBowler, player.SledgeButton })
+		{
+			Object.Destroy(own);
+		}
+		player.RightHandBowlerJoint = reset.RightHandBowlerJoint;
+		player.RightHandBowlerMesh = reset.RightHandBowlerMesh;
+		player.LefthandBowler = reset.LefthandBowler;
+		player.SpinLeftBowler = reset.SpinLeftBowler;
+		player.SpinRightBowler = reset.SpinRightBowler;
+		player.SledgeButton = reset.SledgeButton;
+		GameObject marker = GameObject.FindGameObjectWithTag("BFall");
+		GameObject ring = player.Ring;
+		Move(ring.GetComponent<Player_Move_WRT_Ring>(), marker).enabled = false;
+		Object.Destroy(ring);
+		Object.Destroy(reset.Ring_ball);
+		Object.Destroy(bowler.Ball_Fall_pos);
+		player.Ring = reset.Ring_ball = bowler.Ball_Fall_pos = marker;
+		foreach (Tragectory_scriptBall replay in GameObject.All.SelectMany(g => g.Components).OfType<Tragectory_scriptBall>())
+		{
+			replay.Ring_Ref = marker;
+		}
+		bowlingindicator2 aim = (bowlingindicator2)Host.Script("bowlingindicator2");
+		GameObject aimObject = aim.gameObject;
+		Object.Destroy(aim.curr);
+		Move(aim, player.gameObject).curr = marker;
+		Object.Destroy(aimObject);
+		enable_Forcely forcely = (enable_Forcely)Host.Script("enable_Forcely");
+		Sledge_Script sledge = (Sledge_Script)Host.Script("Sledge_Script");
+		Object.Destroy(forcely.player_Bowling);
+		Object.Destroy(forcely.MainCamera);
+		Object.Destroy(sledge.Playerbowler);
+		Object.Destroy(sledge.Ai_Batsman_Main);
+		forcely.player_Bowling = sledge.Playerbowler = player.gameObject;
+		forcely.MainCamera = reset.Main_Camera;
+		sledge.Ai_Batsman_Main = reset.Ai_BatsMan_main;
+		Suicide_Time entry = (Suicide_Time)Host.Script("Suicide_Time");
+		Object.Destroy(entry.TwoBatsManEntry);
+		entry.TwoBatsManEntry = Host.Script("SelfSelection").gameObject;
+		FieldofviewScript first = sledge.Sledge1.GetComponent<FieldofviewScript>();
+		foreach (GameObject scene in new[] { sledge.Sledge2, sledge.Sledge3, sledge.sledge4, sledge.Sledge5 })
+		{
+			FieldofviewScript zoom = scene.AddComponent<FieldofviewScript>();
+			zoom.Bowler = first.Bowler;
+			zoom.Batsman = first.Batsman;
+			zoom.Bowling_Strat_UIReference = first.Bowling_Strat_UIReference;
+			zoom.Direction_Off_All_reset = first.Direction_Off_All_reset;
+		}
+		Hide(player.gameObject, entry.TwoBatsManEntry);
 	}
 
 	/// <summary>Moves a script, with its values, onto another object (the first commit has it there).</summary>

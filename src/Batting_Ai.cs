@@ -1,8 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// The computer's batsman: plays the ball bowled at him once it reaches him, towards a random part
-/// of the field, and sends both runners off when the ball is far enough for a run.
+/// The computer's batsman: plays the ball bowled at him once it reaches him (within Reach along the
+/// ground), and sends both runners off when the ball is far enough for a run. One ball in
+/// Miss_Chance beats him and goes on to the stumps; he plays the others towards a random part of the
+/// field with one of Shot_Speeds, which Check_Four's marks turn into no run, a run or the boundary.
+/// The ball is over Ball_Time seconds after his shot.
 /// </summary>
 public class Batting_Ai : MonoBehaviour
 {
@@ -11,7 +14,9 @@ public class Batting_Ai : MonoBehaviour
 	/// <summary>The ball bowled at this batsman.</summary>
 	public GameObject ball;
 	public float Reach = 2f;
-	public float HitSpeed = 30f;
+	public int Miss_Chance = 4;
+	public float[] Shot_Speeds = { 3f, 12f, 30f };
+	public float Ball_Time = 9f;
 
 	private void Awake()
 	{
@@ -21,14 +26,27 @@ public class Batting_Ai : MonoBehaviour
 
 	private void Update()
 	{
-		if (ball == null || Vector3.Distance(ball.transform.position, transform.position) > Reach)
+		if (ball == null)
+		{
+			return;
+		}
+		Vector3 gap = ball.transform.position - transform.position;
+		gap.y = 0f;
+		if (gap.magnitude > Reach)
+		{
+			return;
+		}
+		GameObject played = ball;
+		ball = null;
+		if (Random.Range(0, Miss_Chance) == 0)
 		{
 			return;
 		}
 		float angle = Random.Range(-80f, 80f) * Mathf.Deg2Rad;
-		ball.GetComponent<Rigidbody>().velocity = new Vector3(Mathf.Sin(angle), 0.2f, Mathf.Cos(angle)) * HitSpeed;
+		played.GetComponent<Rigidbody>().velocity = new Vector3(Mathf.Sin(angle), 0.2f, Mathf.Cos(angle)) * Shot_Speeds[Random.Range(0, Shot_Speeds.Length)];
+		played.GetComponent<Check_Four>().enabled = true;
 		GetComponent<Animator>().Play("Shot");
-		ball = null;
+		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Invoke("Ai_BallOver", Ball_Time);
 	}
 
 	/// <summary>Both runners (tagged "Bt1" and "Bt2") start their run.</summary>

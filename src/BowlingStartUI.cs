@@ -14,11 +14,19 @@ public class BowlingStartUI : MonoBehaviour
 		bowlingstartuiref = this;
 	}
 
-	/// <summary>Shows the bowling start panel again.</summary>
+	/// <summary>
+	/// Shows the bowling start panel again; while the computer bats (after a sledging scene), its
+	/// batsman is back at the crease.
+	/// </summary>
 	public void Start()
 	{
 		bowlingstartuiref = this;
 		Start_Panel.SetActive(true);
+		Reset_All reset = GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>();
+		if (reset.GetComponent<UnpireAnim_script>().Is_AiBatting)
+		{
+			reset.Ai_BatsMan_main.SetActive(true);
+		}
 	}
 
 	/// <summary>

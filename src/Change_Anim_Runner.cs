@@ -58,8 +58,8 @@ public class Change_Anim_Runner : MonoBehaviour {
 		GetComponent<Animator> ().Play ("Stop");
 	}
 	/// <summary>
-	/// Books one run for the computer batting side. Error_use is set at the end so a second runner
-	/// calling this for the same delivery does nothing.
+	/// Books one run for the computer batting side. The "Bt1" runner sets Error_use once it has
+	/// booked, so a second call for the same delivery does nothing, whichever runner comes first.
 	/// </summary>
 	void Ai_Bat1Runcmp(){
         if (!GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Opponent_Uiscript_.GetComponent<Select_AiBatsManOwn>().Error_use)
@@ -111,7 +111,10 @@ public class Change_Anim_Runner : MonoBehaviour {
                 }
                 Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Main_Total_scoe.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Totalscore").ToString();
             }
-            Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Error_use = true;
+            if (transform.tag == "Bt1")
+            {
+                Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Error_use = true;
+            }
         }
 	}
 	/// <summary>

@@ -85,7 +85,7 @@ public class FieldofviewScript : MonoBehaviour {
 			Sledge_Script.Sledge_script_Reference.Playerbowler.SetActive (true);
 			Sledge_Script.Sledge_script_Reference.Ui_Root_Bowling_.SetActive(true);
 			GameObject.FindGameObjectWithTag ("Reset").GetComponent<Reset_All> ().Ring_ball.SetActive (true);
-			Sledge_Script.Sledge_script_Reference.Sledge1.SetActive (false);
+			gameObject.SetActive (false);
 			// Start is called directly to rerun the bowling UI setup.
 			Bowling_Strat_UIReference.GetComponent<BowlingStartUI> ().Start ();
 			Direction_Off_All_reset.GetComponent<DirectionScript> ().Off_All_Reset ();

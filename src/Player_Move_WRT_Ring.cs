@@ -2,8 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The pitch spots of the player's deliveries, taken from the aiming ring: each time it runs
-/// (Bowl_anim enables it when the ball is bowled) the ring's spot is stored for that ball of the
-/// over (Bowl_anim.AiCurrentBall already holds the next ball's number, 1 to 6).
+/// (Bowl_anim enables it during the bowler's run-up) the ring's spot is stored for the ball about to
+/// be bowled (Bowl_anim's ball_no, 1 to 6 in the over).
 /// </summary>
 public class Player_Move_WRT_Ring : MonoBehaviour
 {
@@ -11,8 +11,7 @@ public class Player_Move_WRT_Ring : MonoBehaviour
 
 	private void Update()
 	{
-		int ball = (Bowl_anim.AiCurrentBall + 4) % 6;
-		Ball_positions_store[ball] = transform.position;
+		Ball_positions_store[Bowl_anim.Bowl_Anim_Reference.ball_no - 1] = transform.position;
 		enabled = false;
 	}
 }

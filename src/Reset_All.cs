@@ -30,12 +30,24 @@ public class Reset_All : MonoBehaviour
 	/// <summary>
 	/// Puts the player's bowler (chosen by LeftHB: 0 right-arm, 1 left-arm, 2 left spin, 3 right spin),
 	/// the computer's batsman and the match controls back for the next ball, and lets Bowl_anim
-	/// schedule that ball.
+	/// schedule that ball. The last ball leaves the field, the stumps are live again, and its run
+	/// booking (Error_use, the runners' Once, "AI4"/"AI6") is cleared.
 	/// </summary>
 	public void Ai_battingReset()
 	{
 		BallRelese = false;
 		Bowl_anim.Once = false;
+		Destroy(GameObject.FindGameObjectWithTag("Ball"));
+		Transform stumps = GameObject.FindGameObjectWithTag("wicketreset").transform.GetChild(1);
+		stumps.GetComponent<wicketScript>().enabled = true;
+		stumps.GetComponent<BoxCollider>().enabled = true;
+		Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Error_use = false;
+		foreach (string runner in new[] { "Bt1", "Bt2" })
+		{
+			GameObject.FindGameObjectWithTag(runner).GetComponent<Change_Anim_Runner>().Once = false;
+		}
+		PlayerPrefs.SetInt("AI4", 0);
+		PlayerPrefs.SetInt("AI6", 0);
 		Tragectory_Cam.SetActive(false);
 		Main_Camera.SetActive(true);
 		Keeper.SetActive(true);
@@ -48,6 +60,22 @@ public class Reset_All : MonoBehaviour
 		ArrangefieldingButton.SetActive(true);
 		opponent__score.SetActive(true);
 		oppnent_scoreboard.SetActive(true);
+	}
+
+	/// <summary>
+	/// A ball the computer's batsman played is over: the next ball is set up, or with the balls used
+	/// up the umpire ends the innings.
+	/// </summary>
+	public void Ai_BallOver()
+	{
+		if (Bowler_Player.GetComponent<Bowl_anim>().Balls_ > 0)
+		{
+			Ai_battingReset();
+		}
+		else
+		{
+			GetComponent<UnpireAnim_script>().AI_Out_Cutscene();
+		}
 	}
 
 	/// <summary>

@@ -38,7 +38,7 @@ public partial class UnpireAnim_script : MonoBehaviour
 	/// <summary>
 	/// Books a boundary once Check_Four flags one (Its_Four, 148 units out): a lofted shot
 	/// (Temporery_Loft.loftpreseed) is a six, any other a four. The runs go to the batting side's
-	/// total and its batsman on strike, the boundary is marked for the runners ("Its_4"/"Its_6" for
+	/// total and its batsman on strike (and his label), the boundary is marked for the runners ("Its_4"/"Its_6" for
 	/// the player, "AI4"/"AI6" for the computer, so no single is run on top), and the umpire signals.
 	/// </summary>
 	private void Update()
@@ -56,6 +56,8 @@ public partial class UnpireAnim_script : MonoBehaviour
 			PlayerPrefs.SetInt("Totalscore", PlayerPrefs.GetInt("Totalscore") + runs);
 			string striker = side.Opnt_BatsMan1_isstriker ? "OpntBt1Ind" : "OpntBt2Ind";
 			PlayerPrefs.SetInt(striker, PlayerPrefs.GetInt(striker) + runs);
+			GameObject label = side.Opnt_BatsMan1_isstriker ? side.Opnt_batM1_indvdl_score_UI : side.Opnt_batM2_indvdl_score_UI;
+			label.GetComponent<UILabel>().text = PlayerPrefs.GetInt(striker).ToString();
 			if (side.Opnt_BatsMan1_isstriker)
 			{
 				Opnt_batsman1_4s += six ? 0 : 1;

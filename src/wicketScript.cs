@@ -1,9 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// The stumps while the player bats: a ball ("Ball") that hits them is a wicket. The stumps fall,
-/// "Out" is marked, and the next batsman's entry (Batsman_Entry, which carries Suicide_Time) begins.
-/// Check_Four holds the stumps inert while a hit ball travels.
+/// The stumps: a ball ("Ball") that hits them is a wicket and the stumps fall. While the player bats,
+/// "Out" is marked and the next batsman's entry (Batsman_Entry, which carries Suicide_Time) begins;
+/// while the computer bats, the umpire gives its batsman out (AI_Out_Cutscene). Check_Four holds the
+/// stumps inert while a hit ball travels.
 /// </summary>
 public class wicketScript : MonoBehaviour
 {
@@ -11,12 +12,19 @@ public class wicketScript : MonoBehaviour
 
 	private void OnCollisionEnter(Collision col)
 	{
-		if (enabled && col.collider.tag == "Ball" && !GameObject.FindGameObjectWithTag("Reset").GetComponent<UnpireAnim_script>().Is_AiBatting)
+		if (!enabled || col.collider.tag != "Ball")
 		{
-			enabled = false;
-			PlayerPrefs.SetInt("Out", 1);
-			GetComponent<Animator>().Play("Out");
-			Batsman_Entry.SetActive(true);
+			return;
 		}
+		enabled = false;
+		GetComponent<Animator>().Play("Out");
+		UnpireAnim_script umpire = GameObject.FindGameObjectWithTag("Reset").GetComponent<UnpireAnim_script>();
+		if (umpire.Is_AiBatting)
+		{
+			umpire.AI_Out_Cutscene();
+			return;
+		}
+		PlayerPrefs.SetInt("Out", 1);
+		Batsman_Entry.SetActive(true);
 	}
 }

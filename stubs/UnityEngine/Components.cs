@@ -81,7 +81,7 @@ namespace UnityEngine
 	{
 		public float fieldOfView = 60f;
 
-		/// <summary>The first enabled camera on an active object.</summary>
+		/// <summary>As in the engine: the first enabled camera on an active object tagged "MainCamera".</summary>
 		public static Camera main
 		{
 			get
@@ -89,7 +89,7 @@ namespace UnityEngine
 				foreach (GameObject go in GameObject.All)
 				{
 					Camera c = go.GetComponent<Camera>();
-					if (c != null && c.enabled && go.activeInHierarchy)
+					if (c != null && c.enabled && go.activeInHierarchy && go.tag == "MainCamera")
 					{
 						return c;
 					}

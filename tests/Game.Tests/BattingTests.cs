@@ -72,25 +72,6 @@ public class BattingTests
 	}
 
 	[Fact]
-	public void EachDeliveryCountsABallAndTheSixthClosesTheOver()
-	{
-		Host host = Play.Start(("OverMatch", 2));
-		Bowl_anim bowler = Play.Script<Bowl_anim>();
-		string[] shown = { "0.1", "0.2", "0.3", "0.4", "0.5", "1" };
-		for (int ball = 0; ball < 6; ball++)
-		{
-			host.Run("anim " + bowler.gameObject.name + " Bowl");
-			host.Run("frames 335");
-			Assert.Equal(shown[ball], Play.Text("Bowl_anim.ScoreB_Balls_UI"));
-			Assert.Equal(11 - ball, bowler.Balls_);
-			host.Run("tap Reset_All.Ai_battingReset");
-		}
-		Assert.Equal(1, PlayerPrefs.GetInt("AiOver"));
-		Assert.Equal(1, Bowl_anim.AiCurrentBall);
-		Assert.Equal(1, bowler.ball_no);
-	}
-
-	[Fact]
 	public void TheWagonWheelDrawsTheShotsArcToItsZone()
 	{
 		Host host = Play.Start();

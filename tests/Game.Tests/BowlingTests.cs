@@ -4,95 +4,144 @@ using Xunit;
 
 public class BowlingTests
 {
-	[Fact]
-	public void ADeliveryLeavesFromTheBowlersSpotTowardsTheAimAndTheBatsmanPlaysIt()
+	/// <summary>
+	/// The computer's innings begins: its two openers come in and its batting order shows them, then
+	/// the bowler selection's OK starts the first ball; the dice are seeded for the batsman's strokes.
+	/// </summary>
+	private static void Openers(Host host, int seed)
 	{
-		Host host = Play.Start(("LeftHB", 1));
-		bowling bowler = Play.Script<bowling>();
-		bowler.Ball_Fall_pos.transform.position = new Vector3(0.3f, 0f, 4f);
-		int balls = GameObject.All.Count;
-		host.Run("tap bowling.Startbowling");
-		GameObject ball = GameObject.All.Skip(balls).First(g => g.transform.parent == null);
-		Assert.Equal(new Vector3(-1.95f, 2.77f, -5.86f), ball.transform.position);
-		Vector3 v = ball.GetComponent<Rigidbody>().velocity;
-		Assert.Equal(7f / 1.5f, v.z / v.x, 3);
-		Assert.Same(ball, Play.Script<Reset_All>().Ai_BatsMan_main.GetComponent<Batting_Ai>().ball);
-		ball.GetComponent<Rigidbody>().velocity = Vector3.zero;
-		ball.transform.position = Play.Script<Reset_All>().Ai_BatsMan_main.transform.position;
-		host.Run("frames 1");
-		Assert.NotEqual(Vector3.zero, ball.GetComponent<Rigidbody>().velocity);
-		Assert.Equal("Shot", Play.Script<Reset_All>().Ai_BatsMan_main.GetComponent<Animator>().state);
-	}
-
-	private static Host Out(int runs, int balls)
-	{
-		Host host = Play.Start(("OverMatch", 2), ("AiStrike", 4), ("OpntBt1Ind", runs));
-		Play.Script<UnpireAnim_script>().Is_AiBatting = true;
-		Play.Script<UnpireAnim_script>().Opnt_batsman1_4s = 1;
-		Bowl_anim.Bowl_Anim_Reference.opnt1_balls = balls;
-		// The opening pair comes in first.
-		host.Run("frames 200");
-		Play.Script<Select_AiBatsManOwn>().batsman1_gngto_out = true;
-		PlayerPrefs.SetInt("AiStrike", 4);
-		host.Run("tap UnpireAnim_script.AI_Out_Cutscene");
-		return host;
-	}
-
-	[Fact]
-	public void AnOutBatsmansCardIsSavedHeIsMarkedOutAndTheNextComesIn()
-	{
-		Host host = Out(7, 3);
-		Assert.Equal((7, 1, 0, 3), (PlayerPrefs.GetInt("AI4TS"), PlayerPrefs.GetInt("AI4FS"), PlayerPrefs.GetInt("AI4SS"), PlayerPrefs.GetInt("AI4BS")));
-		Assert.Equal(233f, PlayerPrefs.GetFloat("AI4SR"));
-		Assert.Equal("233", Play.Text("UnpireAnim_script.out_btsMan_StrikeRate"));
-		Assert.True(Play.On("UnpireAnim_script.out_Batsman_details"));
-		UnpireAnim_script umpire = Play.Script<UnpireAnim_script>();
-		Assert.True(umpire.Aib4);
-		Assert.Equal(1, umpire.Total_wickets);
-		Assert.Equal("Out", Play.Script<Select_AiBatsManOwn>().Players_names[3].GetComponent<UISprite>().spriteName);
-		Assert.Equal(0, PlayerPrefs.GetInt("OpntBt1Ind"));
-		host.Run("frames 125");
-		Assert.False(Play.On("UnpireAnim_script.out_Batsman_details"));
 		host.Run("frames 240");
-		Assert.Equal(3, PlayerPrefs.GetInt("AiStrike"));
-		Assert.False(Play.Script<Select_AiBatsManOwn>().batsman1_gngto_out);
-		Assert.Equal(Play.Script<Select_AiBatsManOwn>().Players_names[2].GetComponent<UILabel>().text, Play.Text("Select_AiBatsManOwn.Opnt_Batsman1"));
-	}
-
-	[Fact]
-	public void OutBeforeFacingABallSavesAStrikeRateOfZero()
-	{
-		Out(0, 0);
-		Assert.Equal(0f, PlayerPrefs.GetFloat("AI4SR"));
-		Assert.Equal(0, PlayerPrefs.GetInt("AI4BS"));
-		Assert.Equal("0", Play.Text("UnpireAnim_script.out_btsMan_StrikeRate"));
-	}
-
-	[Fact]
-	public void WithTheSideAllOutTheFirstInningsEndsWithTheChart()
-	{
-		Host host = Play.Start(("OverMatch", 2), ("AiOuts", 1), ("Totalscore", 150));
-		Play.Script<UnpireAnim_script>().Is_AiBatting = true;
-		host.Run("tap UnpireAnim_script.AI_Out_Cutscene");
-		Assert.Equal(1, PlayerPrefs.GetInt("SecIng"));
-		Assert.Equal(0, PlayerPrefs.GetInt("AiOuts"));
-		Assert.False(PlayerPrefs.HasKey("AI0TS") || PlayerPrefs.HasKey("AI1TS"));
-		Move_InZy chart = Play.Script<Reset_All>().Tragectory_Balls[5].GetComponent<Move_InZy>();
-		Assert.Equal("150", chart.ScoreText.GetComponent<UILabel>().text);
-		Assert.EndsWith("need 151 runs to win the match", chart.NeedRunText.GetComponent<UILabel>().text);
-		Assert.True(Play.Script<Reset_All>().FirstInningsDone);
-	}
-
-	[Fact]
-	public void ABoundaryByTheComputersStrikerGoesToHisScoreAndNoSingleIsRunOnTop()
-	{
-		Host host = Play.Start(("Totalscore", 40), ("OpntBt1Ind", 12));
-		UnpireAnim_script umpire = Play.Script<UnpireAnim_script>();
-		umpire.Is_AiBatting = true;
-		umpire.Its_Four = true;
+		Assert.Equal((1, 2), (PlayerPrefs.GetInt("AiStrike"), PlayerPrefs.GetInt("AiNonStrike")));
+		Assert.True(Play.On("SelfSelection.select_bowler"));
+		host.Run("tap Suicide_Time.Connect_ai1");
 		host.Run("frames 1");
-		Assert.Equal((44, 16, 1), (PlayerPrefs.GetInt("Totalscore"), PlayerPrefs.GetInt("OpntBt1Ind"), umpire.Opnt_batsman1_4s));
-		Assert.Equal(1, PlayerPrefs.GetInt("AI4"));
-		Assert.Equal("44", Play.Text("Select_AiBatsManOwn.Main_Total_scoe"));
+		Random.InitState(seed);
+	}
+
+	/// <summary>Each ball's velocity as it leaves the bowler's hand.</summary>
+	private static readonly System.Collections.Generic.List<Vector3> Deliveries = new System.Collections.Generic.List<Vector3>();
+
+	/// <summary>
+	/// One of the player's balls: the aim at (x, z), the bowler's run-up to the release (5.5 s) and
+	/// the ball's way to the computer's batsman. A ball that beats him goes on to the stumps; either
+	/// way it is played out until the next ball is set. Returns the runs it brought.
+	/// </summary>
+	private static int Bowl(Host host, float x, float z)
+	{
+		Assert.True(Play.On("Reset_All.RightHandBowlerJoint"));
+		int total = PlayerPrefs.GetInt("Totalscore");
+		host.Run("touch " + x + " " + z);
+		host.Run("release " + x + " " + z);
+		host.Run("anim Bowl_anim Bowl");
+		host.Run("frames 335");
+		Deliveries.Add(GameObject.FindGameObjectWithTag("Ball").GetComponent<Rigidbody>().velocity);
+		host.Run("anim Bowl_anim NBowl");
+		host.Run("frames 180");
+		Assert.False(Play.On("Reset_All.RightHandBowlerJoint"));
+		if (GameObject.FindGameObjectWithTag("Ball").GetComponent<Check_Four>().enabled)
+		{
+			host.Run("frames 560");
+		}
+		else
+		{
+			host.Run("hit wicketreset.child1 Ball");
+			Assert.True(Play.On("UnpireAnim_script.out_Batsman_details"));
+			host.Run("frames 400");
+		}
+		return PlayerPrefs.GetInt("Totalscore") - total;
+	}
+
+	/// <summary>A sledging scene on the bowling side plays, and gives the field back.</summary>
+	private static void Sledge(Host host, GameObject scene)
+	{
+		Assert.True(Play.On("Sledge_Script"));
+		host.Run("tap Sledge_Script.Sledge_Fun");
+		Assert.True(scene.activeSelf);
+		Assert.False(Play.On("Bowl_anim") || Play.On("BMan") || Play.On("BFall"));
+		host.Run("frames 440");
+		Assert.False(scene.activeSelf);
+		Assert.True(Play.On("Bowl_anim") && Play.On("BMan") && Play.On("BFall") && Play.On("Sledge_Script.Ui_Root_Bowling_"));
+	}
+
+	[Fact]
+	public void ThePlayerBowlsTheComputersInningsFromTheTossToTheInningsChart()
+	{
+		Host host = Play.Match("HeadwinBowl");
+		Deliveries.Clear();
+		Openers(host, 1);
+		// The opener is beaten and bowled: his card, then the next batsman from the batting order.
+		Assert.Equal(0, Bowl(host, 0.5f, 3f));
+		Assert.Equal((1, 3), (Play.Script<UnpireAnim_script>().Total_wickets, PlayerPrefs.GetInt("AiStrike")));
+		Assert.Equal("Out", Play.Script<Select_AiBatsManOwn>().Players_names[0].GetComponent<UISprite>().spriteName);
+		Sledge(host, Play.Script<Sledge_Script>().Sledge1);
+		Assert.Equal(0, Bowl(host, -1f, 6f));
+		Sledge(host, Play.Script<Sledge_Script>().Sledge2);
+		// The two aims pitch on two spots: the marker's and the balls' ways differ.
+		Vector3[] spots = Play.Obj("BFall").GetComponent<Player_Move_WRT_Ring>().Ball_positions_store;
+		Assert.Equal((new Vector3(0.5f, 0f, 3f), new Vector3(-1f, 0f, 6f)), (spots[0], spots[1]));
+		Assert.NotEqual(Deliveries[0].x / Deliveries[0].z, Deliveries[1].x / Deliveries[1].z, 2);
+		// A run to the striker, and the strike changes; a four to the new striker.
+		Assert.Equal(1, Bowl(host, 0.5f, 3f));
+		Assert.Equal(("1", "1"), (Play.Text("Select_AiBatsManOwn.Opnt_batM1_indvdl_score_UI"), Play.Text("Select_AiBatsManOwn.Main_Total_scoe")));
+		Assert.True(Play.On("Select_AiBatsManOwn.Batsman2_Star"));
+		Assert.Equal(4, Bowl(host, -1f, 6f));
+		Assert.Equal(("4", "5"), (Play.Text("Select_AiBatsManOwn.Opnt_batM2_indvdl_score_UI"), Play.Text("Select_AiBatsManOwn.Main_Total_scoe")));
+		// The second opener, bowled after his four, leaves his card: 4 runs, one four, two balls.
+		Assert.Equal(0, Bowl(host, 0.5f, 3f));
+		Assert.Equal((4, 1, 2, 200f), (PlayerPrefs.GetInt("AI2TS"), PlayerPrefs.GetInt("AI2FS"), PlayerPrefs.GetInt("AI2BS"), PlayerPrefs.GetFloat("AI2SR")));
+		Bowl(host, -1f, 6f);
+		Assert.Equal(("1", 1), (Play.Text("Bowl_anim.ScoreB_Balls_UI"), PlayerPrefs.GetInt("AiOver")));
+		// A single straight after a four is booked as a single: each ball's booking starts afresh.
+		int[] runs = Enumerable.Range(6, 6).Select(ball => Bowl(host, ball % 2 == 0 ? 0.5f : -1f, ball % 2 == 0 ? 3f : 6f)).ToArray();
+		Assert.Equal(new[] { 4, 1, 4, 0, 0, 0 }, runs);
+		Move_InZy chart = Play.Script<Reset_All>().Tragectory_Balls[5].GetComponent<Move_InZy>();
+		int total = PlayerPrefs.GetInt("Totalscore");
+		Assert.Equal(total.ToString(), chart.ScoreText.GetComponent<UILabel>().text);
+		Assert.EndsWith("need " + (total + 1) + " runs to win the match", chart.NeedRunText.GetComponent<UILabel>().text);
+		Assert.Equal(1, PlayerPrefs.GetInt("SecIng"));
+		Assert.Equal("", string.Join("\n", Play.Output.ToString().Split('\n').Where(l => l.StartsWith("error")).Distinct()));
+	}
+
+	[Fact]
+	public void WhenTheComputerWinsTheTossAndBatsThePlayerBowlsToItsOpeners()
+	{
+		Host host = Play.Start();
+		Random.InitState(22);
+		foreach (string command in new[] { "ray Country7 ACP", "ray Opponent12 OPTACP", "frames 1", "tap Select_team.Ok_Btn_Temporery", "frames 120", "tap TossScript.Head_Button", "frames 400", "tap SwitchToGame.Suicide", "frames 2" })
+		{
+			host.Run(command);
+		}
+		Assert.Equal((1, 2), (PlayerPrefs.GetInt("OpWon"), PlayerPrefs.GetInt("bat")));
+		Assert.True(Play.Script<UnpireAnim_script>().Is_AiBatting);
+		Openers(host, 4);
+		Assert.Equal(1, Bowl(host, 0.5f, 3f));
+		Assert.Equal("0.1", Play.Text("Bowl_anim.ScoreB_Balls_UI"));
+	}
+
+	[Fact]
+	public void ARunIsBookedOnceToTheBattingSideWhicheverRunnerStandsFirst()
+	{
+		Host host = Play.Match("HeadwinBowl");
+		SecondRunnerFirst();
+		Openers(host, 4);
+		Assert.Equal(1, Bowl(host, 0.5f, 3f));
+		Assert.Equal("1", Play.Text("Select_AiBatsManOwn.Opnt_batM1_indvdl_score_UI"));
+		// The player's run, off a late edge, goes to the batsman who faced.
+		host = Play.Match("HeadwinBat", ("Striker", 0), ("NonStriker", 1));
+		SecondRunnerFirst();
+		foreach (string command in new[] { "anim Cam_Move Bowl", "frames 250", "touch 100 100", "release 150 300", "anim Bt1 Run", "anim Bt2 Run", "frames 240" })
+		{
+			host.Run(command);
+		}
+		Assert.Equal((1, 1, 0), (PlayerPrefs.GetInt("BTscore"), PlayerPrefs.GetInt("Player0TS"), PlayerPrefs.GetInt("Player1TS")));
+		Assert.True(Play.Script<Ai_Ball_Fall_set>().B2_Indi_score);
+	}
+
+	/// <summary>The second runner ("Bt2") stands before the first in the scene, so its frame comes first.</summary>
+	private static void SecondRunnerFirst()
+	{
+		GameObject second = GameObject.FindGameObjectWithTag("Bt2");
+		GameObject.All.Remove(second);
+		GameObject.All.Insert(GameObject.All.IndexOf(GameObject.FindGameObjectWithTag("Bt1")), second);
 	}
 }

@@ -7,6 +7,8 @@ public class MatchResultTests
 	{
 		Host host = Play.Start(prefs);
 		host.Run("set UnpireAnim_script.Is_AiBatting true");
+		host.Run("tap Suicide_Time.Connect_ai1");
+		host.Run("frames 1");
 		return host;
 	}
 
