@@ -106,13 +106,11 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 			return;
 		}
 		Destroy(launcher);
-		Destroy(GameObject.FindGameObjectWithTag("Ball"));
-		Transform stumps = GameObject.FindGameObjectWithTag("wicketreset").transform.GetChild(1);
-		stumps.GetComponent<wicketScript>().enabled = true;
-		stumps.GetComponent<BoxCollider>().enabled = true;
+		GameObject field = GameObject.FindGameObjectWithTag("Reset");
+		field.GetComponent<Reset_All>().Clear_LastBall();
 		PlayerPrefs.SetInt("Its_4", 0);
 		PlayerPrefs.SetInt("Its_6", 0);
-		UnpireAnim_script umpire = GameObject.FindGameObjectWithTag("Reset").GetComponent<UnpireAnim_script>();
+		UnpireAnim_script umpire = field.GetComponent<UnpireAnim_script>();
 		umpire.Loft_button.GetComponent<Temporery_Loft>().resetglow();
 		umpire.Loft_button.SetActive(true);
 		ShowBowler();

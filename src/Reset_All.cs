@@ -37,10 +37,7 @@ public class Reset_All : MonoBehaviour
 	{
 		BallRelese = false;
 		Bowl_anim.Once = false;
-		Destroy(GameObject.FindGameObjectWithTag("Ball"));
-		Transform stumps = GameObject.FindGameObjectWithTag("wicketreset").transform.GetChild(1);
-		stumps.GetComponent<wicketScript>().enabled = true;
-		stumps.GetComponent<BoxCollider>().enabled = true;
+		Clear_LastBall();
 		Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Error_use = false;
 		foreach (string runner in new[] { "Bt1", "Bt2" })
 		{
@@ -60,6 +57,15 @@ public class Reset_All : MonoBehaviour
 		ArrangefieldingButton.SetActive(true);
 		opponent__score.SetActive(true);
 		oppnent_scoreboard.SetActive(true);
+	}
+
+	/// <summary>The last ball leaves the field, and the stumps are live again.</summary>
+	public void Clear_LastBall()
+	{
+		Destroy(GameObject.FindGameObjectWithTag("Ball"));
+		Transform stumps = GameObject.FindGameObjectWithTag("wicketreset").transform.GetChild(1);
+		stumps.GetComponent<wicketScript>().enabled = true;
+		stumps.GetComponent<BoxCollider>().enabled = true;
 	}
 
 	/// <summary>
