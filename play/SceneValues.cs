@@ -127,9 +127,7 @@ public static class SceneValues
 				Share(select, first);
 				opponent.Selected_Bg = firstOpponent.Selected_Bg;
 				opponent.selected_Country_name = firstOpponent.selected_Country_name;
-				Ref_OtherCoun own = country.AddComponent<Ref_OtherCoun>();
-				own.Other_Coun = carousel.Other_Coun;
-				own.Selection_Donr_BG = carousel.Selection_Donr_BG;
+				Copy(carousel, country);
 			}
 			select.f = i;
 			select.Opponent = opponents[i];
@@ -211,10 +209,7 @@ public static class SceneValues
 		{
 			GameObject bt = GameObject.FindGameObjectWithTag("Bt" + (i + 1));
 			movers[i] = bt.AddComponent<WaypointMover>();
-			Change_Anim_Runner copy = bt.AddComponent<Change_Anim_Runner>();
-			copy.Run_Button = runner.Run_Button;
-			copy.Ai_bowling = runner.Ai_bowling;
-			copy.RunCamerabatsman = runner.RunCamerabatsman;
+			Copy(runner, bt);
 		}
 		run.Access_js_b1 = movers[0];
 		run.Access_js_b2 = movers[1];
@@ -227,7 +222,7 @@ public static class SceneValues
 		reset.Ai_BatsMan_main = bowler.Ai_basMan_Main;
 		reset.Ai_Batsman_Left.AddComponent<Batting_Ai>();
 		bowler.Ai_Batsman_Left = reset.Ai_Batsman_Left;
-		Balls();
+		Bowling(Balls());
 		// The computer's player list, shown after one of its batsmen is out, is where the next one
 		// is chosen (SelfSelection).
 		((Select_AiBatsManOwn)Host.Script("Select_AiBatsManOwn")).Opnt_Player_Data_UI = Host.Script("SelfSelection").gameObject;
@@ -262,9 +257,9 @@ public static class SceneValues
 	/// ball every frame (LookBall, Stump_script) wait hidden, and the batsman's swipe waits switched
 	/// off until a ball comes. The computer's right-arm bowler (joint and mesh) is the object whose
 	/// run-up Cam_Move watches, the loft button carries Temporery_Loft, and the batsman stands 20
-	/// units down the pitch from the computer's bowler.
+	/// units down the pitch from the computer's bowler. Returns the match ball.
 	/// </summary>
-	private static void Balls()
+	private static GameObject Balls()
 	{
 		GameObject prefabs = new GameObject("Prefabs");
 		prefabs.SetActive(false);
@@ -303,7 +298,7 @@ public static class SceneValues
 		UnpireAnim_script umpire = (UnpireAnim_script)Host.Script("UnpireAnim_script");
 		Object.Destroy(umpire.Loft_button);
 		umpire.Loft_button = Host.Script("Temporery_Loft").gameObject;
-		Bowling(ball);
+		return ball;
 	}
 
 	/// <summary>
@@ -367,26 +362,29 @@ public static class SceneValues
 		FieldofviewScript first = sledge.Sledge1.GetComponent<FieldofviewScript>();
 		foreach (GameObject scene in new[] { sledge.Sledge2, sledge.Sledge3, sledge.sledge4, sledge.Sledge5 })
 		{
-			FieldofviewScript zoom = scene.AddComponent<FieldofviewScript>();
-			zoom.Bowler = first.Bowler;
-			zoom.Batsman = first.Batsman;
-			zoom.Bowling_Strat_UIReference = first.Bowling_Strat_UIReference;
-			zoom.Direction_Off_All_reset = first.Direction_Off_All_reset;
+			Copy(first, scene);
 		}
 		Hide(player.gameObject, entry.TwoBatsManEntry);
+	}
+
+	/// <summary>Puts a copy of a script, with its values, on another object.</summary>
+	private static T Copy<T>(T script, GameObject to) where T : MonoBehaviour
+	{
+		T copy = to.AddComponent<T>();
+		foreach (System.Reflection.FieldInfo f in typeof(T).GetFields())
+		{
+			if (!f.IsStatic)
+			{
+				f.SetValue(copy, f.GetValue(script));
+			}
+		}
+		return copy;
 	}
 
 	/// <summary>Moves a script, with its values, onto another object (the first commit has it there).</summary>
 	private static T Move<T>(T script, GameObject to) where T : MonoBehaviour
 	{
-		T moved = to.AddComponent<T>();
-		foreach (System.Reflection.FieldInfo f in typeof(T).GetFields())
-		{
-			if (!f.IsStatic)
-			{
-				f.SetValue(moved, f.GetValue(script));
-			}
-		}
+		T moved = Copy(script, to);
 		Object.Destroy(script);
 		return moved;
 	}
