@@ -161,12 +161,13 @@ public class TrainPlayer : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Leaves practice: anything still scheduled is dropped, the practice screen goes and the main
-	/// menu comes back.
+	/// Leaves practice: anything still scheduled is dropped, the machine's last ball goes with the
+	/// practice screen and the main menu comes back.
 	/// </summary>
 	public void Back()
 	{
 		CancelInvoke();
+		Destroy(GameObject.FindGameObjectWithTag("Ball"));
 		PRacticeAccesslScript practice = GameObject.FindGameObjectWithTag("Reset").GetComponent<PRacticeAccesslScript>();
 		practice.Practice_Screen.SetActive(false);
 		practice.Mainmenu.SetActive(true);

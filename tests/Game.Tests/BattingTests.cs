@@ -8,7 +8,7 @@ public class BattingTests
 	/// One of the computer's balls: its bowler's run-up to the release (3.1 s) and its first frames, what the player does
 	/// from the release on, the end of the run-up, and the wait for the next ball's set-up.
 	/// </summary>
-	private static void Ball(Host host, params string[] play)
+	internal static void Ball(Host host, params string[] play)
 	{
 		host.Run("anim Cam_Move Bowl");
 		host.Run("frames 190");

@@ -39,9 +39,11 @@ public static class Play
 	/// From a new start: India against Pakistan, the toss called heads, won, the player's choice
 	/// (HeadwinBat or HeadwinBowl) made, and the handshake's end handing over to the match.
 	/// </summary>
-	public static Host Match(string choice, params (string key, int value)[] prefs)
+	public static Host Match(string choice, params (string key, int value)[] prefs) => Match(Start(prefs), choice);
+
+	/// <summary>The same, on a game already running.</summary>
+	public static Host Match(Host host, string choice)
 	{
-		Host host = Start(prefs);
 		foreach (string command in new[] { "ray Country7 ACP", "ray Opponent12 OPTACP", "frames 1", "tap Select_team.Ok_Btn_Temporery", "frames 120",
 			"tap TossScript.Head_Button", "frames 200", "tap TossScript." + choice, "frames 30", "tap SwitchToGame.Suicide", "frames 2" })
 		{

@@ -55,6 +55,30 @@ public class PracticeTests
 	}
 
 	[Fact]
+	public void LeavingPracticeTakesItsBallSoTheMatchsSwipesMeetEachMatchBallOnce()
+	{
+		Host host = Play.Start();
+		host.Run("log");
+		host.Run("tap MainmenuScript.Practice");
+		host.Run("set TrainPlayer.Direction 2");
+		for (int k = 0; k < 2; k++)
+		{
+			foreach (string command in new[] { "tap TrainPlayer.Start1", "frames 185", "touch 100 100", "release 200 500" })
+			{
+				host.Run(command);
+			}
+		}
+		host.Run("tap TrainPlayer.Back");
+		host.Run("tap MainmenuScript.quickstart");
+		Play.Match(host, "HeadwinBat");
+		BattingTests.Ball(host, "frames 30", "touch 100 100", "release 200 500", "frames 300");
+		Assert.Equal(4, PlayerPrefs.GetInt("BTscore"));
+		BattingTests.Ball(host, "frames 30", "touch 100 100", "release 200 500", "frames 300");
+		Assert.Equal(8, PlayerPrefs.GetInt("BTscore"));
+		Assert.Equal(2, Play.Output.ToString().Split('\n').Count(l => l is "log: Perfect" or "log: Late" or "log: Early"));
+	}
+
+	[Fact]
 	public void ADirectionOutsideZeroToSevenSchedulesNothingAndShowsOnlyTheLastArrow()
 	{
 		Host host = Play.Start();
