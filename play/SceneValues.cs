@@ -232,8 +232,10 @@ public static class SceneValues
 		SelfSelection order = (SelfSelection)Host.Script("SelfSelection");
 		Hide(umpire.out_Batsman_details, umpire.Bats_Men_Out_Camera, umpire.Bats_men_Out_Reaction, order.NextBatsMan, order.NextBatsman_Cam, order.EntryBatsMan_Details);
 		// The over's trajectory balls wait hidden until the match shows them; the last of the over
-		// (the one carrying the chart's objects) draws the innings chart.
+		// (the one carrying the chart's objects) draws the innings chart, whose two panels wait hidden.
 		GameObject lastBall = Host.Script("Tragectory_scriptBall").gameObject;
+		GameObject[] chart = lastBall.GetComponent<Gameobjectsall>().allStufThuss;
+		Hide(chart[0], chart[25]);
 		lastBall.GetComponent<Tragectory_scriptBall>().i = 5;
 		Object.Destroy(reset.Tragectory_Balls[5]);
 		reset.Tragectory_Balls[5] = lastBall;
@@ -244,6 +246,8 @@ public static class SceneValues
 		reset.Main_Camera.GetComponent<smooth_RotateCam>().enabled = false;
 		GameObject entry = Host.Script("Suicide_Time").gameObject;
 		Host.Script("wicketScript").GetComponent<wicketScript>().Batsman_Entry = entry;
+		Object.Destroy(reset.Team_Entry);
+		reset.Team_Entry = entry;
 		entry.SetActive(false);
 	}
 
@@ -304,8 +308,9 @@ public static class SceneValues
 	/// <summary>
 	/// The player's bowling. bowling sends each ball when Bowl_anim releases it (its own Start would
 	/// bowl one at once, so it waits switched off), at the computer's batsman 20 units down the pitch.
-	/// The player's bowler (Bowl_anim, with the aim, bowlingindicator2) waits hidden until the computer
-	/// bats, and his models are the ones the resets show. The pitch marker ("BFall") is the aiming
+	/// The player's bowler (Bowl_anim, with the aim, bowlingindicator2) starts with the scene, as the
+	/// innings' ball count, and each innings' start sends him off until the computer bats; his models
+	/// are the ones the resets show. The pitch marker ("BFall") is the aiming
 	/// ring: Reset_All.Ring_ball, Bowl_anim.Ring (Player_Move_WRT_Ring, which the run-up switches on),
 	/// bowling.Ball_Fall_pos and the aim's curr. The computer's batting order (SelfSelection) is the two-batsman entry and waits
 	/// hidden; each bowling-side sledging scene zooms with its own FieldofviewScript, as the first.
@@ -364,7 +369,7 @@ public static class SceneValues
 		{
 			Copy(first, scene);
 		}
-		Hide(player.gameObject, entry.TwoBatsManEntry);
+		Hide(entry.TwoBatsManEntry);
 	}
 
 	/// <summary>Puts a copy of a script, with its values, on another object.</summary>

@@ -72,16 +72,18 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The release: the ball pitches at a random spot between the batsman and a third of the way to
-	/// the bowler, kept for the over's replay and shown by the marker; the launcher sends the ball
-	/// there, the striker has faced one more ball, and the player's swipe is live.
+	/// The release of one of the innings' balls (Bowl_anim.Balls_ counts those left): the ball
+	/// pitches at a random spot between the batsman and a third of the way to the bowler, kept for the
+	/// over's replay and shown by the marker; the launcher sends the ball there, the striker has faced
+	/// one more ball, and the player's swipe is live.
 	/// </summary>
 	private void Deliver()
 	{
-		if (Sledge_On)
+		if (Sledge_On || Bowl_anim.Bowl_Anim_Reference.Balls_ <= 0)
 		{
 			return;
 		}
+		Bowl_anim.Bowl_Anim_Reference.Balls_--;
 		Transform batsman = GameObject.FindGameObjectWithTag("BMan").transform;
 		Vector3 spot = Vector3.Lerp(batsman.position, transform.position, Random.Range(0.1f, 0.35f)) + new Vector3(Random.Range(-0.5f, 0.5f), 0f, 0f);
 		spot.y = 0f;
@@ -96,8 +98,11 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The field is set for the next ball: the last ball and its launcher go, the stumps are live
-	/// again, the boundary marks and the loft are cleared, and the bowler and the loft button are back.
+	/// The ball is over: the last ball and its launcher go and the stumps are live again. In the chase
+	/// the result may be decided; with the balls used up or the side all out ("AiOuts") the umpire
+	/// ends the innings. Otherwise the field is set for the next ball: the boundary marks, the loft
+	/// and the umpire's view are cleared, and the bowler and the loft, pause and field-setting
+	/// buttons are back.
 	/// </summary>
 	private void NextBall()
 	{
@@ -106,13 +111,25 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 			return;
 		}
 		Destroy(launcher);
-		GameObject field = GameObject.FindGameObjectWithTag("Reset");
-		field.GetComponent<Reset_All>().Clear_LastBall();
+		Reset_All reset = GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>();
+		reset.Clear_LastBall();
+		UnpireAnim_script umpire = reset.GetComponent<UnpireAnim_script>();
+		if (reset.FirstInningsDone && reset.Check_WinningPossibilityAi())
+		{
+			return;
+		}
+		if (Bowl_anim.Bowl_Anim_Reference.Balls_ <= 0 || PlayerPrefs.GetInt("AiOuts") == 1)
+		{
+			umpire.AI_Out_Cutscene();
+			return;
+		}
 		PlayerPrefs.SetInt("Its_4", 0);
 		PlayerPrefs.SetInt("Its_6", 0);
-		UnpireAnim_script umpire = field.GetComponent<UnpireAnim_script>();
 		umpire.Loft_button.GetComponent<Temporery_Loft>().resetglow();
 		umpire.Loft_button.SetActive(true);
+		umpire.Umpire_Camera1.SetActive(false);
+		reset.PauseButton.SetActive(true);
+		reset.ArrangefieldingButton.SetActive(true);
 		ShowBowler();
 	}
 
@@ -147,8 +164,8 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A sledging scene is over: the computer's bowler, the field and the player's batsmen come back
-	/// and bowling goes on.
+	/// A sledging scene is over: the computer's bowler, the field, the loft button and the player's
+	/// batsmen come back and bowling goes on.
 	/// </summary>
 	public void CallAfterSledge()
 	{
@@ -160,6 +177,7 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 		reset.Keeper.SetActive(true);
 		reset.Ring_ball.SetActive(true);
 		reset.PauseButton.SetActive(true);
+		reset.GetComponent<UnpireAnim_script>().Loft_button.SetActive(true);
 		reset.Batting_bar.SetActive(true);
 		reset.SledgeButton.SetActive(true);
 		reset.Ai_Bowling_Next.SetActive(true);

@@ -345,11 +345,14 @@ public class Move_InZy : MonoBehaviour {
   /// </summary>
   public void Set_InningsChat() {
    
-		ScoreText.GetComponent<UILabel> ().text = PlayerPrefs.GetInt ("Totalscore").ToString ();
+		// The innings' side: the computer's "Totalscore" and wickets, or the player's.
+		bool aiBatted = UnpireAnim_script.umpireAnim_refrence.Is_AiBatting;
+		int total = aiBatted ? PlayerPrefs.GetInt ("Totalscore") : Ai_Ball_Fall_set.Total_Score_;
+		ScoreText.GetComponent<UILabel> ().text = total.ToString ();
 		// The target is one run more than the first-innings total. For example, 150 all out sets
 		// 151.
-		scoretemp=PlayerPrefs.GetInt ("Totalscore") + 1;	
-		  Wickets.GetComponent<UILabel> ().text =UnpireAnim_script.umpireAnim_refrence.Total_wickets.ToString ();
+		scoretemp=total + 1;	
+		  Wickets.GetComponent<UILabel> ().text =(aiBatted ? UnpireAnim_script.umpireAnim_refrence.Total_wickets : PlayerPrefs.GetInt ("BTWickets")).ToString ();
 		overs.GetComponent<UILabel> ().text =overs_ref.GetComponent<UILabel> ().text.ToString ();
 		
 		

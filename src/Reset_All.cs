@@ -18,6 +18,8 @@ public class Reset_All : MonoBehaviour
 	public GameObject[] ui_score;
 	/// <summary>Index 5 carries the Move_InZy that draws the innings chart.</summary>
 	public GameObject[] Tragectory_Balls;
+	/// <summary>The teams' entry (Suicide_Time) that brings each innings' openers in.</summary>
+	public GameObject Team_Entry;
 	/// <summary>True while the next trajectory belongs to a ball bowled at the computer's batsman.</summary>
 	public bool Ai_Trajectory;
 
@@ -30,8 +32,8 @@ public class Reset_All : MonoBehaviour
 	/// <summary>
 	/// Puts the player's bowler (chosen by LeftHB: 0 right-arm, 1 left-arm, 2 left spin, 3 right spin),
 	/// the computer's batsman and the match controls back for the next ball, and lets Bowl_anim
-	/// schedule that ball. The last ball leaves the field, the stumps are live again, and its run
-	/// booking (Error_use, the runners' Once, "AI4"/"AI6") is cleared.
+	/// schedule that ball. The last ball leaves the field, the stumps are live again, its run
+	/// booking (Error_use, the runners' Once, "AI4"/"AI6") is cleared and the umpire's view goes.
 	/// </summary>
 	public void Ai_battingReset()
 	{
@@ -46,6 +48,7 @@ public class Reset_All : MonoBehaviour
 		PlayerPrefs.SetInt("AI4", 0);
 		PlayerPrefs.SetInt("AI6", 0);
 		Tragectory_Cam.SetActive(false);
+		GetComponent<UnpireAnim_script>().Umpire_Camera1.SetActive(false);
 		Main_Camera.SetActive(true);
 		Keeper.SetActive(true);
 		Ring_ball.SetActive(true);
@@ -69,41 +72,107 @@ public class Reset_All : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A ball the computer's batsman played is over: the next ball is set up, or with the balls used
-	/// up the umpire ends the innings.
+	/// A ball the computer's batsman played is over and leaves the field: in the chase the result
+	/// may be decided; otherwise the next ball is set up, or with the balls used up the umpire ends
+	/// the innings.
 	/// </summary>
 	public void Ai_BallOver()
 	{
+		if (FirstInningsDone && Check_WinningPossibilityAi())
+		{
+			return;
+		}
 		if (Bowler_Player.GetComponent<Bowl_anim>().Balls_ > 0)
 		{
 			Ai_battingReset();
 		}
 		else
 		{
+			Clear_LastBall();
 			GetComponent<UnpireAnim_script>().AI_Out_Cutscene();
 		}
 	}
 
 	/// <summary>
-	/// The computer chases the player's total (Ai_Ball_Fall_set.Total_Score_) with "Totalscore":
-	/// passing it wins for the computer (TestWon 2); with no balls left a lower total wins for the
-	/// player (TestWon 1) and an equal one ties (TestWon 3). Otherwise the chase goes on.
+	/// The chase of the second innings: the chasing side (the computer's "Totalscore" while it bats,
+	/// else the player's Ai_Ball_Fall_set.Total_Score_) wins once it passes the other's total; with no
+	/// balls left a lower total loses and an equal one ties (TestWon 1 the player, 2 the computer, 3 a
+	/// tie). Returns whether the match is decided; otherwise the chase goes on.
 	/// </summary>
-	public void Check_WinningPossibilityAi()
+	public bool Check_WinningPossibilityAi()
 	{
-		int chase = PlayerPrefs.GetInt("Totalscore");
-		if (chase > Ai_Ball_Fall_set.Total_Score_)
+		bool computer = GetComponent<UnpireAnim_script>().Is_AiBatting;
+		int chase = computer ? PlayerPrefs.GetInt("Totalscore") : Ai_Ball_Fall_set.Total_Score_;
+		int target = computer ? Ai_Ball_Fall_set.Total_Score_ : PlayerPrefs.GetInt("Totalscore");
+		if (chase > target)
 		{
-			PlayerPrefs.SetInt("TestWon", 2);
+			PlayerPrefs.SetInt("TestWon", computer ? 2 : 1);
 		}
 		else if (Bowler_Player.GetComponent<Bowl_anim>().Balls_ <= 0)
 		{
-			PlayerPrefs.SetInt("TestWon", chase == Ai_Ball_Fall_set.Total_Score_ ? 3 : 1);
+			PlayerPrefs.SetInt("TestWon", chase == target ? 3 : computer ? 1 : 2);
 		}
 		else
 		{
-			return;
+			return false;
 		}
 		Application.LoadLevel("WinScene");
+		return true;
+	}
+
+	/// <summary>
+	/// A new match, from the toss's hand-over: nothing is carried over from the last one (the
+	/// innings break, both sides' totals and wickets), and the side the toss chose bats first.
+	/// </summary>
+	public void New_Match(bool aiBatting)
+	{
+		foreach (string key in new[] { "SecIng", "Totalscore", "OpntBt1Ind", "OpntBt2Ind", "BTscore", "BTWickets" })
+		{
+			PlayerPrefs.SetInt(key, 0);
+		}
+		Ai_Ball_Fall_set.Total_Score_ = 0;
+		GetComponent<UnpireAnim_script>().Total_wickets = 0;
+		Innings_Start(aiBatting);
+	}
+
+	/// <summary>
+	/// The innings chart's button: the side that fielded bats, and its openers come in through the
+	/// teams' entry. The match view comes back and the chart goes.
+	/// </summary>
+	public void Second_Innings()
+	{
+		GameObject[] view = Tragectory_Balls[5].GetComponent<Gameobjectsall>().allStufThuss;
+		foreach (GameObject part in view)
+		{
+			part.SetActive(true);
+		}
+		view[0].SetActive(false);
+		view[25].SetActive(false);
+		Innings_Start(!GetComponent<UnpireAnim_script>().Is_AiBatting);
+		Team_Entry.SetActive(true);
+	}
+
+	/// <summary>
+	/// An innings begins: it has the match's overs ("OverMatch"), no one is out, the player's
+	/// openers (slots 0 and 1) are in with the first on strike, and the player's bowler waits off the
+	/// field until the computer's openers are in (Ai_battingReset brings him).
+	/// </summary>
+	private void Innings_Start(bool aiBatting)
+	{
+		GetComponent<UnpireAnim_script>().Is_AiBatting = aiBatting;
+		Bowl_anim balls = Bowler_Player.GetComponent<Bowl_anim>();
+		balls.Total_overs = PlayerPrefs.GetInt("OverMatch");
+		balls.Balls_ = balls.Total_overs * 6;
+		balls.Balls_Count = 0f;
+		balls.ball_no = 1;
+		Bowler_Player.SetActive(false);
+		PlayerPrefs.SetInt("AiOuts", 0);
+		PlayerPrefs.SetInt("Striker", 0);
+		PlayerPrefs.SetInt("NonStriker", 1);
+		Ai_Ball_Fall_set batting = Ai_Bowling_Next.GetComponent<Ai_Ball_Fall_set>();
+		batting.B1_Indi_score = true;
+		batting.B2_Indi_score = false;
+		batting.star1_UI1.SetActive(true);
+		batting.star2_UI2.SetActive(false);
 	}
 }

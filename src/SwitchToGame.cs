@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Leaves the toss for the match once the sides are chosen: the side the toss chose bats ("bat" 2:
-/// the computer's), the toss view goes, the match view comes, and this object switches itself off.
+/// Leaves the toss for the match once the sides are chosen: a new match begins with the side the
+/// toss chose batting ("bat" 2: the computer's), the toss view goes, the match view comes, and this
+/// object switches itself off.
 /// </summary>
 public class SwitchToGame : MonoBehaviour
 {
@@ -11,7 +12,7 @@ public class SwitchToGame : MonoBehaviour
 
 	public void Suicide()
 	{
-		GameObject.FindGameObjectWithTag("Reset").GetComponent<UnpireAnim_script>().Is_AiBatting = PlayerPrefs.GetInt("bat") == 2;
+		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().New_Match(PlayerPrefs.GetInt("bat") == 2);
 		Toss_UI.SetActive(false);
 		Game_UI.SetActive(true);
 		gameObject.SetActive(false);

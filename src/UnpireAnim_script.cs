@@ -121,6 +121,8 @@ this.gameObject.GetComponent<Reset_All>().PauseButton.SetActive(false);
 			if (PlayerPrefs.GetInt("TestCrick")==0){
 				PlayerPrefs.SetInt("AiOuts",0);
 				PlayerPrefs.SetInt("SecIng",1);
+				// The innings is over, all out or not: none of its balls are left to bowl.
+				Bowl_anim.Bowl_Anim_Reference.Balls_=0;
 				this.gameObject.GetComponent<Reset_All>().Tragectory_Balls[5].GetComponent<Move_InZy>().Set_InningsChat();
 				
 			}

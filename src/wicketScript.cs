@@ -3,7 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The stumps: a ball ("Ball") that hits them is a wicket and the stumps fall. While the player bats,
 /// "Out" is marked and the next batsman's entry (Batsman_Entry, which carries Suicide_Time) begins;
-/// while the computer bats, the umpire gives its batsman out (AI_Out_Cutscene). Check_Four holds the
+/// while the computer bats, the umpire gives its batsman out (AI_Out_Cutscene), and at the tenth
+/// wicket the side is all out ("AiOuts"). Check_Four holds the
 /// stumps inert while a hit ball travels.
 /// </summary>
 public class wicketScript : MonoBehaviour
@@ -21,6 +22,11 @@ public class wicketScript : MonoBehaviour
 		UnpireAnim_script umpire = GameObject.FindGameObjectWithTag("Reset").GetComponent<UnpireAnim_script>();
 		if (umpire.Is_AiBatting)
 		{
+			if (umpire.Total_wickets == 9)
+			{
+				umpire.Total_wickets = 10;
+				PlayerPrefs.SetInt("AiOuts", 1);
+			}
 			umpire.AI_Out_Cutscene();
 			return;
 		}

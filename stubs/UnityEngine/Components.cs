@@ -53,12 +53,17 @@ namespace UnityEngine
 	{
 		public string state = "";
 
+		/// <summary>As in the engine, an Animator on a switched-off object does not play.</summary>
 		public void Play(string stateName)
 		{
-			state = stateName;
+			if (gameObject.activeInHierarchy)
+			{
+				state = stateName;
+			}
 		}
 
-		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo(state);
+		/// <summary>A switched-off Animator reports no state (switching it off sets it back to its default).</summary>
+		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo(gameObject.activeInHierarchy ? state : "");
 	}
 
 	public class AudioClip : Object

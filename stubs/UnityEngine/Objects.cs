@@ -93,11 +93,16 @@ namespace UnityEngine
 			active = value;
 			if (!value)
 			{
-				// As in the engine, switching an object off stops its coroutines; its pending
-				// Invokes still fire (SelfSelection's hand-over relies on that).
+				// As in the engine, switching an object off stops its coroutines and sets its
+				// Animators back to their default state; its pending Invokes still fire
+				// (SelfSelection's hand-over relies on that).
 				foreach (MonoBehaviour mb in GetComponentsInChildren<MonoBehaviour>(true))
 				{
 					EngineHost.Coroutines.RemoveAll(c => c.Owner == mb);
+				}
+				foreach (Animator animator in GetComponentsInChildren<Animator>(true))
+				{
+					animator.state = "";
 				}
 			}
 			else if (activeInHierarchy)
