@@ -285,7 +285,8 @@ public class Host
 	/// <summary>The engine's collision and trigger messages between two objects; none while a's colliders are off.</summary>
 	private void Hit(GameObject a, GameObject b)
 	{
-		if (!a.Components.OfType<Collider>().Any(c => c.enabled))
+		// As in the engine, only enabled colliders of objects in the scene touch.
+		if (!a.Components.OfType<Collider>().Any(c => c.enabled) || !a.activeInHierarchy || !b.activeInHierarchy)
 		{
 			return;
 		}

@@ -72,6 +72,33 @@ public class BattingTests
 	}
 
 	[Fact]
+	public void EachOpenerIsHisOwnBatsmanAndEachBallGivesBackWhatTheLastBallAndASledgeTook()
+	{
+		Host host = Play.Match("HeadwinBat");
+		Assert.Equal((true, false), (Play.On("Ai_Ball_Fall_set.star1_UI1"), Play.On("Ai_Ball_Fall_set.star2_UI2")));
+		string[] four = { "frames 30", "touch 100 100", "release 200 500", "frames 300" };
+		Ball(host, four);
+		Ball(host, "frames 60", "touch 100 100", "release 150 300", "anim Bt1 Run", "anim Bt2 Run", "frames 240");
+		Assert.Equal((false, true), (Play.On("Ai_Ball_Fall_set.star1_UI1"), Play.On("Ai_Ball_Fall_set.star2_UI2")));
+		Ball(host, four);
+		host.Run("tap Sledge_Script.Sledge_Fun");
+		host.Run("frames 440");
+		Assert.True(Play.On("Temporery_Loft"));
+		host.Run("tap Temporery_Loft.LoftButton");
+		Ball(host, four);
+		for (int ball = 5; ball <= 8; ball++)
+		{
+			Assert.True(Play.On("Reset_All.PauseButton") && Play.On("Reset_All.ArrangefieldingButton"));
+			Assert.False(Play.On("UnpireAnim_script.Umpire_Camera1"));
+			Ball(host, four);
+		}
+		Assert.Equal((2, 1, 0, 5), (PlayerPrefs.GetInt("Player0BS"), PlayerPrefs.GetInt("Player0FS"), PlayerPrefs.GetInt("Player0SS"), PlayerPrefs.GetInt("Player0TS")));
+		Assert.Equal((6, 5, 1, 26), (PlayerPrefs.GetInt("Player1BS"), PlayerPrefs.GetInt("Player1FS"), PlayerPrefs.GetInt("Player1SS"), PlayerPrefs.GetInt("Player1TS")));
+		// The computer's bowler stayed on through every run-up.
+		Assert.DoesNotContain("off Cam_Move", Play.Output.ToString().Split('\n'));
+	}
+
+	[Fact]
 	public void TheWagonWheelDrawsTheShotsArcToItsZone()
 	{
 		Host host = Play.Start();

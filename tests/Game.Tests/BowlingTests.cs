@@ -8,7 +8,7 @@ public class BowlingTests
 	/// The computer's innings begins: its two openers come in and its batting order shows them, then
 	/// the bowler selection's OK starts the first ball; the dice are seeded for the batsman's strokes.
 	/// </summary>
-	private static void Openers(Host host, int seed)
+	internal static void Openers(Host host, int seed)
 	{
 		host.Run("frames 240");
 		Assert.Equal((1, 2), (PlayerPrefs.GetInt("AiStrike"), PlayerPrefs.GetInt("AiNonStrike")));
@@ -26,7 +26,7 @@ public class BowlingTests
 	/// the ball's way to the computer's batsman. A ball that beats him goes on to the stumps; either
 	/// way it is played out until the next ball is set. Returns the runs it brought.
 	/// </summary>
-	private static int Bowl(Host host, float x, float z)
+	internal static int Bowl(Host host, float x, float z)
 	{
 		Assert.True(Play.On("Reset_All.RightHandBowlerJoint"));
 		int total = PlayerPrefs.GetInt("Totalscore");

@@ -1,0 +1,112 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class LimitedOversTests
+{
+	/// <summary>From a new start with these saved values: quick start, the match's overs, the toss won and the choice made.</summary>
+	private static Host Match(string overs, string choice, params (string key, int value)[] prefs)
+	{
+		Host host = Play.Start(prefs);
+		host.Run("tap MainmenuScript.quickstart");
+		host.Run("tap Button_Scripts." + overs);
+		return Play.Match(host, choice);
+	}
+
+	private static GameObject[] Chart => Play.Script<Reset_All>().Tragectory_Balls[5].GetComponent<Gameobjectsall>().allStufThuss;
+
+	private static string ChartText(System.Func<Move_InZy, GameObject> label) => label(Play.Script<Reset_All>().Tragectory_Balls[5].GetComponent<Move_InZy>()).GetComponent<UILabel>().text;
+
+	/// <summary>A Perfect drive for four off the computer's next ball.</summary>
+	private static void Drive(Host host) => BattingTests.Ball(host, "frames 30", "touch 100 100", "release 200 500", "frames 300");
+
+	private static int Results => Play.Output.ToString().Split('\n').Count(l => l == "scene WinScene loaded");
+
+	[Fact]
+	public void ThePlayerBatsFirstAndTheComputerChasesUntilItsBallsRunOut()
+	{
+		Host host = Match("TwoOvers_Selection", "HeadwinBat");
+		for (int ball = 0; ball < 12; ball++)
+		{
+			Drive(host);
+		}
+		Assert.True(Chart[0].activeSelf && Chart[25].activeSelf);
+		Assert.Equal(("48", "0"), (ChartText(c => c.ScoreText), ChartText(c => c.Wickets)));
+		Assert.EndsWith("need 49 runs to win the match", ChartText(c => c.NeedRunText));
+		// The innings is over: a thirteenth run-up bowls nothing.
+		Drive(host);
+		Assert.Equal((12, 48), (PlayerPrefs.GetInt("Player0BS"), PlayerPrefs.GetInt("BTscore")));
+		host.Run("tap Reset_All.Second_Innings");
+		Assert.False(Chart[25].activeSelf);
+		BowlingTests.Openers(host, 1);
+		for (int ball = 0; ball < 12; ball++)
+		{
+			Assert.Equal(0, Results);
+			BowlingTests.Bowl(host, ball % 2 == 0 ? 0.5f : -1f, ball % 2 == 0 ? 3f : 6f);
+		}
+		Assert.True(PlayerPrefs.GetInt("Totalscore") < 48);
+		Assert.Equal((1, 1), (PlayerPrefs.GetInt("TestWon"), Results));
+	}
+
+	[Fact]
+	public void TheComputerBatsFirstFromNothingLeftOverAndThePlayersChaseEndsAsSoonAsItPassesTheTotal()
+	{
+		// Left from the last match: its innings break, both totals and an all-out.
+		Host host = Match("TwoOvers_Selection", "HeadwinBowl", ("SecIng", 1), ("Totalscore", 18), ("BTscore", 30), ("AiOuts", 1));
+		BowlingTests.Openers(host, 1);
+		Assert.Equal("0", Play.Text("Select_AiBatsManOwn.Main_Total_scoe"));
+		for (int ball = 0; ball < 12; ball++)
+		{
+			BowlingTests.Bowl(host, ball % 2 == 0 ? 0.5f : -1f, ball % 2 == 0 ? 3f : 6f);
+			// The next ball's set-up has taken the umpire's boundary view away.
+			Assert.False(ball < 11 && Play.On("UnpireAnim_script.Umpire_Camera1"));
+		}
+		int total = PlayerPrefs.GetInt("Totalscore");
+		Assert.True(Chart[25].activeSelf);
+		Assert.Equal(total.ToString(), ChartText(c => c.ScoreText));
+		// The last ball has left the field: nothing is booked after the chart.
+		Assert.Null(GameObject.FindGameObjectWithTag("Ball"));
+		host.Run("frames 600");
+		Assert.Equal(total, PlayerPrefs.GetInt("Totalscore"));
+		host.Run("tap Reset_All.Second_Innings");
+		host.Run("frames 10");
+		for (int fours = 1; fours <= total / 4 + 1; fours++)
+		{
+			Assert.Equal(0, Results);
+			Drive(host);
+		}
+		Assert.Equal((1, 1), (PlayerPrefs.GetInt("TestWon"), Results));
+	}
+
+	[Fact]
+	public void TheTenthWicketEndsEitherSidesInningsWithNoBatsmanBroughtBack()
+	{
+		Host host = Match("TwoOvers_Selection", "HeadwinBat");
+		// Ten balls, each bowled; a run-up after the tenth bowls nothing.
+		for (int wicket = 0; wicket < 11; wicket++)
+		{
+			Assert.Equal(wicket < 10, !Chart[25].activeSelf);
+			BattingTests.Ball(host, "frames 10", "hit wicketreset.child1 Ball", "frames 5");
+		}
+		Assert.Equal(("0", "10"), (ChartText(c => c.ScoreText), ChartText(c => c.Wickets)));
+		Assert.Equal(10, PlayerPrefs.GetInt("BTWickets"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Player1BS"));
+		Assert.Equal(10, Enumerable.Range(0, 11).Sum(n => PlayerPrefs.GetInt("Player" + n + "BS")));
+
+		host = Match("FiveOvers_Selection", "HeadwinBowl");
+		BowlingTests.Openers(host, 7);
+		for (int ball = 0; ball < 25; ball++)
+		{
+			BowlingTests.Bowl(host, 0.5f, 3f);
+		}
+		Assert.Equal(9, Play.Script<UnpireAnim_script>().Total_wickets);
+		foreach (string command in new[] { "touch 0.5 3", "release 0.5 3", "anim Bowl_anim Bowl", "frames 335", "anim Bowl_anim NBowl", "frames 180", "hit wicketreset.child1 Ball", "frames 600" })
+		{
+			host.Run(command);
+		}
+		Assert.True(Chart[25].activeSelf);
+		Assert.Equal("10", ChartText(c => c.Wickets));
+		Assert.False(Play.Script<Select_AiBatsManOwn>().Opnt_Player_Data_UI.activeSelf);
+		Assert.True(Mathf.Max(PlayerPrefs.GetInt("AiStrike"), PlayerPrefs.GetInt("AiNonStrike")) <= 11);
+	}
+}
