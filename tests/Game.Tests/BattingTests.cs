@@ -23,7 +23,7 @@ public class BattingTests
 	[Fact]
 	public void TheComputerBowlsAnOverThatThePlayerHitsForBoundariesRunsAndLosesTwoWicketsIn()
 	{
-		Host host = Play.Match("HeadwinBat", ("Striker", 0), ("NonStriker", 1));
+		Host host = Play.Match("HeadwinBat");
 		host.Run("tap Temporery_Loft.LoftButton");
 		Ball(host, "frames 30", "touch 100 100", "release 200 500", "frames 300");
 		Assert.Equal((6, 6, 1), (PlayerPrefs.GetInt("BTscore"), PlayerPrefs.GetInt("Player0TS"), PlayerPrefs.GetInt("Player0SS")));
@@ -48,7 +48,7 @@ public class BattingTests
 	[Fact]
 	public void EachSwipeIsTimedFromItsOwnBallsReleaseAndEachBallPitchesWhereTheMarkerShows()
 	{
-		Host host = Play.Match("HeadwinBat", ("Striker", 0), ("NonStriker", 1));
+		Host host = Play.Match("HeadwinBat");
 		string[] grades = new string[3];
 		int[] after = { 6, 30, 60 };
 		for (int k = 0; k < 3; k++)

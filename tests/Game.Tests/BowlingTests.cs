@@ -127,7 +127,7 @@ public class BowlingTests
 		Assert.Equal(1, Bowl(host, 0.5f, 3f));
 		Assert.Equal("1", Play.Text("Select_AiBatsManOwn.Opnt_batM1_indvdl_score_UI"));
 		// The player's run, off a late edge, goes to the batsman who faced.
-		host = Play.Match("HeadwinBat", ("Striker", 0), ("NonStriker", 1));
+		host = Play.Match("HeadwinBat");
 		SecondRunnerFirst();
 		foreach (string command in new[] { "anim Cam_Move Bowl", "frames 250", "touch 100 100", "release 150 300", "anim Bt1 Run", "anim Bt2 Run", "frames 240" })
 		{
