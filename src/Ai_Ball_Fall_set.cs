@@ -98,11 +98,9 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The ball is over: the last ball and its launcher go and the stumps are live again. In the chase
-	/// the result may be decided; with the balls used up or the side all out ("AiOuts") the umpire
-	/// ends the innings. Otherwise the field is set for the next ball: the boundary marks, the loft
-	/// and the umpire's view are cleared, and the bowler and the loft, pause and field-setting
-	/// buttons are back.
+	/// The ball is over (Reset_All.Ball_Over) and its launcher goes. Unless that ends play, the field
+	/// is set for the next ball: the boundary marks, the loft and the umpire's view are cleared, and
+	/// the bowler and the loft, pause and field-setting buttons are back.
 	/// </summary>
 	private void NextBall()
 	{
@@ -112,17 +110,11 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 		}
 		Destroy(launcher);
 		Reset_All reset = GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>();
-		reset.Clear_LastBall();
+		if (!reset.Ball_Over())
+		{
+			return;
+		}
 		UnpireAnim_script umpire = reset.GetComponent<UnpireAnim_script>();
-		if (reset.FirstInningsDone && reset.Check_WinningPossibilityAi())
-		{
-			return;
-		}
-		if (Bowl_anim.Bowl_Anim_Reference.Balls_ <= 0 || PlayerPrefs.GetInt("AiOuts") == 1)
-		{
-			umpire.AI_Out_Cutscene();
-			return;
-		}
 		PlayerPrefs.SetInt("Its_4", 0);
 		PlayerPrefs.SetInt("Its_6", 0);
 		umpire.Loft_button.GetComponent<Temporery_Loft>().resetglow();

@@ -71,26 +71,33 @@ public class Reset_All : MonoBehaviour
 		stumps.GetComponent<BoxCollider>().enabled = true;
 	}
 
-	/// <summary>
-	/// A ball the computer's batsman played is over and leaves the field: in the chase the result
-	/// may be decided; otherwise the next ball is set up, or with the balls used up the umpire ends
-	/// the innings.
-	/// </summary>
+	/// <summary>A ball the computer's batsman played is over; unless that ends play, the next ball is set up.</summary>
 	public void Ai_BallOver()
 	{
-		if (FirstInningsDone && Check_WinningPossibilityAi())
-		{
-			return;
-		}
-		if (Bowler_Player.GetComponent<Bowl_anim>().Balls_ > 0)
+		if (Ball_Over())
 		{
 			Ai_battingReset();
 		}
-		else
+	}
+
+	/// <summary>
+	/// The ball in play is over, for either side: it leaves the field and the stumps are live again.
+	/// In the chase the result may be decided; with the innings' balls used up or the side all out
+	/// ("AiOuts") the umpire ends the innings. Returns whether a next ball follows.
+	/// </summary>
+	public bool Ball_Over()
+	{
+		Clear_LastBall();
+		if (FirstInningsDone && Check_WinningPossibilityAi())
 		{
-			Clear_LastBall();
-			GetComponent<UnpireAnim_script>().AI_Out_Cutscene();
+			return false;
 		}
+		if (Bowler_Player.GetComponent<Bowl_anim>().Balls_ <= 0 || PlayerPrefs.GetInt("AiOuts") == 1)
+		{
+			GetComponent<UnpireAnim_script>().AI_Out_Cutscene();
+			return false;
+		}
+		return true;
 	}
 
 	/// <summary>

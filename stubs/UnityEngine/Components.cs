@@ -62,8 +62,8 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>A switched-off Animator reports no state (switching it off sets it back to its default).</summary>
-		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo(gameObject.activeInHierarchy ? state : "");
+		/// <summary>A switched-off Animator reports no state: switching it off sets it back to its default, and it does not play.</summary>
+		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo(state);
 	}
 
 	public class AudioClip : Object
