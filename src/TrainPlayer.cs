@@ -161,13 +161,19 @@ public class TrainPlayer : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Leaves practice: anything still scheduled is dropped, the machine's last ball goes with the
-	/// practice screen and the main menu comes back.
+	/// Leaves practice: anything still scheduled is dropped, the machine's last ball, the arrows and
+	/// the batsman's armed swing go with the practice screen and the main menu comes back.
 	/// </summary>
 	public void Back()
 	{
 		CancelInvoke();
 		Destroy(GameObject.FindGameObjectWithTag("Ball"));
+		foreach (GameObject arrow in AllDirections)
+		{
+			arrow.SetActive(false);
+		}
+		Batsman.GetComponent<Psc>().ball_Enabled = false;
+		Batsman.GetComponent<Psc>().balltouchPractice = false;
 		PRacticeAccesslScript practice = GameObject.FindGameObjectWithTag("Reset").GetComponent<PRacticeAccesslScript>();
 		practice.Practice_Screen.SetActive(false);
 		practice.Mainmenu.SetActive(true);

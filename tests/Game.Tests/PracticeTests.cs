@@ -55,7 +55,7 @@ public class PracticeTests
 	}
 
 	[Fact]
-	public void LeavingPracticeTakesItsBallSoTheMatchsSwipesMeetEachMatchBallOnce()
+	public void LeavingPracticeTakesItsBallItsArrowsAndItsArmedSwingSoTheMatchsSwipesMeetEachMatchBallOnce()
 	{
 		Host host = Play.Start();
 		host.Run("log");
@@ -68,13 +68,18 @@ public class PracticeTests
 				host.Run(command);
 			}
 		}
-		host.Run("tap TrainPlayer.Back");
+		// A ball bowled and left unplayed arms the swing; the next ball's arrows are up when the player leaves.
+		foreach (string command in new[] { "tap TrainPlayer.Start1", "frames 193", "tap TrainPlayer.Start1", "frames 60", "tap TrainPlayer.Back" })
+		{
+			host.Run(command);
+		}
+		Assert.DoesNotContain(Play.Script<TrainPlayer>().AllDirections, arrow => arrow.activeSelf);
 		host.Run("tap MainmenuScript.quickstart");
 		Play.Match(host, "HeadwinBat");
+		BattingTests.Ball(host, "frames 60", "touch 100 100", "release 150 300", "anim Bt1 Run", "anim Bt2 Run", "frames 240");
+		Assert.Equal(1, PlayerPrefs.GetInt("BTscore"));
 		BattingTests.Ball(host, "frames 30", "touch 100 100", "release 200 500", "frames 300");
-		Assert.Equal(4, PlayerPrefs.GetInt("BTscore"));
-		BattingTests.Ball(host, "frames 30", "touch 100 100", "release 200 500", "frames 300");
-		Assert.Equal(8, PlayerPrefs.GetInt("BTscore"));
+		Assert.Equal(5, PlayerPrefs.GetInt("BTscore"));
 		Assert.Equal(2, Play.Output.ToString().Split('\n').Count(l => l is "log: Perfect" or "log: Late" or "log: Early"));
 	}
 
