@@ -225,7 +225,13 @@ public static class SceneValues
 		Bowling(Balls());
 		// The computer's player list, shown after one of its batsmen is out, is where the next one
 		// is chosen (SelfSelection).
-		((Select_AiBatsManOwn)Host.Script("Select_AiBatsManOwn")).Opnt_Player_Data_UI = Host.Script("SelfSelection").gameObject;
+		Select_AiBatsManOwn side = (Select_AiBatsManOwn)Host.Script("Select_AiBatsManOwn");
+		side.Opnt_Player_Data_UI = Host.Script("SelfSelection").gameObject;
+		// Its eleven names, as the designer writes them on the list.
+		for (int n = 0; n < side.Players_names.Length; n++)
+		{
+			side.Players_names[n].GetComponent<UILabel>().text = "Batsman " + (n + 1);
+		}
 		UnpireAnim_script umpire = (UnpireAnim_script)Host.Script("UnpireAnim_script");
 		Hide(umpire.Umpire_Camera1, umpire.Umpire_Camera2, umpire.Umpire_Camera3, umpire.Umpire_Camera4);
 		// The out card and the next batsman's walk in wait hidden until a wicket.
@@ -237,6 +243,20 @@ public static class SceneValues
 		GameObject[] chart = lastBall.GetComponent<Gameobjectsall>().allStufThuss;
 		Hide(chart[0], chart[25]);
 		lastBall.GetComponent<Tragectory_scriptBall>().i = 5;
+		// The chart copies the match's own labels: the balls bowled, and the computer's two batsmen's
+		// names, balls and runs (no script here names the bowler).
+		Move_InZy drawn = lastBall.GetComponent<Move_InZy>();
+		foreach (GameObject own in new[] { drawn.overs_ref, drawn.StrikerName_Ref, drawn.NonStrikerName_Ref, drawn.StrikerBall_Ref, drawn.StrikerRuns_Ref, drawn.NonStrikerBall_Ref, drawn.NonStrikerRuns_Ref })
+		{
+			Object.Destroy(own);
+		}
+		drawn.overs_ref = reset.Bowler_Player.GetComponent<Bowl_anim>().ScoreB_Balls_UI;
+		drawn.StrikerName_Ref = side.Opnt_Batsman1;
+		drawn.NonStrikerName_Ref = side.Opnt_Batsman2;
+		drawn.StrikerBall_Ref = side.Opnt1_balls_UI;
+		drawn.StrikerRuns_Ref = side.Opnt_batM1_indvdl_score_UI;
+		drawn.NonStrikerBall_Ref = side.Opnt2_balls_UI;
+		drawn.NonStrikerRuns_Ref = side.Opnt_batM2_indvdl_score_UI;
 		Object.Destroy(reset.Tragectory_Balls[5]);
 		reset.Tragectory_Balls[5] = lastBall;
 		Hide(reset.Tragectory_Balls);

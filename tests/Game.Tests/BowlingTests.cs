@@ -98,6 +98,8 @@ public class BowlingTests
 		int total = PlayerPrefs.GetInt("Totalscore");
 		Assert.Equal(total.ToString(), chart.ScoreText.GetComponent<UILabel>().text);
 		Assert.EndsWith("need " + (total + 1) + " runs to win the match", chart.NeedRunText.GetComponent<UILabel>().text);
+		// The overs bowled, and the two batsmen at the crease with their balls and runs, as the match's labels show them.
+		Assert.Equal("2|Batsman 7|(1)|0*|Batsman 5|(3)|5*", string.Join("|", new[] { chart.overs, chart.StrikerName, chart.StrikerBall, chart.StrikerRuns, chart.NonStrikerName, chart.NonStrikerBall, chart.NonStrikerRuns }.Select(label => label.GetComponent<UILabel>().text)));
 		Assert.Equal(1, PlayerPrefs.GetInt("SecIng"));
 		Assert.Equal("", string.Join("\n", Play.Output.ToString().Split('\n').Where(l => l.StartsWith("error")).Distinct()));
 	}
