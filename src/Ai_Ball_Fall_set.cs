@@ -43,7 +43,8 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 
 	/// <summary>
 	/// Each time the computer's bowler ("AiBowl": 0 right-arm, 1 left-arm, 2 left spin, 3 right spin)
-	/// starts his run-up while the player bats, the ball is released Release_Time later.
+	/// starts his run-up while the player bats, the ball is released Release_Time later; the sledge
+	/// button goes until the ball is over, as Bowl_anim hides it for the player's own deliveries.
 	/// </summary>
 	private void Update()
 	{
@@ -51,6 +52,7 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 		bool bowling = !Sledge_On && !reset.GetComponent<UnpireAnim_script>().Is_AiBatting && Bowler(reset).GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Bowl");
 		if (bowling && !runUp)
 		{
+			reset.SledgeButton.SetActive(false);
 			Invoke("Deliver", Release_Time);
 		}
 		runUp = bowling;
@@ -100,7 +102,7 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	/// <summary>
 	/// The ball is over (Reset_All.Ball_Over) and its launcher goes. Unless that ends play, the field
 	/// is set for the next ball: the boundary marks, the loft and the umpire's view are cleared, and
-	/// the bowler and the loft, pause and field-setting buttons are back.
+	/// the bowler and the loft, pause, field-setting and sledge buttons are back.
 	/// </summary>
 	private void NextBall()
 	{
@@ -122,6 +124,7 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 		umpire.Umpire_Camera1.SetActive(false);
 		reset.PauseButton.SetActive(true);
 		reset.ArrangefieldingButton.SetActive(true);
+		reset.SledgeButton.SetActive(true);
 		ShowBowler();
 	}
 

@@ -5,7 +5,8 @@ using UnityEngine;
 /// ground), and sends both runners off when the ball is far enough for a run. One ball in
 /// Miss_Chance beats him and goes on to the stumps; he plays the others towards a random part of the
 /// field with one of Shot_Speeds, which Check_Four's marks turn into no run, a run or the boundary.
-/// The ball is over Ball_Time seconds after his shot.
+/// The ball is over Ball_Time seconds after it reaches him, played or not (a dot ball when it beats
+/// him), unless it hits the stumps first: then the wicket's own path follows (wicketScript).
 /// </summary>
 public class Batting_Ai : MonoBehaviour
 {
@@ -38,6 +39,7 @@ public class Batting_Ai : MonoBehaviour
 		}
 		GameObject played = ball;
 		ball = null;
+		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Invoke("Ai_BallOver", Ball_Time);
 		if (Random.Range(0, Miss_Chance) == 0)
 		{
 			return;
@@ -46,7 +48,6 @@ public class Batting_Ai : MonoBehaviour
 		played.GetComponent<Rigidbody>().velocity = new Vector3(Mathf.Sin(angle), 0.2f, Mathf.Cos(angle)) * Shot_Speeds[Random.Range(0, Shot_Speeds.Length)];
 		played.GetComponent<Check_Four>().enabled = true;
 		GetComponent<Animator>().Play("Shot");
-		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Invoke("Ai_BallOver", Ball_Time);
 	}
 
 	/// <summary>Both runners (tagged "Bt1" and "Bt2") start their run.</summary>

@@ -278,6 +278,11 @@ namespace UnityEngine
 			EngineHost.Timers.RemoveAll(t => t.Owner == this);
 		}
 
+		public void CancelInvoke(string methodName)
+		{
+			EngineHost.Timers.RemoveAll(t => t.Owner == this && t.Method == methodName);
+		}
+
 		public bool IsInvoking(string methodName)
 		{
 			return EngineHost.Timers.Any(t => t.Owner == this && t.Method == methodName);

@@ -6,12 +6,13 @@ public class BattingTests
 {
 	/// <summary>
 	/// One of the computer's balls: its bowler's run-up to the release (3.1 s) and its first frames, what the player does
-	/// from the release on, the end of the run-up, and the wait for the next ball's set-up.
+	/// from the release on, the end of the run-up, and the wait for the next ball's set-up. No sledge can start while it is in play.
 	/// </summary>
 	internal static void Ball(Host host, params string[] play)
 	{
 		host.Run("anim Cam_Move Bowl");
 		host.Run("frames 190");
+		Assert.False(Play.On("Sledge_Script"));
 		foreach (string command in play)
 		{
 			host.Run(command);

@@ -23,10 +23,10 @@ public class BowlingTests
 
 	/// <summary>
 	/// One of the player's balls: the aim at (x, z), the bowler's run-up to the release (5.5 s) and
-	/// the ball's way to the computer's batsman. A ball that beats him goes on to the stumps; either
-	/// way it is played out until the next ball is set. Returns the runs it brought.
+	/// the ball's way to the computer's batsman. A ball that beats him goes on to the stumps, unless it
+	/// misses them; either way it is played out until the next ball is set. Returns the runs it brought.
 	/// </summary>
-	internal static int Bowl(Host host, float x, float z)
+	internal static int Bowl(Host host, float x, float z, bool stumps = true)
 	{
 		Assert.True(Play.On("Reset_All.RightHandBowlerJoint"));
 		int total = PlayerPrefs.GetInt("Totalscore");
@@ -38,7 +38,7 @@ public class BowlingTests
 		host.Run("anim Bowl_anim NBowl");
 		host.Run("frames 180");
 		Assert.False(Play.On("Reset_All.RightHandBowlerJoint"));
-		if (GameObject.FindGameObjectWithTag("Ball").GetComponent<Check_Four>().enabled)
+		if (GameObject.FindGameObjectWithTag("Ball").GetComponent<Check_Four>().enabled || !stumps)
 		{
 			host.Run("frames 560");
 		}
@@ -102,6 +102,18 @@ public class BowlingTests
 		Assert.Equal("2|Batsman 7|(1)|0*|Batsman 5|(3)|5*", string.Join("|", new[] { chart.overs, chart.StrikerName, chart.StrikerBall, chart.StrikerRuns, chart.NonStrikerName, chart.NonStrikerBall, chart.NonStrikerRuns }.Select(label => label.GetComponent<UILabel>().text)));
 		Assert.Equal(1, PlayerPrefs.GetInt("SecIng"));
 		Assert.Equal("", string.Join("\n", Play.Output.ToString().Split('\n').Where(l => l.StartsWith("error")).Distinct()));
+	}
+
+	[Fact]
+	public void ABallThatBeatsTheBatsmanAndMissesTheStumpsIsADotBallAndTheNextBallComes()
+	{
+		Host host = Play.Match("HeadwinBowl");
+		Openers(host, 1);
+		Assert.Equal(0, Bowl(host, 0.5f, 3f, false));
+		Assert.Equal((0, "0.1"), (Play.Script<UnpireAnim_script>().Total_wickets, Play.Text("Bowl_anim.ScoreB_Balls_UI")));
+		Assert.False(Play.On("UnpireAnim_script.out_Batsman_details"));
+		Bowl(host, -1f, 6f);
+		Assert.Equal("0.2", Play.Text("Bowl_anim.ScoreB_Balls_UI"));
 	}
 
 	[Fact]

@@ -23,12 +23,18 @@ public class LimitedOversTests
 	private static int Results => Play.Output.ToString().Split('\n').Count(l => l == "scene WinScene loaded");
 
 	[Fact]
-	public void ThePlayerBatsFirstAndTheComputerChasesUntilItsBallsRunOut()
+	public void ThePlayerBatsFirstWithASledgeBetweenBallsAndTheComputerChasesUntilItsBallsRunOut()
 	{
 		Host host = Match("TwoOvers_Selection", "HeadwinBat");
 		for (int ball = 0; ball < 12; ball++)
 		{
 			Drive(host);
+			if (ball == 0)
+			{
+				// A sledge between balls.
+				host.Run("tap Sledge_Script.Sledge_Fun");
+				host.Run("frames 440");
+			}
 		}
 		Assert.True(Chart[0].activeSelf && Chart[25].activeSelf);
 		Assert.Equal(("48", "0"), (ChartText(c => c.ScoreText), ChartText(c => c.Wickets)));
