@@ -74,18 +74,23 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The release of one of the innings' balls (Bowl_anim.Balls_ counts those left): the ball
-	/// pitches at a random spot between the batsman and a third of the way to the bowler, kept for the
-	/// over's replay and shown by the marker; the launcher sends the ball there, the striker has faced
-	/// one more ball, and the player's swipe is live.
+	/// The release of one of the innings' balls (Bowl_anim.Balls_ counts those left, and the balls
+	/// label those bowled, as Bowl_anim.Ball_Drop counts the player's own: 0.1 a ball, the sixth
+	/// rounded up to the over): the ball pitches at a random spot between the batsman and a third of
+	/// the way to the bowler, kept for the over's replay and shown by the marker; the launcher sends
+	/// the ball there, the striker has faced one more ball, and the player's swipe is live.
 	/// </summary>
 	private void Deliver()
 	{
-		if (Sledge_On || Bowl_anim.Bowl_Anim_Reference.Balls_ <= 0)
+		Bowl_anim count = Bowl_anim.Bowl_Anim_Reference;
+		if (Sledge_On || count.Balls_ <= 0)
 		{
 			return;
 		}
-		Bowl_anim.Bowl_Anim_Reference.Balls_--;
+		count.Balls_--;
+		count.Balls_Count = count.ball_no == 6 ? Mathf.Round(count.Balls_Count + 0.5f) : count.Balls_Count + 0.1f;
+		count.ball_no = count.ball_no % 6 + 1;
+		count.ScoreB_Balls_UI.GetComponent<UILabel>().text = count.Balls_Count.ToString();
 		Transform batsman = GameObject.FindGameObjectWithTag("BMan").transform;
 		Vector3 spot = Vector3.Lerp(batsman.position, transform.position, Random.Range(0.1f, 0.35f)) + new Vector3(Random.Range(-0.5f, 0.5f), 0f, 0f);
 		spot.y = 0f;
@@ -100,9 +105,10 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The ball is over (Reset_All.Ball_Over) and its launcher goes. Unless that ends play, the field
-	/// is set for the next ball: the boundary marks, the loft and the umpire's view are cleared, and
-	/// the bowler and the loft, pause, field-setting and sledge buttons are back.
+	/// The ball is over and what it leaves goes, whether or not play goes on: its launcher, the
+	/// boundary marks, the loft and the umpire's view. Unless the ball's end (Reset_All.Ball_Over)
+	/// ends play, the field is set for the next ball: the bowler and the loft, pause, field-setting
+	/// and sledge buttons are back.
 	/// </summary>
 	private void NextBall()
 	{
@@ -112,16 +118,16 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 		}
 		Destroy(launcher);
 		Reset_All reset = GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>();
-		if (!reset.Ball_Over())
-		{
-			return;
-		}
 		UnpireAnim_script umpire = reset.GetComponent<UnpireAnim_script>();
 		PlayerPrefs.SetInt("Its_4", 0);
 		PlayerPrefs.SetInt("Its_6", 0);
 		umpire.Loft_button.GetComponent<Temporery_Loft>().resetglow();
-		umpire.Loft_button.SetActive(true);
 		umpire.Umpire_Camera1.SetActive(false);
+		if (!reset.Ball_Over())
+		{
+			return;
+		}
+		umpire.Loft_button.SetActive(true);
 		reset.PauseButton.SetActive(true);
 		reset.ArrangefieldingButton.SetActive(true);
 		reset.SledgeButton.SetActive(true);

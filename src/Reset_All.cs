@@ -129,13 +129,23 @@ public class Reset_All : MonoBehaviour
 
 	/// <summary>
 	/// A new match, from the toss's hand-over: nothing is carried over from the last one (the
-	/// innings break, both sides' totals and wickets), and the side the toss chose bats first.
+	/// innings break, both sides' totals and wickets, and their batting cards: the player's slots 0
+	/// to 10 and the computer's 1 to 11), and the side the toss chose bats first.
 	/// </summary>
 	public void New_Match(bool aiBatting)
 	{
 		foreach (string key in new[] { "SecIng", "Totalscore", "OpntBt1Ind", "OpntBt2Ind", "BTscore", "BTWickets" })
 		{
 			PlayerPrefs.SetInt(key, 0);
+		}
+		for (int n = 0; n < 11; n++)
+		{
+			foreach (string card in new[] { "BS", "TS", "FS", "SS" })
+			{
+				PlayerPrefs.SetInt("Player" + n + card, 0);
+				PlayerPrefs.SetInt("AI" + (n + 1) + card, 0);
+			}
+			PlayerPrefs.SetFloat("AI" + (n + 1) + "SR", 0f);
 		}
 		Ai_Ball_Fall_set.Total_Score_ = 0;
 		GetComponent<UnpireAnim_script>().Total_wickets = 0;
@@ -160,9 +170,10 @@ public class Reset_All : MonoBehaviour
 	}
 
 	/// <summary>
-	/// An innings begins: it has the match's overs ("OverMatch"), no one is out, the player's
-	/// openers (slots 0 and 1) are in with the first on strike, and the player's bowler waits off the
-	/// field until the computer's openers are in (Ai_battingReset brings him).
+	/// An innings begins: it has the match's overs ("OverMatch"), shown on the overs label, and no
+	/// ball bowled on the balls label; no one is out, the player's openers (slots 0 and 1) are in
+	/// with the first on strike, and the player's bowler waits off the field until the computer's
+	/// openers are in (Ai_battingReset brings him).
 	/// </summary>
 	private void Innings_Start(bool aiBatting)
 	{
@@ -172,6 +183,8 @@ public class Reset_All : MonoBehaviour
 		balls.Balls_ = balls.Total_overs * 6;
 		balls.Balls_Count = 0f;
 		balls.ball_no = 1;
+		balls.Total_overs_UI.GetComponent<UILabel>().text = "(" + balls.Total_overs + ")";
+		balls.ScoreB_Balls_UI.GetComponent<UILabel>().text = "0";
 		Bowler_Player.SetActive(false);
 		PlayerPrefs.SetInt("AiOuts", 0);
 		PlayerPrefs.SetInt("Striker", 0);

@@ -26,9 +26,16 @@ public class LimitedOversTests
 	public void ThePlayerBatsFirstWithASledgeBetweenBallsAndTheComputerChasesUntilItsBallsRunOut()
 	{
 		Host host = Match("TwoOvers_Selection", "HeadwinBat");
+		string[] board = new string[12];
 		for (int ball = 0; ball < 12; ball++)
 		{
+			if (ball == 11)
+			{
+				// The last ball lofted for six.
+				host.Run("tap Temporery_Loft.LoftButton");
+			}
 			Drive(host);
+			board[ball] = Play.Text("Bowl_anim.ScoreB_Balls_UI");
 			if (ball == 0)
 			{
 				// A sledge between balls.
@@ -36,26 +43,33 @@ public class LimitedOversTests
 				host.Run("frames 440");
 			}
 		}
+		Assert.Equal(("0.1", "1", "2"), (board[0], board[5], board[11]));
 		Assert.True(Chart[0].activeSelf && Chart[25].activeSelf);
-		Assert.Equal(("48", "0"), (ChartText(c => c.ScoreText), ChartText(c => c.Wickets)));
-		Assert.EndsWith("need 49 runs to win the match", ChartText(c => c.NeedRunText));
+		Assert.Equal(("50", "0", "2"), (ChartText(c => c.ScoreText), ChartText(c => c.Wickets), ChartText(c => c.overs)));
+		Assert.EndsWith("need 51 runs to win the match", ChartText(c => c.NeedRunText));
+		// The last ball leaves nothing behind the chart.
+		Assert.False(Play.On("Temporery_Loft.glow") || Play.On("UnpireAnim_script.Umpire_Camera1"));
 		// The innings is over: a thirteenth run-up bowls nothing.
 		Drive(host);
-		Assert.Equal((12, 48), (PlayerPrefs.GetInt("Player0BS"), PlayerPrefs.GetInt("BTscore")));
+		Assert.Equal((12, 50), (PlayerPrefs.GetInt("Player0BS"), PlayerPrefs.GetInt("BTscore")));
 		host.Run("tap Reset_All.Second_Innings");
 		Assert.False(Chart[25].activeSelf);
 		BowlingTests.Openers(host, 1);
+		int[] runs = new int[12];
 		for (int ball = 0; ball < 12; ball++)
 		{
 			Assert.Equal(0, Results);
-			BowlingTests.Bowl(host, ball % 2 == 0 ? 0.5f : -1f, ball % 2 == 0 ? 3f : 6f);
+			runs[ball] = BowlingTests.Bowl(host, ball % 2 == 0 ? 0.5f : -1f, ball % 2 == 0 ? 3f : 6f);
 		}
-		Assert.True(PlayerPrefs.GetInt("Totalscore") < 48);
+		// The computer's boundaries are fours: the player's loft went with his last ball.
+		Assert.Contains(4, runs);
+		Assert.DoesNotContain(6, runs);
+		Assert.True(PlayerPrefs.GetInt("Totalscore") < 50);
 		Assert.Equal((1, 1), (PlayerPrefs.GetInt("TestWon"), Results));
 	}
 
 	[Fact]
-	public void TheComputerBatsFirstFromNothingLeftOverAndThePlayersChaseEndsAsSoonAsItPassesTheTotal()
+	public void TheComputerBatsFirstFromNothingLeftOverAndThePlayersChaseEndsAsSoonAsItPassesTheTotalAndLeavesNothingToTheNextMatch()
 	{
 		// Left from the last match: its innings break, both totals and an all-out.
 		Host host = Match("TwoOvers_Selection", "HeadwinBowl", ("SecIng", 1), ("Totalscore", 18), ("BTscore", 30), ("AiOuts", 1));
@@ -80,8 +94,16 @@ public class LimitedOversTests
 		{
 			Assert.Equal(0, Results);
 			Drive(host);
+			// The balls label counts the chase from its start.
+			Assert.True(fours > 1 || Play.Text("Bowl_anim.ScoreB_Balls_UI") == "0.1");
 		}
 		Assert.Equal((1, 1), (PlayerPrefs.GetInt("TestWon"), Results));
+		// The next match, started with what this one saved: both sides' cards start empty, and a single changes the strike.
+		host = Match("TwoOvers_Selection", "HeadwinBat", PlayerPrefs.All.Where(p => p.Value is int).Select(p => (p.Key, (int)p.Value)).ToArray());
+		Assert.Equal(0, Enumerable.Range(1, 11).Sum(n => PlayerPrefs.GetInt("AI" + n + "BS") + PlayerPrefs.GetInt("AI" + n + "TS")));
+		BattingTests.Ball(host, "frames 60", "touch 100 100", "release 150 300", "anim Bt1 Run", "anim Bt2 Run", "frames 240");
+		Assert.Equal((1, 1, 1), (PlayerPrefs.GetInt("BTscore"), PlayerPrefs.GetInt("Player0BS"), PlayerPrefs.GetInt("Player0TS")));
+		Assert.True(Play.On("Ai_Ball_Fall_set.star2_UI2"));
 	}
 
 	[Fact]
@@ -100,6 +122,7 @@ public class LimitedOversTests
 		Assert.Equal(10, Enumerable.Range(0, 11).Sum(n => PlayerPrefs.GetInt("Player" + n + "BS")));
 
 		host = Match("FiveOvers_Selection", "HeadwinBowl");
+		Assert.Equal("(5)", Play.Text("Bowl_anim.Total_overs_UI"));
 		BowlingTests.Openers(host, 7);
 		for (int ball = 0; ball < 25; ball++)
 		{
