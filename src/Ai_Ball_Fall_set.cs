@@ -12,7 +12,7 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	/// <summary>The player's innings total.</summary>
 	public static int Total_Score_;
 
-	/// <summary>The pitch spots of the computer's deliveries, one a ball of the over.</summary>
+	/// <summary>The pitch spots of the computer's deliveries, one a ball of the over (Bowl_anim.ball_no, 1 to 6).</summary>
 	public Vector3[] ball_Fall_Position_store;
 	public GameObject star1_UI1, star2_UI2, Batsman_2;
 	/// <summary>The pitch marker of the computer's ball ("BFall"), hidden while a sledging scene plays.</summary>
@@ -31,7 +31,6 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 
 	private int score;
 	private bool runUp;
-	private int ball_no;
 	private GameObject launcher;
 	/// <summary>The PlayerPrefs prefix of the batsman who faced the ball in play.</summary>
 	private string facing;
@@ -87,15 +86,14 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 		{
 			return;
 		}
+		Transform batsman = GameObject.FindGameObjectWithTag("BMan").transform;
+		Vector3 spot = Vector3.Lerp(batsman.position, transform.position, Random.Range(0.1f, 0.35f)) + new Vector3(Random.Range(-0.5f, 0.5f), 0f, 0f);
+		spot.y = 0f;
+		ball_Fall_Position_store[count.ball_no - 1] = spot;
 		count.Balls_--;
 		count.Balls_Count = count.ball_no == 6 ? Mathf.Round(count.Balls_Count + 0.5f) : count.Balls_Count + 0.1f;
 		count.ball_no = count.ball_no % 6 + 1;
 		count.ScoreB_Balls_UI.GetComponent<UILabel>().text = count.Balls_Count.ToString();
-		Transform batsman = GameObject.FindGameObjectWithTag("BMan").transform;
-		Vector3 spot = Vector3.Lerp(batsman.position, transform.position, Random.Range(0.1f, 0.35f)) + new Vector3(Random.Range(-0.5f, 0.5f), 0f, 0f);
-		spot.y = 0f;
-		ball_Fall_Position_store[ball_no] = spot;
-		ball_no = (ball_no + 1) % 6;
 		Ball_Fall_Marker.transform.position = spot;
 		launcher = Instantiate(Ball_Launcher, transform.position, transform.rotation) as GameObject;
 		facing = StrikerKey;
