@@ -93,7 +93,7 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 		count.Balls_--;
 		count.Balls_Count = count.ball_no == 6 ? Mathf.Round(count.Balls_Count + 0.5f) : count.Balls_Count + 0.1f;
 		count.ball_no = count.ball_no % 6 + 1;
-		count.ScoreB_Balls_UI.GetComponent<UILabel>().text = count.Balls_Count.ToString();
+		count.ScoreB_Balls_UI.GetComponent<UILabel>().text = count.Balls_Count.ToString("G7");
 		Ball_Fall_Marker.transform.position = spot;
 		launcher = Instantiate(Ball_Launcher, transform.position, transform.rotation) as GameObject;
 		facing = StrikerKey;

@@ -302,7 +302,7 @@ public static  Bowl_anim Bowl_Anim_Reference;
 			// Saves the total before this ball, so the runs from this ball can be worked out
 			// later.
 			Last_score=PlayerPrefs.GetInt("Totalscore");
-			ScoreB_Balls_UI.GetComponent<UILabel>().text=Balls_Count.ToString();
+			ScoreB_Balls_UI.GetComponent<UILabel>().text=Balls_Count.ToString("G7");
 		}
 		// Silences the run-up audio that Update turned on for this delivery.
 		gameObject.GetComponent<AudioSource>().enabled=false;

@@ -43,7 +43,7 @@ public class LimitedOversTests
 				host.Run("frames 440");
 			}
 		}
-		Assert.Equal(("0.1", "1", "2"), (board[0], board[5], board[11]));
+		Assert.Equal("0.1 0.2 0.3 0.4 0.5 1 1.1 1.2 1.3 1.4 1.5 2", string.Join(" ", board));
 		Assert.True(Chart[0].activeSelf && Chart[25].activeSelf);
 		Assert.Equal(("50", "0", "2"), (ChartText(c => c.ScoreText), ChartText(c => c.Wickets), ChartText(c => c.overs)));
 		Assert.EndsWith("need 51 runs to win the match", ChartText(c => c.NeedRunText));
@@ -78,6 +78,7 @@ public class LimitedOversTests
 		for (int ball = 0; ball < 12; ball++)
 		{
 			BowlingTests.Bowl(host, ball % 2 == 0 ? 0.5f : -1f, ball % 2 == 0 ? 3f : 6f);
+			Assert.True(ball != 8 || Play.Text("Bowl_anim.ScoreB_Balls_UI") == "1.3");
 			// The next ball's set-up has taken the umpire's boundary view away.
 			Assert.False(ball < 11 && Play.On("UnpireAnim_script.Umpire_Camera1"));
 		}
