@@ -5,8 +5,9 @@ using UnityEngine;
 /// ground), and sends both runners off when the ball is far enough for a run. One ball in
 /// Miss_Chance beats him and goes on to the stumps; he plays the others towards a random part of the
 /// field with one of Shot_Speeds, which Check_Four's marks turn into no run, a run or the boundary.
-/// The ball is over Ball_Time seconds after it reaches him, played or not (a dot ball when it beats
-/// him), unless it hits the stumps first: then the wicket's own path follows (wicketScript).
+/// The ball is over Ball_Time seconds after it reaches him, played or not, or after it goes past him
+/// out of his reach (a dot ball when it beats him or goes past), unless it hits the stumps first:
+/// then the wicket's own path follows (wicketScript).
 /// </summary>
 public class Batting_Ai : MonoBehaviour
 {
@@ -33,14 +34,17 @@ public class Batting_Ai : MonoBehaviour
 		}
 		Vector3 gap = ball.transform.position - transform.position;
 		gap.y = 0f;
-		if (gap.magnitude > Reach)
+		Vector3 pace = ball.GetComponent<Rigidbody>().velocity;
+		pace.y = 0f;
+		bool past = Vector3.Dot(gap, pace) > 0f;
+		if (gap.magnitude > Reach && !past)
 		{
 			return;
 		}
 		GameObject played = ball;
 		ball = null;
 		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Invoke("Ai_BallOver", Ball_Time);
-		if (Random.Range(0, Miss_Chance) == 0)
+		if (past || Random.Range(0, Miss_Chance) == 0)
 		{
 			return;
 		}

@@ -105,7 +105,7 @@ public class BowlingTests
 	}
 
 	[Fact]
-	public void ABallThatBeatsTheBatsmanAndMissesTheStumpsIsADotBallAndTheNextBallComes()
+	public void ABallThatBeatsTheBatsmanOrGoesPastOutOfHisReachAndMissesTheStumpsIsADotBallAndTheNextBallComes()
 	{
 		Host host = Play.Match("HeadwinBowl");
 		Openers(host, 1);
@@ -113,7 +113,9 @@ public class BowlingTests
 		Assert.Equal((0, "0.1"), (Play.Script<UnpireAnim_script>().Total_wickets, Play.Text("Bowl_anim.ScoreB_Balls_UI")));
 		Assert.False(Play.On("UnpireAnim_script.out_Batsman_details"));
 		Bowl(host, -1f, 6f);
-		Assert.Equal("0.2", Play.Text("Bowl_anim.ScoreB_Balls_UI"));
+		Assert.Equal(0, Bowl(host, -1f, 3f, false));
+		Bowl(host, 0.5f, 3f);
+		Assert.Equal("0.4", Play.Text("Bowl_anim.ScoreB_Balls_UI"));
 	}
 
 	[Fact]
