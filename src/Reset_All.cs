@@ -154,10 +154,12 @@ public class Reset_All : MonoBehaviour
 
 	/// <summary>
 	/// The innings chart's button: the side that fielded bats, and its openers come in through the
-	/// teams' entry. The match view comes back and the chart goes.
+	/// teams' entry. The match view comes back and the chart goes, and so does the last innings'
+	/// ball where its end did not clear it (a wicket on the computer's last ball).
 	/// </summary>
 	public void Second_Innings()
 	{
+		Clear_LastBall();
 		GameObject[] view = Tragectory_Balls[5].GetComponent<Gameobjectsall>().allStufThuss;
 		foreach (GameObject part in view)
 		{

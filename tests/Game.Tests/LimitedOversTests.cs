@@ -108,7 +108,7 @@ public class LimitedOversTests
 	}
 
 	[Fact]
-	public void TheTenthWicketEndsEitherSidesInningsWithNoBatsmanBroughtBack()
+	public void TheTenthWicketEndsEitherSidesInningsWithNoBatsmanBroughtBackAndNoBallLeftForTheChase()
 	{
 		Host host = Match("TwoOvers_Selection", "HeadwinBat");
 		// Ten balls, each bowled; a run-up after the tenth bowls nothing.
@@ -138,5 +138,8 @@ public class LimitedOversTests
 		Assert.Equal("10", ChartText(c => c.Wickets));
 		Assert.False(Play.Script<Select_AiBatsManOwn>().Opnt_Player_Data_UI.activeSelf);
 		Assert.True(Mathf.Max(PlayerPrefs.GetInt("AiStrike"), PlayerPrefs.GetInt("AiNonStrike")) <= 11);
+		// The ball on the stumps leaves the field with its innings: none is there for the chase's swipe.
+		host.Run("tap Reset_All.Second_Innings");
+		Assert.Null(GameObject.FindGameObjectWithTag("Ball"));
 	}
 }
