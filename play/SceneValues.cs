@@ -234,6 +234,8 @@ public static class SceneValues
 		}
 		UnpireAnim_script umpire = (UnpireAnim_script)Host.Script("UnpireAnim_script");
 		Hide(umpire.Umpire_Camera1, umpire.Umpire_Camera2, umpire.Umpire_Camera3, umpire.Umpire_Camera4);
+		// The two break panels, with their watch-video buttons, wait hidden until a break.
+		Hide(umpire.BreakDispUIMainOpnt, ((TimerScript)Host.Script("TimerScript")).Break_View);
 		// The out card and the next batsman's walk in wait hidden until a wicket.
 		SelfSelection order = (SelfSelection)Host.Script("SelfSelection");
 		Hide(umpire.out_Batsman_details, umpire.Bats_Men_Out_Camera, umpire.Bats_men_Out_Reaction, order.NextBatsMan, order.NextBatsman_Cam, order.EntryBatsMan_Details);

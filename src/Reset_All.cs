@@ -175,11 +175,15 @@ public class Reset_All : MonoBehaviour
 	/// An innings begins: it has the match's overs ("OverMatch"), shown on the overs label, and no
 	/// ball bowled on the balls label; no one is out, the player's openers (slots 0 and 1) are in
 	/// with the first on strike, and the player's bowler waits off the field until the computer's
-	/// openers are in (Ai_battingReset brings him).
+	/// openers are in (Ai_battingReset brings him). No loft is in force, and its button is the
+	/// player's batsman's: it shows only in the player's innings.
 	/// </summary>
 	private void Innings_Start(bool aiBatting)
 	{
 		GetComponent<UnpireAnim_script>().Is_AiBatting = aiBatting;
+		GameObject loft = GetComponent<UnpireAnim_script>().Loft_button;
+		loft.GetComponent<Temporery_Loft>().resetglow();
+		loft.SetActive(!aiBatting);
 		Bowl_anim balls = Bowler_Player.GetComponent<Bowl_anim>();
 		balls.Total_overs = PlayerPrefs.GetInt("OverMatch");
 		balls.Balls_ = balls.Total_overs * 6;

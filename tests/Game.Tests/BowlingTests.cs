@@ -69,6 +69,8 @@ public class BowlingTests
 		Host host = Play.Match("HeadwinBowl");
 		Deliveries.Clear();
 		Openers(host, 1);
+		// The loft is the player's batsman's: no button while the computer bats.
+		Assert.False(Play.On("Temporery_Loft"));
 		// The opener is beaten and bowled: his card, then the next batsman from the batting order.
 		Assert.Equal(0, Bowl(host, 0.5f, 3f));
 		Assert.Equal((1, 3), (Play.Script<UnpireAnim_script>().Total_wickets, PlayerPrefs.GetInt("AiStrike")));

@@ -108,7 +108,7 @@ public class LimitedOversTests
 	}
 
 	[Fact]
-	public void TheTenthWicketEndsEitherSidesInningsWithNoBatsmanBroughtBackAndNoBallLeftForTheChase()
+	public void TheTenthWicketEndsEitherSidesInningsWithNoBatsmanBroughtBackAndLeavesNeitherItsBallNorTheLoftButtonToTheChase()
 	{
 		Host host = Match("TwoOvers_Selection", "HeadwinBat");
 		// Ten balls, each bowled; a run-up after the tenth bowls nothing.
@@ -121,6 +121,10 @@ public class LimitedOversTests
 		Assert.Equal(10, PlayerPrefs.GetInt("BTWickets"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Player1BS"));
 		Assert.Equal(10, Enumerable.Range(0, 11).Sum(n => PlayerPrefs.GetInt("Player" + n + "BS")));
+		// The loft button goes with the player's innings.
+		host.Run("tap Reset_All.Second_Innings");
+		BowlingTests.Openers(host, 1);
+		Assert.False(Play.On("Temporery_Loft"));
 
 		host = Match("FiveOvers_Selection", "HeadwinBowl");
 		Assert.Equal("(5)", Play.Text("Bowl_anim.Total_overs_UI"));

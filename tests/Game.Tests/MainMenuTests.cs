@@ -10,6 +10,8 @@ public class MainMenuTests
 		Assert.Equal("4200", Play.Text("MainmenuScript.coins"));
 		Assert.Equal("35", Play.Text("MainmenuScript.Coins_Xp"));
 		Assert.True(Play.On("MainmenuScript.mainmenu"));
+		// No break panel, nor its watch-video button, before a break.
+		Assert.False(Play.On("UnpireAnim_script.BreakDispUIMainOpnt") || Play.On("TimerScript.Break_View"));
 		host.Run("tap MainmenuScript.quickstart");
 		Assert.True(Play.On("MainmenuScript.countryselection"));
 		Assert.False(Play.On("MainmenuScript.mainmenu"));
