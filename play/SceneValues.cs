@@ -365,6 +365,12 @@ public static class SceneValues
 		Object.Destroy(reset.Ring_ball);
 		Object.Destroy(bowler.Ball_Fall_pos);
 		player.Ring = reset.Ring_ball = bowler.Ball_Fall_pos = marker;
+		// What bowling's Start does: the line of the marker's starting spot, which an aim off the
+		// pitch keeps, with a ball at once that the scene does not keep.
+		bowler.Startbowling();
+		Batting_Ai facing = bowler.Ai_basMan_Main.GetComponent<Batting_Ai>();
+		Object.Destroy(facing.ball);
+		facing.ball = null;
 		foreach (Tragectory_scriptBall replay in GameObject.All.SelectMany(g => g.Components).OfType<Tragectory_scriptBall>())
 		{
 			replay.Ring_Ref = marker;

@@ -85,6 +85,8 @@ public class FieldofviewScript : MonoBehaviour {
 			Sledge_Script.Sledge_script_Reference.Playerbowler.SetActive (true);
 			Sledge_Script.Sledge_script_Reference.Ui_Root_Bowling_.SetActive(true);
 			GameObject.FindGameObjectWithTag ("Reset").GetComponent<Reset_All> ().Ring_ball.SetActive (true);
+			// Switched back on for the scene's next showing, as Sledge_Fun does for the first scene.
+			enabled = true;
 			gameObject.SetActive (false);
 			// Start is called directly to rerun the bowling UI setup.
 			Bowling_Strat_UIReference.GetComponent<BowlingStartUI> ().Start ();

@@ -29,8 +29,8 @@ public class Select_AiBatsManOwn : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Names the two batsmen from their batting slots, shows their runs and the total, hides the
-	/// player list and sets the field up for the next ball.
+	/// Names the two batsmen from their batting slots, shows their runs, their balls and the total,
+	/// hides the player list and sets the field up for the next ball.
 	/// </summary>
 	public void Ok_Btn_bowlerselection()
 	{
@@ -38,6 +38,8 @@ public class Select_AiBatsManOwn : MonoBehaviour
 		Opnt_Batsman2.GetComponent<UILabel>().text = Players_names[Mathf.Max(PlayerPrefs.GetInt("AiNonStrike"), 1) - 1].GetComponent<UILabel>().text;
 		Opnt_batM1_indvdl_score_UI.GetComponent<UILabel>().text = PlayerPrefs.GetInt("OpntBt1Ind").ToString();
 		Opnt_batM2_indvdl_score_UI.GetComponent<UILabel>().text = PlayerPrefs.GetInt("OpntBt2Ind").ToString();
+		Opnt1_balls_UI.GetComponent<UILabel>().text = "(" + Bowl_anim.Bowl_Anim_Reference.opnt1_balls + ")";
+		Opnt2_balls_UI.GetComponent<UILabel>().text = "(" + Bowl_anim.Bowl_Anim_Reference.opnt2_balls + ")";
 		Main_Total_scoe.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Totalscore").ToString();
 		batsman1_gngto_out = false;
 		batsman2_gngto_out = false;

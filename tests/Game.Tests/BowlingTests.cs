@@ -91,6 +91,8 @@ public class BowlingTests
 		// The second opener, bowled after his four, leaves his card: 4 runs, one four, two balls.
 		Assert.Equal(0, Bowl(host, 0.5f, 3f));
 		Assert.Equal((4, 1, 2, 200f), (PlayerPrefs.GetInt("AI2TS"), PlayerPrefs.GetInt("AI2FS"), PlayerPrefs.GetInt("AI2BS"), PlayerPrefs.GetFloat("AI2SR")));
+		// The incoming batsman's balls start from zero as he comes in; his partner keeps his.
+		Assert.Equal(("(1)", "(0)"), (Play.Text("Select_AiBatsManOwn.Opnt1_balls_UI"), Play.Text("Select_AiBatsManOwn.Opnt2_balls_UI")));
 		Bowl(host, -1f, 6f);
 		Assert.Equal(("1", 1), (Play.Text("Bowl_anim.ScoreB_Balls_UI"), PlayerPrefs.GetInt("AiOver")));
 		// A single straight after a four is booked as a single: each ball's booking starts afresh.
@@ -118,6 +120,32 @@ public class BowlingTests
 		Assert.Equal(0, Bowl(host, -1f, 3f, false));
 		Bowl(host, 0.5f, 3f);
 		Assert.Equal("0.4", Play.Text("Bowl_anim.ScoreB_Balls_UI"));
+	}
+
+	[Fact]
+	public void AFirstBallAimedOffThePitchGoesDownTheLineOfTheMarkersStartingSpotAndTheNextBallComes()
+	{
+		Host host = Play.Match("HeadwinBowl");
+		Openers(host, 1);
+		Bowl(host, 9f, 20f);
+		// The marker starts at the pitch's middle (0, 0, 0): the line (1, 0, -5).
+		Assert.Equal(-0.2f, Deliveries[Deliveries.Count - 1].x / Deliveries[Deliveries.Count - 1].z, 2);
+		Bowl(host, 0.5f, 3f);
+		Assert.Equal("0.2", Play.Text("Bowl_anim.ScoreB_Balls_UI"));
+	}
+
+	[Fact]
+	public void EveryBowlingSideSledgeSceneClosesAndGivesTheNextBallTheSecondTimeRoundAsTheFirst()
+	{
+		Host host = Play.Match("HeadwinBowl");
+		Openers(host, 1);
+		Sledge_Script sledge = Play.Script<Sledge_Script>();
+		foreach (GameObject scene in new[] { sledge.Sledge1, sledge.Sledge2, sledge.Sledge3, sledge.sledge4, sledge.Sledge5, sledge.Sledge1, sledge.Sledge2 })
+		{
+			Sledge(host, scene);
+			Bowl(host, 0.5f, 3f, false);
+		}
+		Assert.Equal("1.1", Play.Text("Bowl_anim.ScoreB_Balls_UI"));
 	}
 
 	[Fact]
