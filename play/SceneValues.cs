@@ -239,28 +239,54 @@ public static class SceneValues
 		// The out card and the next batsman's walk in wait hidden until a wicket.
 		SelfSelection order = (SelfSelection)Host.Script("SelfSelection");
 		Hide(umpire.out_Batsman_details, umpire.Bats_Men_Out_Camera, umpire.Bats_men_Out_Reaction, order.NextBatsMan, order.NextBatsman_Cam, order.EntryBatsMan_Details);
-		// The over's trajectory balls wait hidden until the match shows them; the last of the over
-		// (the one carrying the chart's objects) draws the innings chart, whose two panels wait hidden.
+		// The over's trajectory camera and balls wait hidden until the match shows them; the last of
+		// the over (the one carrying the chart's objects) draws the innings chart, whose two panels
+		// wait hidden.
 		GameObject lastBall = Host.Script("Tragectory_scriptBall").gameObject;
 		GameObject[] chart = lastBall.GetComponent<Gameobjectsall>().allStufThuss;
 		Hide(chart[0], chart[25]);
-		lastBall.GetComponent<Tragectory_scriptBall>().i = 5;
-		// The chart copies the match's own labels: the balls bowled, and the computer's two batsmen's
-		// names, balls and runs (no script here names the bowler).
+		Tragectory_scriptBall flight = lastBall.GetComponent<Tragectory_scriptBall>();
+		flight.i = 5;
+		// The chart and the computer's break panel copy the match's own labels: the balls bowled, and
+		// the computer's two batsmen's names, balls and runs (no script here names the bowler).
 		Move_InZy drawn = lastBall.GetComponent<Move_InZy>();
-		foreach (GameObject own in new[] { drawn.overs_ref, drawn.StrikerName_Ref, drawn.NonStrikerName_Ref, drawn.StrikerBall_Ref, drawn.StrikerRuns_Ref, drawn.NonStrikerBall_Ref, drawn.NonStrikerRuns_Ref })
+		foreach (GameObject own in new[] { drawn.overs_ref, drawn.StrikerName_Ref, drawn.NonStrikerName_Ref, drawn.StrikerBall_Ref, drawn.StrikerRuns_Ref, drawn.NonStrikerBall_Ref, drawn.NonStrikerRuns_Ref,
+			umpire.breakDispOversRefOpnt, umpire.CurrentBatsman1nameRefOpnt, umpire.CurrentBatsman2nameRefOpnt, umpire.CurrentBatsman1ballsRefOpnt, umpire.CurrentBatsman1RunsRefOpnt, umpire.CurrentBatsman2ballsRefOpnt, umpire.CurrentBatsman2RunsRefOpnt,
+			flight.loftbutton, drawn.wagonwheel_CameraFirst })
 		{
 			Object.Destroy(own);
 		}
-		drawn.overs_ref = reset.Bowler_Player.GetComponent<Bowl_anim>().ScoreB_Balls_UI;
-		drawn.StrikerName_Ref = side.Opnt_Batsman1;
-		drawn.NonStrikerName_Ref = side.Opnt_Batsman2;
-		drawn.StrikerBall_Ref = side.Opnt1_balls_UI;
-		drawn.StrikerRuns_Ref = side.Opnt_batM1_indvdl_score_UI;
-		drawn.NonStrikerBall_Ref = side.Opnt2_balls_UI;
-		drawn.NonStrikerRuns_Ref = side.Opnt_batM2_indvdl_score_UI;
-		Object.Destroy(reset.Tragectory_Balls[5]);
-		reset.Tragectory_Balls[5] = lastBall;
+		drawn.overs_ref = umpire.breakDispOversRefOpnt = reset.Bowler_Player.GetComponent<Bowl_anim>().ScoreB_Balls_UI;
+		drawn.StrikerName_Ref = umpire.CurrentBatsman1nameRefOpnt = side.Opnt_Batsman1;
+		drawn.NonStrikerName_Ref = umpire.CurrentBatsman2nameRefOpnt = side.Opnt_Batsman2;
+		drawn.StrikerBall_Ref = umpire.CurrentBatsman1ballsRefOpnt = side.Opnt1_balls_UI;
+		drawn.StrikerRuns_Ref = umpire.CurrentBatsman1RunsRefOpnt = side.Opnt_batM1_indvdl_score_UI;
+		drawn.NonStrikerBall_Ref = umpire.CurrentBatsman2ballsRefOpnt = side.Opnt2_balls_UI;
+		drawn.NonStrikerRuns_Ref = umpire.CurrentBatsman2RunsRefOpnt = side.Opnt_batM2_indvdl_score_UI;
+		// Each replay ball hides the loft button; in the player's innings the last one's wagon wheel is
+		// his break view, with the watch-video button.
+		flight.loftbutton = umpire.Loft_button;
+		drawn.wagonwheel_CameraFirst = ((TimerScript)Host.Script("TimerScript")).Break_View;
+		// The over's six balls: each flies to its own ball's pitch spot (i) and, landed, switches its
+		// Move_InZy on, which shows the next; the last ends the over (Over_Cmp).
+		drawn.Over_Cmp = true;
+		foreach (GameObject spare in reset.Tragectory_Balls.Skip(5))
+		{
+			Object.Destroy(spare);
+		}
+		reset.Tragectory_Balls = reset.Tragectory_Balls.Take(5).Append(lastBall).ToArray();
+		for (int n = 0; n < 5; n++)
+		{
+			Copy(flight, reset.Tragectory_Balls[n]).i = n;
+			Move_InZy shows = reset.Tragectory_Balls[n].GetComponent<Move_InZy>();
+			shows.next = true;
+			shows.Next_Ball = reset.Tragectory_Balls[n + 1];
+		}
+		foreach (GameObject ball in reset.Tragectory_Balls)
+		{
+			ball.GetComponent<Move_InZy>().enabled = false;
+		}
+		Hide(reset.Tragectory_Cam);
 		Hide(reset.Tragectory_Balls);
 		// The match camera is the main camera; its turn waits switched off until Cam_Move.Move_cam
 		// hands the camera over.

@@ -106,7 +106,8 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 	/// The ball is over and what it leaves goes, whether or not play goes on: its launcher, the
 	/// boundary marks, the loft and the umpire's view. Unless the ball's end (Reset_All.Ball_Over)
 	/// ends play, the field is set for the next ball: the bowler and the loft, pause, field-setting
-	/// and sledge buttons are back.
+	/// and sledge buttons are back; at the end of an over the over's replay comes first, and its
+	/// last ball brings the break (TimerScript).
 	/// </summary>
 	private void NextBall()
 	{
@@ -125,7 +126,22 @@ public class Ai_Ball_Fall_set : MonoBehaviour
 		{
 			return;
 		}
-		umpire.Loft_button.SetActive(true);
+		if (reset.Over_Done)
+		{
+			reset.Over_Replay(true);
+			return;
+		}
+		Field_Set();
+	}
+
+	/// <summary>
+	/// The field is set for the next ball: the bowler and the loft, pause, field-setting and sledge
+	/// buttons are back.
+	/// </summary>
+	public void Field_Set()
+	{
+		Reset_All reset = GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>();
+		reset.GetComponent<UnpireAnim_script>().Loft_button.SetActive(true);
 		reset.PauseButton.SetActive(true);
 		reset.ArrangefieldingButton.SetActive(true);
 		reset.SledgeButton.SetActive(true);

@@ -16,7 +16,10 @@ public class Reset_All : MonoBehaviour
 	public GameObject PauseButton, SledgeButton, ArrangefieldingButton, Batting_bar, LockTest;
 	public GameObject opponent__score, oppnent_scoreboard, Opponent_Uiscript_;
 	public GameObject[] ui_score;
-	/// <summary>Index 5 carries the Move_InZy that draws the innings chart.</summary>
+	/// <summary>
+	/// The over's replay, one for each ball of the over; index 5 also carries the Move_InZy that
+	/// draws the innings chart.
+	/// </summary>
 	public GameObject[] Tragectory_Balls;
 	/// <summary>The teams' entry (Suicide_Time) that brings each innings' openers in.</summary>
 	public GameObject Team_Entry;
@@ -33,7 +36,8 @@ public class Reset_All : MonoBehaviour
 	/// Puts the player's bowler (chosen by LeftHB: 0 right-arm, 1 left-arm, 2 left spin, 3 right spin),
 	/// the computer's batsman and the match controls back for the next ball, and lets Bowl_anim
 	/// schedule that ball. The last ball leaves the field, the stumps are live again, its run
-	/// booking (Error_use, the runners' Once, "AI4"/"AI6") is cleared and the umpire's view goes.
+	/// booking (Error_use, the runners' Once, "AI4"/"AI6") is cleared, and the umpire's view and the
+	/// over's replay go.
 	/// </summary>
 	public void Ai_battingReset()
 	{
@@ -47,7 +51,7 @@ public class Reset_All : MonoBehaviour
 		}
 		PlayerPrefs.SetInt("AI4", 0);
 		PlayerPrefs.SetInt("AI6", 0);
-		Tragectory_Cam.SetActive(false);
+		Over_Replay(false);
 		GetComponent<UnpireAnim_script>().Umpire_Camera1.SetActive(false);
 		Main_Camera.SetActive(true);
 		Keeper.SetActive(true);
@@ -76,8 +80,51 @@ public class Reset_All : MonoBehaviour
 	{
 		if (Ball_Over())
 		{
+			Ai_NextBall();
+		}
+	}
+
+	/// <summary>True once the innings' ball count has just closed an over (its sixth ball bowled).</summary>
+	public bool Over_Done
+	{
+		get
+		{
+			Bowl_anim balls = Bowler_Player.GetComponent<Bowl_anim>();
+			return balls.ball_no == 1 && balls.Balls_Count > 0f;
+		}
+	}
+
+	/// <summary>
+	/// The computer's next ball, or at the end of an over its replay first, whose last ball
+	/// (Move_InZy) sets the next ball or a test match's break.
+	/// </summary>
+	public void Ai_NextBall()
+	{
+		if (Over_Done)
+		{
+			Over_Replay(true);
+		}
+		else
+		{
 			Ai_battingReset();
 		}
+	}
+
+	/// <summary>
+	/// The over's replay, or its end. The trajectory camera shows the over's first ball: each flies
+	/// to where its ball pitched (Tragectory_scriptBall) and, landed, shows the next (Move_InZy). At
+	/// its end the balls go, ready to fly again.
+	/// </summary>
+	public void Over_Replay(bool show)
+	{
+		Tragectory_Cam.SetActive(show);
+		foreach (GameObject ball in Tragectory_Balls)
+		{
+			ball.SetActive(false);
+			ball.GetComponent<Tragectory_scriptBall>().enabled = true;
+			ball.GetComponent<Tragectory_scriptBall>().speed = 0f;
+		}
+		Tragectory_Balls[0].SetActive(show);
 	}
 
 	/// <summary>

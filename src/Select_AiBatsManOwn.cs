@@ -49,6 +49,6 @@ public class Select_AiBatsManOwn : MonoBehaviour
 		Opnt_Player_Data_UI.SetActive(false);
 		Opponent_Score.SetActive(true);
 		Opponent_Score_Board.SetActive(true);
-		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Ai_battingReset();
+		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Ai_NextBall();
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The break after an over of the player's innings (the wagon wheel): when the player watches the
-/// video the break view closes and the computer's bowling goes on.
+/// video the break view and the over's replay close and the computer's bowling goes on.
 /// </summary>
 public class TimerScript : MonoBehaviour
 {
@@ -12,6 +12,7 @@ public class TimerScript : MonoBehaviour
 	public void Connect_To_Game()
 	{
 		Break_View.SetActive(false);
-		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Ai_Bowling_Next.GetComponent<Ai_Ball_Fall_set>().CallAfterSledge();
+		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Over_Replay(false);
+		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Ai_Bowling_Next.GetComponent<Ai_Ball_Fall_set>().Field_Set();
 	}
 }

@@ -7,6 +7,7 @@ public class BattingTests
 	/// <summary>
 	/// One of the computer's balls: its bowler's run-up to the release (3.1 s) and its first frames, what the player does
 	/// from the release on, the end of the run-up, and the wait for the next ball's set-up. No sledge can start while it is in play.
+	/// After an over's last ball, its replay and the break, whose watch-video button the player taps.
 	/// </summary>
 	internal static void Ball(Host host, params string[] play)
 	{
@@ -19,6 +20,12 @@ public class BattingTests
 		}
 		host.Run("anim Cam_Move NBowl");
 		host.Run("frames 480");
+		if (Play.On("Reset_All.Tragectory_Cam"))
+		{
+			host.Run("frames 480");
+			Assert.True(Play.On("TimerScript.Break_View"));
+			host.Run("tap Sledge_Script.Watch_Video_Temp_AddShowPlayer");
+		}
 	}
 
 	[Fact]
@@ -95,8 +102,40 @@ public class BattingTests
 		}
 		Assert.Equal((2, 1, 0, 5), (PlayerPrefs.GetInt("Player0BS"), PlayerPrefs.GetInt("Player0FS"), PlayerPrefs.GetInt("Player0SS"), PlayerPrefs.GetInt("Player0TS")));
 		Assert.Equal((6, 5, 1, 26), (PlayerPrefs.GetInt("Player1BS"), PlayerPrefs.GetInt("Player1FS"), PlayerPrefs.GetInt("Player1SS"), PlayerPrefs.GetInt("Player1TS")));
-		// The computer's bowler stayed on through every run-up.
-		Assert.DoesNotContain("off Cam_Move", Play.Output.ToString().Split('\n'));
+		// The computer's bowler stayed on through every run-up, and went off only for the over's break.
+		Assert.Single(Play.Output.ToString().Split('\n'), line => line == "off Cam_Move");
+	}
+
+	[Fact]
+	public void AfterEachOversLastBallItsReplayAndTheBreakPlayAndTheWatchVideoButtonBringsTheNextBall()
+	{
+		Host host = Play.Start();
+		host.Run("tap MainmenuScript.quickstart");
+		host.Run("tap Button_Scripts.FiveOvers_Selection");
+		Play.Match(host, "HeadwinBat");
+		AndroidAdMobBannerInterstitial ads = Play.Obj("ads").GetComponent<AndroidAdMobBannerInterstitial>();
+		Reset_All reset = Play.Script<Reset_All>();
+		for (int over = 0; over < 2; over++)
+		{
+			for (int ball = 0; ball < 5; ball++)
+			{
+				Ball(host, "frames 60");
+			}
+			host.Run("anim Cam_Move Bowl");
+			host.Run("frames 190");
+			host.Run("anim Cam_Move NBowl");
+			int shown = ads.TimesShown;
+			Assert.Equal("012345", BowlingTests.Replay(host, Play.Script<Ai_Ball_Fall_set>().ball_Fall_Position_store));
+			// The wagon wheel with the interstitial, and no bowler until the player watches the video.
+			Assert.True(Play.On("TimerScript.Break_View") && !Play.On("Cam_Move"));
+			Assert.Equal(shown + 1, ads.TimesShown);
+			host.Run("tap Sledge_Script.Watch_Video_Temp_AddShowPlayer");
+			Assert.Equal(shown + 2, ads.TimesShown);
+			Assert.False(Play.On("TimerScript.Break_View") || Play.On("Reset_All.Tragectory_Cam") || reset.Tragectory_Balls.Any(b => b.activeSelf));
+			Assert.True(Play.On("Cam_Move") && Play.On("Reset_All.ArrangefieldingButton"));
+		}
+		Ball(host, "frames 60");
+		Assert.Equal("2.1", Play.Text("Bowl_anim.ScoreB_Balls_UI"));
 	}
 
 	[Fact]

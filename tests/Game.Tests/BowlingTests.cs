@@ -24,7 +24,8 @@ public class BowlingTests
 	/// <summary>
 	/// One of the player's balls: the aim at (x, z), the bowler's run-up to the release (5.5 s) and
 	/// the ball's way to the computer's batsman. A ball that beats him goes on to the stumps, unless it
-	/// misses them; either way it is played out until the next ball is set. Returns the runs it brought.
+	/// misses them; either way it is played out until the next ball is set, after an over's last ball
+	/// through the over's replay. Returns the runs it brought.
 	/// </summary>
 	internal static int Bowl(Host host, float x, float z, bool stumps = true)
 	{
@@ -48,7 +49,33 @@ public class BowlingTests
 			Assert.True(Play.On("UnpireAnim_script.out_Batsman_details"));
 			host.Run("frames 400");
 		}
+		if (Play.On("Reset_All.Tragectory_Cam"))
+		{
+			host.Run("frames 480");
+		}
 		return PlayerPrefs.GetInt("Totalscore") - total;
+	}
+
+	/// <summary>
+	/// An over's replay, a frame at a time until its last ball has landed and ended the over (0.7 s
+	/// later): each of its balls shows once the one before has landed on that ball's pitch spot.
+	/// Returns the order they showed in.
+	/// </summary>
+	internal static string Replay(Host host, Vector3[] spots)
+	{
+		GameObject[] balls = Play.Script<Reset_All>().Tragectory_Balls;
+		string order = "";
+		for (int frame = 0; frame < 1500 && !(order.Length == 6 && Vector3.Distance(balls[5].transform.position, spots[5]) < 0.5f); frame++)
+		{
+			host.Run("frames 1");
+			for (int k = order.Length; k < 6 && balls[k].activeSelf; k++)
+			{
+				Assert.True(k == 0 || Vector3.Distance(balls[k - 1].transform.position, spots[k - 1]) < 0.5f);
+				order += k;
+			}
+		}
+		host.Run("frames 45");
+		return order;
 	}
 
 	/// <summary>A sledging scene on the bowling side plays, and gives the field back.</summary>
@@ -145,6 +172,26 @@ public class BowlingTests
 			Sledge(host, scene);
 			Bowl(host, 0.5f, 3f, false);
 		}
+		Assert.Equal("1.1", Play.Text("Bowl_anim.ScoreB_Balls_UI"));
+	}
+
+	[Fact]
+	public void AfterAnOversLastBallItsReplayFliesEachBallToWhereItPitchedInTurnAndTheNextBallComes()
+	{
+		Host host = Play.Match("HeadwinBowl");
+		Openers(host, 1);
+		for (int ball = 0; ball < 5; ball++)
+		{
+			Bowl(host, -1f + 0.4f * ball, 3f + 0.5f * ball);
+		}
+		foreach (string command in new[] { "touch 1.2 6", "release 1.2 6", "anim Bowl_anim Bowl", "frames 335", "anim Bowl_anim NBowl" })
+		{
+			host.Run(command);
+		}
+		Assert.Equal("012345", Replay(host, Play.Obj("BFall").GetComponent<Player_Move_WRT_Ring>().Ball_positions_store));
+		Reset_All reset = Play.Script<Reset_All>();
+		Assert.False(Play.On("Reset_All.Tragectory_Cam") || reset.Tragectory_Balls.Any(b => b.activeSelf));
+		Bowl(host, 0.5f, 3f);
 		Assert.Equal("1.1", Play.Text("Bowl_anim.ScoreB_Balls_UI"));
 	}
 

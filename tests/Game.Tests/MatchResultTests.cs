@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -33,15 +34,41 @@ public class MatchResultTests
 		Assert.Equal(200, PlayerPrefs.GetInt("TFIOR"));
 		Assert.Equal(3, PlayerPrefs.GetInt("Innings"));
 		Assert.Equal(170, PlayerPrefs.GetInt("TarScore"));
+	}
 
-		// A break in the computer's innings counts down and hands back to the game.
-		PlayerPrefs.SetInt("BreakTime", 1);
-		host.Run("set Bowl_anim.Balls_ 5");
-		host.Run("set Move_InZy.Over_Cmp true");
-		host.Run("tap Move_InZy.Suicide");
-		Assert.True(Play.On("UnpireAnim_script.BreakDispUIMainOpnt"));
-		host.Run("frames 1820");
+	/// <summary>The computer's over in a test match, bowled from the break count it has reached; returns whether the break panel shows.</summary>
+	private static bool Over(Host host, int breakTime)
+	{
+		for (int ball = 0; ball < 6; ball++)
+		{
+			BowlingTests.Bowl(host, 0.5f, 3f);
+		}
+		Assert.Equal(breakTime, PlayerPrefs.GetInt("BreakTime"));
+		return Play.On("UnpireAnim_script.BreakDispUIMainOpnt");
+	}
+
+	[Fact]
+	public void InATestMatchTheComputersOversAreCountedAndTheFifthAndSeventhEndInABreakThatTheVideoOrTheCountdownEnds()
+	{
+		Host host = Play.Start(("TestBuyed", 1), ("BreakTime", 4));
+		host.Run("tap TestCricketScript.TestCricketButton");
+		Play.Match(host, "HeadwinBowl");
+		BowlingTests.Openers(host, 1);
+		AndroidAdMobBannerInterstitial ads = Play.Obj("ads").GetComponent<AndroidAdMobBannerInterstitial>();
+		Assert.True(Over(host, 5));
+		Assert.Equal((Play.Script<UnpireAnim_script>().Total_wickets.ToString(), PlayerPrefs.GetInt("Totalscore").ToString(), "1"), (Play.Text("UnpireAnim_script.BreaktimedispWicketsOpnt"), Play.Text("UnpireAnim_script.BreaktimedispRunsTotalOpnt"), Play.Text("UnpireAnim_script.breakDispOversOpnt")));
+		Assert.Equal(Play.Text("Select_AiBatsManOwn.Opnt1_balls_UI"), Play.Text("UnpireAnim_script.CurrentBatsman1ballsOpnt"));
+		Assert.False(Play.On("Reset_All.RightHandBowlerJoint") || Play.On("Reset_All.Tragectory_Cam"));
+		int shown = ads.TimesShown;
+		host.Run("tap Sledge_Script.Watch_Video_Temp_AddShowOpponent");
+		Assert.Equal(shown + 1, ads.TimesShown);
 		Assert.False(Play.On("UnpireAnim_script.BreakDispUIMainOpnt"));
+		Assert.False(Over(host, 6));
+		Assert.True(Over(host, 7));
+		host.Run("frames 1810");
+		Assert.False(Play.On("UnpireAnim_script.BreakDispUIMainOpnt") || Play.Script<Reset_All>().Tragectory_Balls.Any(b => b.activeSelf));
+		BowlingTests.Bowl(host, 0.5f, 3f);
+		Assert.Equal("3.1", Play.Text("Bowl_anim.ScoreB_Balls_UI"));
 	}
 
 	private static Host DayFour(int innings, params (string key, int value)[] prefs)
@@ -51,8 +78,7 @@ public class MatchResultTests
 		PlayerPrefs.SetInt("DayTest", 4);
 		PlayerPrefs.SetInt("Innings", innings);
 		host.Run("set Bowl_anim.Balls_ 0");
-		host.Run("set Move_InZy.Over_Cmp true");
-		host.Run("tap Move_InZy.Suicide");
+		host.Run("tap Reset_All.Ai_BallOver");
 		Assert.Contains("scene WinScene loaded", Play.Output.ToString());
 		return host;
 	}

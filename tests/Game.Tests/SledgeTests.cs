@@ -52,27 +52,6 @@ public class SledgeTests
 	}
 
 	[Fact]
-	public void WatchingTheVideoShowsTheInterstitialAndHandsBackThroughEachSidesTimer()
-	{
-		Host host = Play.Start();
-		AndroidAdMobBannerInterstitial ads = Play.Obj("ads").GetComponent<AndroidAdMobBannerInterstitial>();
-		Reset_All reset = Play.Script<Reset_All>();
-		UnpireAnim_script umpire = Play.Script<UnpireAnim_script>();
-		int shown = ads.TimesShown;
-		reset.Main_Camera.SetActive(false);
-		host.Run("tap Sledge_Script.Watch_Video_Temp_AddShowPlayer");
-		Assert.Equal(shown + 1, ads.TimesShown);
-		Assert.False(Play.Script<TimerScript>().Break_View.activeSelf);
-		Assert.True(reset.Main_Camera.activeSelf);
-		umpire.BreakDispUIMainOpnt.SetActive(true);
-		reset.Bowler_Player.SetActive(false);
-		host.Run("tap Sledge_Script.Watch_Video_Temp_AddShowOpponent");
-		Assert.Equal(shown + 2, ads.TimesShown);
-		Assert.False(umpire.BreakDispUIMainOpnt.activeSelf);
-		Assert.True(reset.Bowler_Player.activeSelf);
-	}
-
-	[Fact]
 	public void TheFieldViewsResetPutsTheBowlingSetUpBack()
 	{
 		Host host = Play.Start(("LeftHB", 2));
