@@ -222,8 +222,9 @@ public class Reset_All : MonoBehaviour
 	/// An innings begins: it has the match's overs ("OverMatch"), shown on the overs label, and no
 	/// ball bowled on the balls label; no one is out, the player's openers (slots 0 and 1) are in
 	/// with the first on strike, and the player's bowler waits off the field until the computer's
-	/// openers are in (Ai_battingReset brings him). No loft is in force, and its button is the
-	/// player's batsman's: it shows only in the player's innings.
+	/// openers are in (Ai_battingReset brings him). The batsman at the crease (Ai_BatsMan_main, who
+	/// may have run off on the last innings' last ball) is back. No loft is in force, and its button
+	/// is the player's batsman's: it shows only in the player's innings.
 	/// </summary>
 	private void Innings_Start(bool aiBatting)
 	{
@@ -239,6 +240,7 @@ public class Reset_All : MonoBehaviour
 		balls.Total_overs_UI.GetComponent<UILabel>().text = "(" + balls.Total_overs + ")";
 		balls.ScoreB_Balls_UI.GetComponent<UILabel>().text = "0";
 		Bowler_Player.SetActive(false);
+		Ai_BatsMan_main.SetActive(true);
 		PlayerPrefs.SetInt("AiOuts", 0);
 		PlayerPrefs.SetInt("Striker", 0);
 		PlayerPrefs.SetInt("NonStriker", 1);

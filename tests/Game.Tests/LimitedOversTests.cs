@@ -73,7 +73,7 @@ public class LimitedOversTests
 	{
 		// Left from the last match: its innings break, both totals and an all-out.
 		Host host = Match("TwoOvers_Selection", "HeadwinBowl", ("SecIng", 1), ("Totalscore", 18), ("BTscore", 30), ("AiOuts", 1));
-		BowlingTests.Openers(host, 1);
+		BowlingTests.Openers(host, 2);
 		Assert.Equal("0", Play.Text("Select_AiBatsManOwn.Main_Total_scoe"));
 		for (int ball = 0; ball < 12; ball++)
 		{
@@ -89,6 +89,8 @@ public class LimitedOversTests
 		Assert.Null(GameObject.FindGameObjectWithTag("Ball"));
 		host.Run("frames 600");
 		Assert.Equal(total, PlayerPrefs.GetInt("Totalscore"));
+		// The last ball was run: the batsman ran off, and the chase brings him back for its swipes.
+		Assert.False(Play.Script<Reset_All>().Ai_BatsMan_main.activeSelf);
 		host.Run("tap Reset_All.Second_Innings");
 		host.Run("frames 10");
 		for (int fours = 1; fours <= total / 4 + 1; fours++)
