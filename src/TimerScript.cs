@@ -12,7 +12,8 @@ public class TimerScript : MonoBehaviour
 	public void Connect_To_Game()
 	{
 		Break_View.SetActive(false);
-		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Over_Replay(false);
-		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Ai_Bowling_Next.GetComponent<Ai_Ball_Fall_set>().Field_Set();
+		Reset_All reset = GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>();
+		reset.Over_Replay(false);
+		reset.Ai_Bowling_Next.GetComponent<Ai_Ball_Fall_set>().Field_Set();
 	}
 }
