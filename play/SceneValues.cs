@@ -309,7 +309,7 @@ public static class SceneValues
 	/// ball every frame (LookBall, Stump_script) wait hidden, and the batsman's swipe waits switched
 	/// off until a ball comes. The computer's right-arm bowler (joint and mesh) is the object whose
 	/// run-up Cam_Move watches, the loft button carries Temporery_Loft, and the batsman stands 20
-	/// units down the pitch from the computer's bowler. Returns the match ball.
+	/// units down the pitch from the computer's bowler, who faces him. Returns the match ball.
 	/// </summary>
 	private static GameObject Balls()
 	{
@@ -335,6 +335,7 @@ public static class SceneValues
 		Ai_Ball_Fall_set computer = (Ai_Ball_Fall_set)Host.Script("Ai_Ball_Fall_set");
 		computer.Ball_Launcher = launcher.gameObject;
 		computer.transform.position = new Vector3(0f, 2f, 0f);
+		computer.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
 		GameObject.FindGameObjectWithTag("BMan").transform.position = new Vector3(2.5f, 0f, -20f);
 		BowlingPractice machine = (BowlingPractice)Host.Script("BowlingPractice");
 		machine.obj.name = "Practice ball prefab";

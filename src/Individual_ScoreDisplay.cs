@@ -153,6 +153,7 @@ public class Individual_ScoreDisplay : MonoBehaviour
 	public void	OkButn()
 	{
 		Time.timeScale = 1;
+		GameObject.FindGameObjectWithTag ("Reset").GetComponent <Reset_All> ().SledgeButton.SetActive (true);
 		PauseButton.SetActive (true);
 		LoftButn.SetActive (true);
 		BattingMeter.SetActive (true);

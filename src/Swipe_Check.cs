@@ -25,12 +25,14 @@ public class Swipe_Check : MonoBehaviour {
 	void resetonawake()
 	{
 		if (GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().Is_AiBatting) {
-			// Disabling stops Update, so Getmode is never set while the computer bats, but the
-			// timers below still run.
+			// Disabling stops Update and Start, so Getmode is never set while the computer bats, but
+			// the timers below still run.
 			this.enabled = false;
 		}
 
 		swipe_Check_Reference = this;
+		// Marks the ball as released once this object wakes, whoever bats.
+		Reset_All.BallRelese = true;
 		Current_Mode = "Early";
 		Invoke ("Make_Perfect", 0.3f);
 	}
@@ -55,8 +57,6 @@ public class Swipe_Check : MonoBehaviour {
         {
             GameObject.FindGameObjectWithTag("Reset").GetComponent<BattingMeter_Script>().enabled = true;
         }
-		// Marks the ball as released once this object starts.
-		Reset_All.BallRelese = true;
 	}
 
 	// Update is called once per frame

@@ -35,20 +35,16 @@ public class Swipe_speed : MonoBehaviour {
 		{
 				if (Input.GetTouch (0).phase == TouchPhase.Began) {
 				
-					// deltaPosition is the touch's movement since the last frame, not its screen
-					// position, so for touches this is a per-frame motion delta.
-					startpos = Input.GetTouch (0).deltaPosition;
+					startpos = Input.GetTouch (0).position;
 					starttime = Time.time;
 				}
 		}
 		if (Input.touchCount > 0) {
 				if (Input.GetTouch (0).phase == TouchPhase.Ended) {
 			
-					endpos = Input.GetTouch (0).deltaPosition;
+					endpos = Input.GetTouch (0).position;
 					difftime = Time.time - starttime;
 					distance = Vector2.Distance (startpos, endpos);
-					// A press and release in the same frame give difftime 0 and an infinite or NaN
-					// speed.
 					speed = distance / difftime;
 					Display.text = speed.ToString ();
 					starttime = 0;
@@ -70,8 +66,11 @@ public class Swipe_speed : MonoBehaviour {
 			endpos= new Vector2(Input.mousePosition.x, Input.mousePosition.y);
 			 difftime = Time.time-starttime;
 			 distance = Vector2.Distance(startpos,endpos);
-			 speed = distance / difftime;
-			Display.text =  speed.ToString();
+			// A press and release in the same frame take no time, so no speed is shown for them.
+			if (difftime > 0) {
+				speed = distance / difftime;
+				Display.text =  speed.ToString();
+			}
 			starttime = 0;
 		}
 	}

@@ -29,7 +29,8 @@ public class Tournment3Script : MonoBehaviour {
 		}
 		// val tracks the country index shown in slot i. Below WCMYT it equals i. At WCMYT it jumps
 		// past the player's own country. After that it stays at i + 1. For WCMYT 2, slots 0, 1, 2
-		// and 3 show countries 0, 1, 3 and 4. This mapping assumes val is 0 on entry.
+		// and 3 show countries 0, 1, 3 and 4. val starts from 0 on every showing.
+		val = 0;
 		for (int i = 0; i < OpponentSpritesAll.Length; i++) {
 			if(i != PlayerPrefs.GetInt ("WCMYT")){
 				// Country indices of 19 and above are never read. A slot whose index would reach

@@ -27,7 +27,7 @@ public class pacebowling : MonoBehaviour
 	}
 	void OnCollisionEnter(Collision col)
 	{
-		if (col.collider.name == "Ground") 
+		if (col.collider.name == "Ground" && !groundtouch) 
 		{
 			// On the first contact with ground the ball gets a random sideways kick of up to twice
 			// ballspeed, which makes the spin turn.

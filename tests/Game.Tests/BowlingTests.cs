@@ -22,7 +22,7 @@ public class BowlingTests
 	private static readonly System.Collections.Generic.List<Vector3> Deliveries = new System.Collections.Generic.List<Vector3>();
 
 	/// <summary>
-	/// One of the player's balls: the aim at (x, z), the bowler's run-up to the release (5.5 s) and
+	/// One of the player's balls: the aim at (x, z), the bowler's run-up to the release (5.5 s), which marks the ball released, and
 	/// the ball's way to the computer's batsman. A ball that beats him goes on to the stumps, unless it
 	/// misses them; either way it is played out until the next ball is set, after an over's last ball
 	/// through the over's replay. Returns the runs it brought.
@@ -36,6 +36,7 @@ public class BowlingTests
 		host.Run("anim Bowl_anim Bowl");
 		host.Run("frames 335");
 		Deliveries.Add(GameObject.FindGameObjectWithTag("Ball").GetComponent<Rigidbody>().velocity);
+		Assert.True(Reset_All.BallRelese);
 		host.Run("anim Bowl_anim NBowl");
 		host.Run("frames 180");
 		Assert.False(Play.On("Reset_All.RightHandBowlerJoint"));
