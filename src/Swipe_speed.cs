@@ -52,15 +52,15 @@ public class Swipe_speed : MonoBehaviour {
 		}
 
 	
-		// On phones Unity also simulates the mouse from touch by default, so both paths can run
-		// for one swipe.
-		if (Input.GetMouseButtonDown(0))
+		// On phones Unity also simulates the mouse from touch by default, so the mouse path runs
+		// only while no touch is down; a touch is timed by its own path above.
+		if (Input.GetMouseButtonDown(0) && Input.touchCount == 0)
 		{
 			startpos= new Vector2(Input.mousePosition.x, Input.mousePosition.y);
 			starttime = Time.time;
 		}
 	
-		if (Input.GetMouseButtonUp(0))
+		if (Input.GetMouseButtonUp(0) && Input.touchCount == 0)
 		{
 			
 			endpos= new Vector2(Input.mousePosition.x, Input.mousePosition.y);
