@@ -1,4 +1,4 @@
-using FyberLitJson;
+using LitJson;
 
 namespace FyberPlugin
 {
