@@ -14,10 +14,10 @@ public class EquipItems : MonoBehaviour
 	{
 		if (this.itemIDs != null && this.itemIDs.Length > 0)
 		{
-			InvEquipment invEquipment = base.GetComponent<InvEquipment>();
+			InvEquipment invEquipment = GetComponent<InvEquipment>();
 			if (invEquipment == null)
 			{
-				invEquipment = base.gameObject.AddComponent<InvEquipment>();
+				invEquipment = gameObject.AddComponent<InvEquipment>();
 			}
 			// The integer Random.Range excludes its upper bound, so quality falls in 0 to 11.
 			int maxQuality = 12;

@@ -137,11 +137,11 @@ public class MainmenuScript : MonoBehaviour
 		GameObject.FindGameObjectWithTag("Stat").GetComponent<TestCricketScript>().Overs50.SetActive(true);
 		// Over_buttons needs at least six entries. Index 0 is left as it is, and 1 to 5 are
 		// hidden.
-		base.GetComponent<Tournment1Script>().ScriptUIRef.GetComponent<Button_Scripts>().Over_buttons[1].SetActive(false);
-		base.GetComponent<Tournment1Script>().ScriptUIRef.GetComponent<Button_Scripts>().Over_buttons[2].SetActive(false);
-		base.GetComponent<Tournment1Script>().ScriptUIRef.GetComponent<Button_Scripts>().Over_buttons[3].SetActive(false);
-		base.GetComponent<Tournment1Script>().ScriptUIRef.GetComponent<Button_Scripts>().Over_buttons[4].SetActive(false);
-		base.GetComponent<Tournment1Script>().ScriptUIRef.GetComponent<Button_Scripts>().Over_buttons[5].SetActive(false);
+		GetComponent<Tournment1Script>().ScriptUIRef.GetComponent<Button_Scripts>().Over_buttons[1].SetActive(false);
+		GetComponent<Tournment1Script>().ScriptUIRef.GetComponent<Button_Scripts>().Over_buttons[2].SetActive(false);
+		GetComponent<Tournment1Script>().ScriptUIRef.GetComponent<Button_Scripts>().Over_buttons[3].SetActive(false);
+		GetComponent<Tournment1Script>().ScriptUIRef.GetComponent<Button_Scripts>().Over_buttons[4].SetActive(false);
+		GetComponent<Tournment1Script>().ScriptUIRef.GetComponent<Button_Scripts>().Over_buttons[5].SetActive(false);
 		GameObject.FindGameObjectWithTag("Stat").GetComponent<TestCricketScript>().Overs10Highlite.SetActive(false);
 	}
 

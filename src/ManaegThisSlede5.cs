@@ -26,30 +26,30 @@ public class ManaegThisSlede5 : MonoBehaviour
 			this.Once1 = true;
 			this.BowlerDummy.SetActive(false);
 			this.BowlerMain.SetActive(true);
-			base.gameObject.GetComponent<Animator>().Play("Idle");
+			gameObject.GetComponent<Animator>().Play("Idle");
 			this.CameraStart.SetActive(true);
 			this.CamMiddle.SetActive(false);
 			this.CamEnd.SetActive(false);
-			base.Invoke("StartBowl1", 0.5f);
-			base.Invoke("StartBowl", 1.5f);
+			Invoke("StartBowl1", 0.5f);
+			Invoke("StartBowl", 1.5f);
 		}
 	}
 
 	private void StartBowl1()
 	{
-		base.gameObject.GetComponent<Animator>().Play("Bowl");
+		gameObject.GetComponent<Animator>().Play("Bowl");
 	}
 
 	private void StartBowl()
 	{
-		base.Invoke("SwitchSecondCam", 1f);
+		Invoke("SwitchSecondCam", 1f);
 	}
 
 	private void SwitchSecondCam()
 	{
 		this.CameraStart.SetActive(false);
 		this.CamMiddle.SetActive(true);
-		base.Invoke("FinalCam", 6f);
+		Invoke("FinalCam", 6f);
 	}
 
 	private void FinalCam()
@@ -59,7 +59,7 @@ public class ManaegThisSlede5 : MonoBehaviour
 		this.BowlerMain.SetActive(false);
 		this.BowlerDummy.SetActive(true);
 		this.BowlerDummy.GetComponent<Animator>().Play("Sledge");
-		base.Invoke("OverAll", 3f);
+		Invoke("OverAll", 3f);
 	}
 
 	/// <summary>
@@ -70,6 +70,6 @@ public class ManaegThisSlede5 : MonoBehaviour
 	{
 		this.Once1 = false;
 		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Ai_Bowling_Next.GetComponent<Ai_Ball_Fall_set>().CallAfterSledge();
-		base.gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 }

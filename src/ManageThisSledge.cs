@@ -15,21 +15,21 @@ public class ManageThisSledge : MonoBehaviour
 		if (!this.Once)
 		{
 			this.Once = true;
-			base.GetComponent<Animator>().Play("Idle");
-			base.Invoke("BatsmanSledge", 0.3f);
+			GetComponent<Animator>().Play("Idle");
+			Invoke("BatsmanSledge", 0.3f);
 		}
 	}
 
 	private void BatsmanSledge()
 	{
-		base.GetComponent<Animator>().Play("Sledge");
-		base.Invoke("BowlerSledge", 2f);
+		GetComponent<Animator>().Play("Sledge");
+		Invoke("BowlerSledge", 2f);
 	}
 
 	private void BowlerSledge()
 	{
 		this.Bowler_AnimControl.GetComponent<Animator>().Play("Sledge");
-		base.Invoke("Stop", 3.8f);
+		Invoke("Stop", 3.8f);
 	}
 
 	private void Stop()
@@ -38,6 +38,6 @@ public class ManageThisSledge : MonoBehaviour
 		// CallAfterSledge.
 		this.Once = false;
 		GameObject.FindGameObjectWithTag("Reset").GetComponent<Reset_All>().Ai_Bowling_Next.GetComponent<Ai_Ball_Fall_set>().CallAfterSledge();
-		base.gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 }

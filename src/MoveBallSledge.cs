@@ -22,18 +22,18 @@ public class MoveBallSledge : MonoBehaviour
 		if (!this.Once)
 		{
 			this.Once = true;
-			base.gameObject.transform.position = this.oldpos;
-			base.Invoke("Stop", 2f);
+			gameObject.transform.position = this.oldpos;
+			Invoke("Stop", 2f);
 		}
 		if (this.Once)
 		{
-			base.gameObject.transform.position = Vector3.Lerp(base.gameObject.transform.position, this.Destination.transform.position, 1.5f * Time.deltaTime);
+			gameObject.transform.position = Vector3.Lerp(gameObject.transform.position, this.Destination.transform.position, 1.5f * Time.deltaTime);
 		}
 	}
 
 	private void Stop()
 	{
 		this.Once = false;
-		base.gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 }

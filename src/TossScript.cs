@@ -88,7 +88,7 @@ public class TossScript : MonoBehaviour
 	private void resetonstart()
 	{
 		// Gives a 1.8 second pause before the call panel appears.
-		base.Invoke("HeadTail", 1.8f);
+		Invoke("HeadTail", 1.8f);
 	}
 
 	private void resetonawake()
@@ -117,8 +117,8 @@ public class TossScript : MonoBehaviour
 		Time.timeScale = 1f;
 		// Continue hides the call panel 0.3 seconds after the call; TakeCoin hides the coin at 1.5
 		// seconds and starts the draw.
-		base.Invoke("Continue", 0.3f);
-		base.Invoke("TakeCoin", 1.5f);
+		Invoke("Continue", 0.3f);
+		Invoke("TakeCoin", 1.5f);
 		// HorT is 1 for a heads call and 2 for a tails call; Link1 reads it only after the 1.5
 		// second and 1 second delays, by which time it is set.
 		HorT = 1;
@@ -129,8 +129,8 @@ public class TossScript : MonoBehaviour
 		head_buttonselectUI.SetActive(false);
 		Tail_buttonselectUI.SetActive(true);
 		Time.timeScale = 1f;
-		base.Invoke("Continue", 0.3f);
-		base.Invoke("TakeCoin", 1.5f);
+		Invoke("Continue", 0.3f);
+		Invoke("TakeCoin", 1.5f);
 		HorT = 2;
 	}
 
@@ -146,7 +146,7 @@ public class TossScript : MonoBehaviour
 		// The toss result is drawn only once the coin is hidden, and Link1 reveals it a second
 		// later.
 		Random_Value = UnityEngine.Random.Range(0, 10);
-		base.Invoke("Link1", 1f);
+		Invoke("Link1", 1f);
 	}
 
 	private void Link1()
@@ -198,7 +198,7 @@ public class TossScript : MonoBehaviour
 					opntTailelectbat.SetActive(false);
 					// The opponent's choice is handed to the tails handlers because the opponent's
 					// winning call is tails in this branch.
-					base.Invoke("TailwinBowl", 2.5f);
+					Invoke("TailwinBowl", 2.5f);
 				}
 				else if (num == 1)
 				{
@@ -206,7 +206,7 @@ public class TossScript : MonoBehaviour
 					opntheadelectbat.SetActive(false);
 					opntTailelectbowl.SetActive(false);
 					opntTailelectbat.SetActive(true);
-					base.Invoke("TailwinBat", 2.5f);
+					Invoke("TailwinBat", 2.5f);
 				}
 			}
 			else
@@ -225,7 +225,7 @@ public class TossScript : MonoBehaviour
 					opntheadelectbat.SetActive(false);
 					opntTailelectbowl.SetActive(false);
 					opntTailelectbat.SetActive(false);
-					base.Invoke("HeadwinBowl", 2.5f);
+					Invoke("HeadwinBowl", 2.5f);
 				}
 				else if (num == 1)
 				{
@@ -233,7 +233,7 @@ public class TossScript : MonoBehaviour
 					opntheadelectbat.SetActive(true);
 					opntTailelectbowl.SetActive(false);
 					opntTailelectbat.SetActive(false);
-					base.Invoke("HeadwinBat", 2.5f);
+					Invoke("HeadwinBat", 2.5f);
 				}
 			}
 		}
@@ -259,7 +259,7 @@ public class TossScript : MonoBehaviour
 				Battingside_Helmate.mainTexture = MyteamHelmet;
 				Battingside_Legpads.mainTexture = Myteamlegpad;
 			}
-			base.Invoke("Final", 0.3f);
+			Invoke("Final", 0.3f);
 		}
 		else if (PlayerPrefs.GetInt("OpWon") == 1)
 		{
@@ -276,7 +276,7 @@ public class TossScript : MonoBehaviour
 			}
 			// Final runs with no delay on the opponent's path, against 0.3 seconds when the player
 			// chose.
-			base.Invoke("Final", 0f);
+			Invoke("Final", 0f);
 		}
 	}
 
@@ -297,7 +297,7 @@ public class TossScript : MonoBehaviour
 				Battingside_Helmate.mainTexture = OpponentteamHelmet;
 				Battingside_Legpads.mainTexture = Opponentteamlegpad;
 			}
-			base.Invoke("Final", 0.3f);
+			Invoke("Final", 0.3f);
 		}
 		else if (PlayerPrefs.GetInt("OpWon") == 1)
 		{
@@ -312,7 +312,7 @@ public class TossScript : MonoBehaviour
 				Battingside_Helmate.mainTexture = MyteamHelmet;
 				Battingside_Legpads.mainTexture = Myteamlegpad;
 			}
-			base.Invoke("Final", 0f);
+			Invoke("Final", 0f);
 		}
 	}
 
@@ -331,7 +331,7 @@ public class TossScript : MonoBehaviour
 				Battingside_Helmate.mainTexture = MyteamHelmet;
 				Battingside_Legpads.mainTexture = Myteamlegpad;
 			}
-			base.Invoke("Final", 0.3f);
+			Invoke("Final", 0.3f);
 		}
 		else if (PlayerPrefs.GetInt("OpWon") == 1)
 		{
@@ -340,7 +340,7 @@ public class TossScript : MonoBehaviour
 			OpponentWinUITails.SetActive(false);
 			// Final is only scheduled here; it runs 0.3 seconds later, so the kit and "bat" writes
 			// below still land before it.
-			base.Invoke("Final", 0.3f);
+			Invoke("Final", 0.3f);
 			if (PlayerPrefs.GetInt("TestCrick") == 0)
 			{
 				Batting_Side_RespectiveMaterial.mainTexture = OppTeamtexture;
@@ -372,7 +372,7 @@ public class TossScript : MonoBehaviour
 			// choice.
 			if ((PlayerPrefs.GetInt("TestCrick") == 0 && PlayerPrefs.GetInt("TestSet") == 0) || (PlayerPrefs.GetInt("TestCrick") == 1 && PlayerPrefs.GetInt("TestSet") == 0) || (PlayerPrefs.GetInt("TestCrick") == 1 && PlayerPrefs.GetInt("TestSet") == 1))
 			{
-				base.Invoke("Final", 0.3f);
+				Invoke("Final", 0.3f);
 			}
 		}
 		else
@@ -394,7 +394,7 @@ public class TossScript : MonoBehaviour
 			}
 			if ((PlayerPrefs.GetInt("TestCrick") == 0 && PlayerPrefs.GetInt("TestSet") == 0) || (PlayerPrefs.GetInt("TestCrick") == 1 && PlayerPrefs.GetInt("TestSet") == 0) || (PlayerPrefs.GetInt("TestCrick") == 1 && PlayerPrefs.GetInt("TestSet") == 1))
 			{
-				base.Invoke("Final", 0.3f);
+				Invoke("Final", 0.3f);
 			}
 		}
 	}
@@ -413,7 +413,7 @@ public class TossScript : MonoBehaviour
 		TossCamera.SetActive(false);
 		Shake_hand_cam.SetActive(true);
 		Shake_hand_Anim.SetActive(true);
-		base.gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 
 	/// <summary>
