@@ -183,14 +183,14 @@ public class TossScript : MonoBehaviour
 			print("OpponentWon");
 			PlayerPrefs.SetInt("OpWon", 1);
 			// The opponent picks bowl or bat with equal odds; Range(0, 2) returns only 0 or 1.
-			int num = UnityEngine.Random.Range(0, 2);
+			int choice = UnityEngine.Random.Range(0, 2);
 			if (HorT == 1)
 			{
 				// When the opponent wins, its call is the face the player did not call, so a heads
 				// call by the player shows the opponent's tails panel.
 				OpponentWinUITails.SetActive(true);
 				OpponentWinUIHeads.SetActive(false);
-				if (num == 0)
+				if (choice == 0)
 				{
 					opntheadelectbowl.SetActive(false);
 					opntheadelectbat.SetActive(false);
@@ -200,7 +200,7 @@ public class TossScript : MonoBehaviour
 					// winning call is tails in this branch.
 					Invoke("TailwinBowl", 2.5f);
 				}
-				else if (num == 1)
+				else if (choice == 1)
 				{
 					opntheadelectbowl.SetActive(false);
 					opntheadelectbat.SetActive(false);
@@ -219,7 +219,7 @@ public class TossScript : MonoBehaviour
 				}
 				OpponentWinUITails.SetActive(false);
 				OpponentWinUIHeads.SetActive(true);
-				if (num == 0)
+				if (choice == 0)
 				{
 					opntheadelectbowl.SetActive(true);
 					opntheadelectbat.SetActive(false);
@@ -227,7 +227,7 @@ public class TossScript : MonoBehaviour
 					opntTailelectbat.SetActive(false);
 					Invoke("HeadwinBowl", 2.5f);
 				}
-				else if (num == 1)
+				else if (choice == 1)
 				{
 					opntheadelectbowl.SetActive(false);
 					opntheadelectbat.SetActive(true);
