@@ -13,8 +13,8 @@ public class Rotate_ModelSwipe : MonoBehaviour
 	void OnMouseDrag()
 	{
 		print("OnMouseDragWorking");
-		// 0.017453292 is π/180. A mouse delta of 1 gives about 64.6 degrees.
-		float rotX = Input.GetAxis("Mouse X")*SwipeSpeed*0.017453292f*18.50f;
+		// A mouse delta of 1 gives about 64.6 degrees.
+		float rotX = Input.GetAxis("Mouse X")*SwipeSpeed*Mathf.Deg2Rad*18.50f;
 		transform.Rotate(Vector3.up, -rotX);
 	}
 
