@@ -277,7 +277,7 @@ public static  Bowl_anim Bowl_Anim_Reference;
 			// who can be dismissed.
 			opnt1_balls=opnt1_balls+1;
 			// The label shows the count in brackets, such as (4).
-			Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Opnt1_balls_UI.GetComponent<UILabel>().text="("+opnt1_balls+")".ToString();
+			Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Opnt1_balls_UI.GetComponent<UILabel>().text="("+opnt1_balls+")";
 			Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.batsman1_gngto_out=true;
 			Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.batsman2_gngto_out=false;
 			Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Active_Batsman1=1;
@@ -286,7 +286,7 @@ public static  Bowl_anim Bowl_Anim_Reference;
 		else if(Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Opnt_BatsMan2_isstriker)
 		{
 			opnt2_balls=opnt2_balls+1;
-			Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Opnt2_balls_UI.GetComponent<UILabel>().text="("+opnt2_balls+")".ToString();
+			Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Opnt2_balls_UI.GetComponent<UILabel>().text="("+opnt2_balls+")";
 			Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.batsman1_gngto_out=false;
 			Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.batsman2_gngto_out=true;
 			Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Active_Batsman1=0;
@@ -335,7 +335,7 @@ public static  Bowl_anim Bowl_Anim_Reference;
 		Balls_=Total_overs*6;
 
 		Bowl_Anim_Reference=this;
-		Total_overs_UI.GetComponent<UILabel>().text="("+Total_overs+")".ToString();
+		Total_overs_UI.GetComponent<UILabel>().text="("+Total_overs+")";
 		if(PlayerPrefs.GetInt("Next")==2)
 		{
 			Once=false;
@@ -343,7 +343,7 @@ public static  Bowl_anim Bowl_Anim_Reference;
 			Balls_=Total_overs*6;
 
 			Bowl_Anim_Reference=this;
-			Total_overs_UI.GetComponent<UILabel>().text="("+Total_overs+")".ToString();
+			Total_overs_UI.GetComponent<UILabel>().text="("+Total_overs+")";
 		}
 		
 	}

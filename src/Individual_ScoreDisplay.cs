@@ -40,7 +40,7 @@ public class Individual_ScoreDisplay : MonoBehaviour
         // Individual_Names.
         for (int i = 0; i < Individual_Names.Length; i++)
         {
-                Individual_Names[i].GetComponent<UILabel>().text = Players_Data.GetComponent<Bats_Man_SelecionScript>().Players_names[i].GetComponent<UILabel>().text.ToString();
+                Individual_Names[i].GetComponent<UILabel>().text = Players_Data.GetComponent<Bats_Man_SelecionScript>().Players_names[i].GetComponent<UILabel>().text;
         }
 
 		// Controls are hidden again each frame rather than once, so anything that re-enables them

@@ -141,23 +141,23 @@ public class Move_InZy : MonoBehaviour {
 													PlayerPrefs.GetInt("Totalscore").ToString();
 
 					GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBowlerOpnt.GetComponent<UILabel>().text = 
-												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBowlerRefOpnt.GetComponent<UILabel>().text.ToString();
+												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBowlerRefOpnt.GetComponent<UILabel>().text;
 					GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman1nameOpnt.GetComponent<UILabel>().text = 
-												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman1nameRefOpnt.GetComponent<UILabel>().text.ToString();
+												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman1nameRefOpnt.GetComponent<UILabel>().text;
 					GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman2nameOpnt.GetComponent<UILabel>().text = 
-												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman2nameRefOpnt.GetComponent<UILabel>().text.ToString();
+												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman2nameRefOpnt.GetComponent<UILabel>().text;
 					GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman1RunsOpnt.GetComponent<UILabel>().text = 
-												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman1RunsRefOpnt.GetComponent<UILabel>().text.ToString();
+												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman1RunsRefOpnt.GetComponent<UILabel>().text;
 					GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman2RunsOpnt.GetComponent<UILabel>().text = 
-												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman2RunsRefOpnt.GetComponent<UILabel>().text.ToString();
+												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman2RunsRefOpnt.GetComponent<UILabel>().text;
 
 					GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman1ballsOpnt.GetComponent<UILabel>().text = 
-												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman1ballsRefOpnt.GetComponent<UILabel>().text.ToString();
+												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman1ballsRefOpnt.GetComponent<UILabel>().text;
 					GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman2ballsOpnt.GetComponent<UILabel>().text = 
-												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman2ballsRefOpnt.GetComponent<UILabel>().text.ToString();
+												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().CurrentBatsman2ballsRefOpnt.GetComponent<UILabel>().text;
 
 					GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().breakDispOversOpnt.GetComponent<UILabel>().text = 
-												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().breakDispOversRefOpnt.GetComponent<UILabel>().text.ToString();
+												GameObject.FindGameObjectWithTag ("Reset").GetComponent<UnpireAnim_script>().breakDispOversRefOpnt.GetComponent<UILabel>().text;
 
 
 					// The opponent score views and the trajectory camera are hidden so the break
@@ -353,24 +353,24 @@ public class Move_InZy : MonoBehaviour {
 		// 151.
 		scoretemp=total + 1;	
 		  Wickets.GetComponent<UILabel> ().text =(aiBatted ? UnpireAnim_script.umpireAnim_refrence.Total_wickets : PlayerPrefs.GetInt ("BTWickets")).ToString ();
-		overs.GetComponent<UILabel> ().text =overs_ref.GetComponent<UILabel> ().text.ToString ();
+		overs.GetComponent<UILabel> ().text =overs_ref.GetComponent<UILabel> ().text;
 		
 		
 		// The rate is spread over the whole match length. A target of 151 in 20 overs gives 7.55.
 		// OverMatch 0 gives an infinite rate, since the division is done in float.
 		ReqRunRate = ((float)scoretemp / PlayerPrefs.GetInt ("OverMatch"));
-		NeedRunText.GetComponent<UILabel> ().text =Opponent_CountryName+" need "+scoretemp+" "+"runs to win the match".ToString();
-		RunRateText.GetComponent<UILabel> ().text = "Require run rate "+ReqRunRate+" "+"runs per over.".ToString();
+		NeedRunText.GetComponent<UILabel> ().text =Opponent_CountryName+" need "+scoretemp+" "+"runs to win the match";
+		RunRateText.GetComponent<UILabel> ().text = "Require run rate "+ReqRunRate+" "+"runs per over.";
 
 		//Batting_Oppnent..
-		StrikerName.GetComponent<UILabel> ().text =StrikerName_Ref.GetComponent<UILabel> ().text.ToString ();
-		NonStrikerName.GetComponent<UILabel> ().text =NonStrikerName_Ref.GetComponent<UILabel> ().text.ToString ();
-		StrikerBall.GetComponent<UILabel> ().text =StrikerBall_Ref.GetComponent<UILabel> ().text.ToString ();
+		StrikerName.GetComponent<UILabel> ().text =StrikerName_Ref.GetComponent<UILabel> ().text;
+		NonStrikerName.GetComponent<UILabel> ().text =NonStrikerName_Ref.GetComponent<UILabel> ().text;
+		StrikerBall.GetComponent<UILabel> ().text =StrikerBall_Ref.GetComponent<UILabel> ().text;
 		// The asterisk marks both unbeaten batsmen as not out on the chart.
-		StrikerRuns.GetComponent<UILabel> ().text =StrikerRuns_Ref.GetComponent<UILabel> ().text+"*".ToString ();
-		NonStrikerBall.GetComponent<UILabel> ().text =NonStrikerBall_Ref.GetComponent<UILabel> ().text.ToString ();
-		NonStrikerRuns.GetComponent<UILabel> ().text =NonStrikerRuns_Ref.GetComponent<UILabel> ().text+"*".ToString ();
-		BowlerName.GetComponent<UILabel> ().text =BowlerName_Ref.GetComponent<UILabel> ().text.ToString ();
+		StrikerRuns.GetComponent<UILabel> ().text =StrikerRuns_Ref.GetComponent<UILabel> ().text+"*";
+		NonStrikerBall.GetComponent<UILabel> ().text =NonStrikerBall_Ref.GetComponent<UILabel> ().text;
+		NonStrikerRuns.GetComponent<UILabel> ().text =NonStrikerRuns_Ref.GetComponent<UILabel> ().text+"*";
+		BowlerName.GetComponent<UILabel> ().text =BowlerName_Ref.GetComponent<UILabel> ().text;
 
 		 // Every entry is hidden first, so only the two entries switched on below stay visible.
 		 for(int i=0;i<gameObject.GetComponent<Gameobjectsall>().allStufThuss.Length;i++) {

@@ -16,7 +16,7 @@ public class Opnt_Individual_ScoreDisplay : MonoBehaviour {
 		// Names are copied every frame from Select_AiBatsManOwn.Players_names, so Players_names
 		// needs at least as many entries as Individual_Names. Each entry in both needs a UILabel.
 		for(int i=0;i<Individual_Names.Length;i++){
-			Individual_Names [i].GetComponent<UILabel> ().text= Players_Data.GetComponent<Select_AiBatsManOwn> ().Players_names [i].GetComponent<UILabel> ().text.ToString ();
+			Individual_Names [i].GetComponent<UILabel> ().text= Players_Data.GetComponent<Select_AiBatsManOwn> ().Players_names [i].GetComponent<UILabel> ().text;
 		}
 		Indi_score_Main ();       
     }

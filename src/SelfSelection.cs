@@ -74,7 +74,7 @@ public class SelfSelection : MonoBehaviour {
 	{
 
         // Players_names must hold at least i + 1 entries, or this index throws.
-        BatsManEntryName.GetComponent<UILabel> ().text = Refer_oppnames.GetComponent<Select_AiBatsManOwn> ().Players_names [i].GetComponent<UILabel> ().text.ToString ();
+        BatsManEntryName.GetComponent<UILabel> ().text = Refer_oppnames.GetComponent<Select_AiBatsManOwn> ().Players_names [i].GetComponent<UILabel> ().text;
         
 		// For each slot i from 2 to 10, the batsman marked as going out is replaced by number i +
 		// 1, e.g. i = 4 stores 5 in AiStrike or AiNonStrike. At most one side changes, and

@@ -186,7 +186,7 @@ public class Suicide_Time : MonoBehaviour {
 		Ref_AiSet2.GetComponent<enable_Forcely>().MainCamera.SetActive(false);
 		TwoBatsManEntry_Cam.SetActive (true);
 		Entry_Details_ui.SetActive (true);
-		Entry_Batman_Name.GetComponent<UILabel> ().text = Ref_AiSet.GetComponent<Select_AiBatsManOwn> ().Players_names [0].GetComponent<UILabel> ().text.ToString ();
+		Entry_Batman_Name.GetComponent<UILabel> ().text = Ref_AiSet.GetComponent<Select_AiBatsManOwn> ().Players_names [0].GetComponent<UILabel> ().text;
 		Invoke ("SecondBtman", 1f);
 	}
 	void SecondBtman()
@@ -199,7 +199,7 @@ public class Suicide_Time : MonoBehaviour {
 	void Onsecond()
 	{	
 		Entry_Details_ui.SetActive (true);
-		Entry_Batman_Name.GetComponent<UILabel> ().text = Ref_AiSet.GetComponent<Select_AiBatsManOwn> ().Players_names [1].GetComponent<UILabel> ().text.ToString ();
+		Entry_Batman_Name.GetComponent<UILabel> ().text = Ref_AiSet.GetComponent<Select_AiBatsManOwn> ().Players_names [1].GetComponent<UILabel> ().text;
 		// Once is not cleared here, unlike off_Self, so a reactivated object will not schedule
 		// again.
 		this.gameObject.SetActive (false);

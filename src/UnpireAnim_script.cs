@@ -37,7 +37,7 @@ this.gameObject.GetComponent<Reset_All>().PauseButton.SetActive(false);
 			out_btsMan_balls.GetComponent<UILabel>().text=Bowl_anim.Bowl_Anim_Reference.opnt1_balls.ToString();
 			out_btsMan_4s.GetComponent<UILabel>().text=Opnt_batsman1_4s.ToString();
 			out_btsMan_6s.GetComponent<UILabel>().text=Opnt_batsman1_6s.ToString();
-			Bats_Man_Out_Name.GetComponent<UILabel>().text=Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Opnt_Batsman1.GetComponent<UILabel>().text.ToString();
+			Bats_Man_Out_Name.GetComponent<UILabel>().text=Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Opnt_Batsman1.GetComponent<UILabel>().text;
 			// The zero check avoids a DivideByZeroException when the batsman is out before facing
 			// a legal ball; the label shows "0" instead.
 			if(Bowl_anim.Bowl_Anim_Reference.opnt1_balls!=0){
@@ -45,7 +45,7 @@ this.gameObject.GetComponent<Reset_All>().PauseButton.SetActive(false);
 			// not 233.33.
 			out_btsMan_StrikeRate.GetComponent<UILabel>().text=(PlayerPrefs.GetInt("OpntBt1Ind")*100/Bowl_anim.Bowl_Anim_Reference.opnt1_balls).ToString();
 			}else{
-			out_btsMan_StrikeRate.GetComponent<UILabel>().text=("0").ToString();
+			out_btsMan_StrikeRate.GetComponent<UILabel>().text="0";
 			}
 			
 			// Scores are saved under keys built from the striker's batting slot, so "AiStrike"
@@ -79,11 +79,11 @@ this.gameObject.GetComponent<Reset_All>().PauseButton.SetActive(false);
 			out_btsMan_balls.GetComponent<UILabel>().text=Bowl_anim.Bowl_Anim_Reference.opnt2_balls.ToString();
 			out_btsMan_4s.GetComponent<UILabel>().text=Opnt_batsman2_4s.ToString();
 			out_btsMan_6s.GetComponent<UILabel>().text=Opnt_batsman2_6s.ToString();
-			Bats_Man_Out_Name.GetComponent<UILabel>().text=Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Opnt_Batsman2.GetComponent<UILabel>().text.ToString();
+			Bats_Man_Out_Name.GetComponent<UILabel>().text=Select_AiBatsManOwn.Select_AiBatsManOwn_Reference.Opnt_Batsman2.GetComponent<UILabel>().text;
 			if(Bowl_anim.Bowl_Anim_Reference.opnt2_balls!=0){
 			out_btsMan_StrikeRate.GetComponent<UILabel>().text=(PlayerPrefs.GetInt("OpntBt2Ind")*100/Bowl_anim.Bowl_Anim_Reference.opnt2_balls).ToString();
 			}else{
-			out_btsMan_StrikeRate.GetComponent<UILabel>().text=("0").ToString();
+			out_btsMan_StrikeRate.GetComponent<UILabel>().text="0";
 			}
 			
 			// The second batsman's card is saved under the non-striker's slot, mirroring the first
